@@ -1,0 +1,103 @@
+using UnityEngine;
+
+/// <summary>
+/// Decides whether the banner ad stays visible; it is shown only on MainMenu, SkinMode and Shop.
+/// </summary>
+public class isAdShow : MonoBehaviour 
+{
+	string LevelName;
+	bool bShowAd;
+	
+	bool ios4;
+	
+
+	void Awake()
+	{		
+		
+		
+	}
+	
+	// Use this for initialization
+	void Start () 
+	{
+		
+		iPhoneSettings.screenOrientation = iPhoneScreenOrientation.LandscapeLeft;
+		LevelName = Application.loadedLevelName;
+		bShowAd = false;
+			
+		
+		
+		// ShowAd is called twice; it sets ios4 as a side effect, so it must run before ios4 is
+		// read.
+		if(ShowAd() == true)
+		{
+			if(ios4 == true)
+			{				
+			}
+			else
+			{
+			Globle.iAdVisible = false;
+			}
+		}	
+
+	if(ShowAd() == false)
+	{
+		if(ios4 == true)
+		{
+			print("4444444444444444444444 dont show");
+			Globle.iAdVisible = false;
+		}
+		else 
+		{
+			print("3333333333333333333333333 dont show");
+		}
+		}
+}	
+
+	
+	void Update () 
+	{
+		
+	}
+
+	bool ShowAd()
+	{
+		string ver = string.Empty;
+		ver = iPhoneSettings.systemVersion;
+		
+		if (ver != string.Empty)
+		{
+			print(ver[0]);
+			
+			// Only the first character of the system version is checked, so "10.x" reads as '1'
+			// and is not treated as 4 or 5.
+			switch (ver[0])
+			{						
+			case '4':
+			case '5':
+				ios4 = true;
+				break;
+			default:
+				ios4 = false;	
+				break;
+            }	
+		}
+		
+		switch(LevelName)
+		{
+			
+		case "MainMenu":
+			return true;
+		
+		case "SkinMode":
+			return true;
+		
+		case "Shop":
+			return true;
+		default:
+			return false;
+		}
+	}
+	
+	
+}

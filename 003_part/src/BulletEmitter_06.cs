@@ -1,0 +1,223 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class BulletEmitter_06 : MonoBehaviour
+{
+	public GameObject Cake_01;
+
+	public GameObject Cake_02;
+
+	public GameObject Cake_03;
+
+	public GameObject Cake_04;
+
+	public GameObject Cake_05;
+
+	public int CreateBulletTimes;
+
+	public float WaitSecondsCreate;
+
+	public float CreateAreaParameter;
+
+	public float AddBulletRate;
+
+	private float nextAdd;
+
+	public float Duration;
+
+	private float X_Min_Bullet;
+
+	private float X_Max_Bullet;
+
+	private float Y_Min_Bullet;
+
+	private float Y_Max_Bullet;
+
+	private float X_Min_Player;
+
+	private float X_Max_Player;
+
+	private float Y_Min_Player;
+
+	private float Y_Max_Player;
+
+	public int MaxBulletCount;
+
+	private int CurrentBulletCount;
+
+	private float ChangeBulletTypeTime;
+
+	private bool FinishCreate;
+
+	private string bulletType;
+
+	public BulletEmitter_06()
+	{
+		X_Min_Bullet = Globle.g_X_Min_Bullet;
+		X_Max_Bullet = Globle.g_X_Max_Bullet;
+		Y_Min_Bullet = Globle.g_Y_Min_Bullet;
+		Y_Max_Bullet = Globle.g_Y_Max_Bullet;
+		X_Min_Player = Globle.g_X_Min_Player;
+		X_Max_Player = Globle.g_X_Max_Player;
+		Y_Min_Player = Globle.g_Y_Min_Player;
+		Y_Max_Player = Globle.g_Y_Max_Player;
+		bulletType = "cake01";
+	}
+
+	public IEnumerator Start()
+	{
+		RandomTime();
+		// The shared cake count is reset before any spawning so Update's cap starts from zero.
+		Globle.CurrentCakeCount = 0;
+		int i = 0;
+		while (i < CreateBulletTimes)
+		{
+			// Spawns CreateBulletTimes waves, each of MaxBulletCount/2 cakes, after the wait.
+			// Continuous refill only begins after FinishCreate.
+			yield return new WaitForSeconds(WaitSecondsCreate);
+			InitBullet();
+			i++;
+		}
+		FinishCreate = true;
+		RandomTime();
+	}
+
+	public void InitBullet()
+	{
+		for (int i = 0; i < MaxBulletCount / 2; i++)
+		{
+			CreateBullet(0);
+		}
+	}
+
+	public void Update()
+	{
+		CurrentBulletCount = Globle.CurrentCakeCount;
+		// The cap compares against the global count, which only Type 0 spawns increase.
+		if (CurrentBulletCount < MaxBulletCount && FinishCreate)
+		{
+			CreateBullet(0);
+		}
+		if (bulletType == "cake01" && FinishCreate)
+		{
+			if (!(UnityEngine.Time.time <= ChangeBulletTypeTime))
+			{
+				int num = default(int);
+				// Type 10..99 maps by tens to cake02..cake05; these special cakes are not counted
+				// toward the cap.
+				num = UnityEngine.Random.Range(10, 100);
+				for (int i = 0; i < MaxBulletCount / 2; i++)
+				{
+					CreateBullet(num);
+				}
+				RandomTime();
+				// CreateBullet has changed bulletType to the special kind, so the next expiry
+				// takes the else branch and reverts to cake01.
+				Globle.bulletType = bulletType;
+			}
+		}
+		else if (!(UnityEngine.Time.time <= ChangeBulletTypeTime))
+		{
+			bulletType = "cake01";
+			Globle.bulletType = bulletType;
+			RandomTime();
+		}
+		// The cap grows by one every AddBulletRate seconds, up to 20.
+		if (!(UnityEngine.Time.time <= nextAdd) && FinishCreate && MaxBulletCount < 20)
+		{
+			nextAdd = UnityEngine.Time.time + AddBulletRate;
+			MaxBulletCount++;
+		}
+	}
+
+	public void CreateBullet(int Type)
+	{
+		float x = 10f;
+		float y = 10f;
+		float z = 0;
+		GameObject gameObject = null;
+		// Type/10 selects the prefab, e.g. 57 gives 5, which is Cake_04. Type 0..9 gives Cake_01.
+		int num = Type / 10;
+		if (num == 0)
+		{
+			// Cakes are created at (10, 10); the prefab's own script is expected to reposition
+			// them.
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_01, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake01";
+		}
+		else if (num == 1)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_02, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake02";
+		}
+		else if (num == 2)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_03, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake03";
+		}
+		else if (num == 3)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_03, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake03";
+		}
+		else if (num == 4)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_02, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake02";
+		}
+		else if (num == 5)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake04";
+		}
+		else if (num == 6)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake04";
+		}
+		else if (num == 7)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake04";
+		}
+		else if (num == 8)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake05";
+		}
+		else if (num == 9)
+		{
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake05";
+		}
+		else
+		{
+			if (num != 10)
+			{
+				return;
+			}
+			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
+			bulletType = "cake05";
+		}
+		if (Type == 0)
+		{
+			CurrentBulletCount++;
+			Globle.CurrentCakeCount++;
+		}
+	}
+
+	public void RandomTime()
+	{
+		// The next type switch falls 2..Duration seconds from now. If Duration is below 2, Unity's
+		// float Range still returns a value between the two bounds.
+		ChangeBulletTypeTime = UnityEngine.Random.Range(2f, Duration) + UnityEngine.Time.time;
+	}
+	
+	public void Main()
+	{
+	}
+}

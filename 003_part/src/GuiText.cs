@@ -1,0 +1,16 @@
+using System;using Boo.Lang.Runtime;using UnityEngine;[Serializable]
+public class GuiText : MonoBehaviour
+{
+    public GameObject other;
+
+    public virtual void Start()
+    {
+        // The other object must carry a GUIText, or this Start call fails.
+        int number = 9;
+        other.guiText.text = number.ToString();
+    }
+
+    public virtual void Update()
+    {
+    }
+}

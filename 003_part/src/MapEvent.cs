@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MapEvent : MonoBehaviour
+{
+
+    public MapEvent ()
+    {
+    }
+
+    public virtual void  Update ()
+    {
+    }
+
+    public virtual void  EventEnd ()
+    {
+        // Sets the shared flag to true when the event ends and back to false when it begins.
+        Globle.MapEvent = true;
+    }
+
+    public virtual void  EventBegin ()
+    {
+        Globle.MapEvent = false;
+    }
+}

@@ -1,0 +1,14 @@
+using System;using Boo.Lang.Runtime;using UnityEngine;[Serializable]
+public class Menu_Lite : MonoBehaviour
+{
+    /// <summary>
+    /// Both methods are empty, so this component draws nothing and reacts to nothing.
+    /// </summary>
+    public virtual void OnGUI()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Text;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Test : MonoBehaviour
+{
+	/// <summary>
+	/// Prints "12". The sorted and reversed array is never read.
+	/// </summary>
+	public new virtual void Start()
+	{
+		UnityScript.Lang.Array array = new UnityScript.Lang.Array();
+		array.Push(45);
+		array.Push(2439);
+		array.Push(4);
+		array.Push(88);
+		array.Sort();
+		array.Reverse();
+		string s = string.Empty;
+		s = "1";
+		s = new StringBuilder(s).Append("2").ToString();
+		print(s);
+	}
+
+	public new virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
