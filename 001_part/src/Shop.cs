@@ -320,7 +320,7 @@ public class Shop : MonoBehaviour
 			audio.clip = Audio_Button;
 			audio.Play();
 			
-			IABAndroid.purchaseProduct("getcoins001");
+			AndroidPayInPlugin.m_pIns.BuyCoins(m_BuyIndex);
 		}
 		
 		if (m_btn_Buy02.BtnClick() && !Globle_Menu.PurchaseLoading && !isLoadNewScene)
@@ -331,7 +331,7 @@ public class Shop : MonoBehaviour
 			audio.clip = Audio_Button;
 			audio.Play();
 			
-			IABAndroid.purchaseProduct("getcoins002");
+			AndroidPayInPlugin.m_pIns.BuyCoins(m_BuyIndex);
 		}
 		
 		if (m_btn_Buy03.BtnClick() && !Globle_Menu.PurchaseLoading && !isLoadNewScene)
@@ -342,7 +342,7 @@ public class Shop : MonoBehaviour
 			audio.clip = Audio_Button;
 			audio.Play();
 			
-			IABAndroid.purchaseProduct("getcoins003");
+			AndroidPayInPlugin.m_pIns.BuyCoins(m_BuyIndex);
 		}
 			
 		if (!Globle_Menu.PurchaseLoading && !isLoadNewScene && m_btn_NormalTip_SkinModeBack.BtnClick())

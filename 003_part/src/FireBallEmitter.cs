@@ -83,7 +83,7 @@ public class FireBallEmitter : MonoBehaviour
 				}
 				
 				if(MainCameraScript)
-					MainCameraScript.StartCoroutine_Auto(MainCameraScript.Shake());
+					MainCameraScript.StartCoroutine_Auto(MainCameraScript.ShakeCamera());
 				else
 					print("MainCameraScript is null");
 			}
@@ -158,7 +158,7 @@ public class FireBallEmitter : MonoBehaviour
 				yield return new WaitForSeconds(2);
 				
 				if(MainCameraScript)
-					MainCameraScript.StartCoroutine_Auto(MainCameraScript.Shake());
+					MainCameraScript.StartCoroutine_Auto(MainCameraScript.ShakeCamera());
 				else
 					print("MainCameraScript is null");
 				
