@@ -56,13 +56,13 @@ public static class Commands
 
     private static float Num(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
-    /// <summary>Presses at a point (GUI coordinates, y down) for one frame and releases it the next.</summary>
+    /// <summary>Presses at a point (GUI coordinates, y down) for one frame, releases it the next, and shows one more.</summary>
     public static void ClickAt(float x, float y)
     {
         Input.Press(x, y);
         Frames(1);
         Input.Release();
-        Frames(1);
+        Frames(2);
     }
 
     private static string Click(string[] args, string name)

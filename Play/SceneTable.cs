@@ -22,10 +22,10 @@ public static class SceneTable
     {
         ["Logo"] = () =>
         {
-            Make("Logo").Add<Logo>(s => s.WaitSeconds = 2).Add<GUITexture>(s => s.texture = new Texture2D { name = "logo" });
+            Make("Logo").Add<Logo>(s => s.WaitSeconds = 2).Add<GUITexture>(s => s.texture = Blank("logo"));
             Make("InitData").Add<InitData>();
         },
-        ["Loading"] = () => Make("Loading").Add<Loading>(s => s.WaitSeconds = 2).Add<GUITexture>(s => s.texture = new Texture2D { name = "loading" }),
+        ["Loading"] = () => Make("Loading").Add<Loading>(s => s.WaitSeconds = 2).Add<GUITexture>(s => s.texture = Blank("loading")),
         ["MainMenu"] = () =>
         {
             Make("Globle").Add<Globle>().Add<Globle_Menu>();
@@ -41,6 +41,12 @@ public static class SceneTable
             });
             Make("Menu").Add<Menu>().Add<isAdShow>();
         },
+        ["Story"] = () =>
+        {
+            var pages = new[] { Blank("tex_Story[0]"), Blank("tex_Story[1]"), Blank("tex_Story[2]"), Blank("tex_Story[3]") };
+            Make("Story").Add<GUITexture>(s => s.texture = pages[0]).Add<Story>(s => { s.tex_Story = pages; s.ShowTipTime = 3; });
+        },
+        ["Setting"] = () => Make("Setting").Add<Setting>(),
     };
 
     private static readonly List<GameObject> s_Made = new List<GameObject>();
@@ -66,6 +72,8 @@ public static class SceneTable
         s_Made.Add(go);
         return go;
     }
+
+    private static Texture2D Blank(string name) { return new Texture2D { name = name }; }
 
     /// <summary>An object kept out of the scene for Instantiate.</summary>
     private static GameObject Prefab(string name, string tag = "Untagged") { return Engine.Prefab(Make(name, tag)); }

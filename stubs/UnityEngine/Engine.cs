@@ -178,7 +178,7 @@ namespace UnityEngine
             for (var t = from.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsNotSerialized || f.IsInitOnly) continue;
+                    if (f.IsDefined(typeof(NonSerializedAttribute)) || f.IsInitOnly) continue;
                     object v = f.GetValue(from);
                     if (v != null && map.TryGetValue(v, out var mapped)) v = mapped;
                     else if (v is Array a) v = a.Clone();
@@ -350,6 +350,7 @@ namespace UnityEngine
             s_Touching.Clear();
             s_Coroutines.RemoveAll(c => !c.m_Owner);
             LoadedLevelName = name;
+            Drawn.Clear();
             s_Building = true;
             int before = s_Objects.Count;
             try { if (s_Scenes.TryGetValue(name, out var build)) build(); }

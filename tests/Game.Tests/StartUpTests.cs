@@ -8,7 +8,7 @@ public class StartUpTests
     [Fact]
     public void StartsAtTheLogoAndReachesTheMainMenuWithItsButtons()
     {
-        Commands.Start(null, 1);
+        Fresh.Start();
         Assert.Equal("Logo", Application.loadedLevelName);
         string screen = Commands.Run("wait 10");
         Assert.Equal("MainMenu", Application.loadedLevelName);
@@ -25,7 +25,7 @@ public class EngineRuleTests
     [Fact]
     public void WaitForSecondsCountsScaledTimeSoAPausedGameWaits()
     {
-        Commands.Start(null, 1);
+        Fresh.Start();
         Commands.Frames(1);
         Time.timeScale = 0;
         Commands.Run("wait 5");
