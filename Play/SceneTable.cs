@@ -47,7 +47,97 @@ public static class SceneTable
             Make("Story").Add<GUITexture>(s => s.texture = pages[0]).Add<Story>(s => { s.tex_Story = pages; s.ShowTipTime = 3; });
         },
         ["Setting"] = () => Make("Setting").Add<Setting>(),
+        ["SkinMode"] = () =>
+        {
+            Make("Globle").Add<Globle_Menu>();
+            Make("BackgroundMusic").Add<AudioSource>().Add<BackgroundMusic>();
+            Make("SkinMode").Add<AudioSource>().Add<isAdShow>().Add<Menu_SkinMod>(s =>
+            {
+                s.Mushroom_Position_X = 0.05f; s.Mushroom_Position_Y = 0.15f; s.Mushroom_Width = 120; s.Mushroom_Height = 80;
+                s.Aircraft_Position_X = 0.35f; s.Aircraft_Position_Y = 0.15f; s.Aircraft_Width = 120; s.Aircraft_Height = 80;
+                s.Zombie_Position_X = 0.65f; s.Zombie_Position_Y = 0.15f; s.Zombie_Width = 120; s.Zombie_Height = 80;
+                s.sea_Position_X = 0.05f; s.sea_Position_Y = 0.5f; s.sea_Width = 120; s.sea_Height = 80;
+                s.Ninja_Position_X = 0.35f; s.Ninja_Position_Y = 0.5f; s.Ninja_Width = 120; s.Ninja_Height = 80;
+                s.Princess_Position_X = 0.65f; s.Princess_Position_Y = 0.5f; s.Princess_Width = 120; s.Princess_Height = 80;
+                s.Lock_Plane_Position_X = 0.35f; s.Lock_Plane_Position_Y = 0.15f; s.Lock_Plane_Width = 30; s.Lock_Plane_Height = 30;
+                s.Lock_Zombie_Position_X = 0.65f; s.Lock_Zombie_Position_Y = 0.15f; s.Lock_Zombie_Width = 30; s.Lock_Zombie_Height = 30;
+                s.Lock_Fish_Position_X = 0.05f; s.Lock_Fish_Position_Y = 0.5f; s.Lock_Fish_Width = 30; s.Lock_Fish_Height = 30;
+                s.Lock_Ninja_Position_X = 0.35f; s.Lock_Ninja_Position_Y = 0.5f; s.Lock_Ninja_Width = 30; s.Lock_Ninja_Height = 30;
+                s.Princess_Lock_Position_X = 0.65f; s.Princess_Lock_Position_Y = 0.5f; s.Princess_Lock_Width = 30; s.Princess_Lock_Height = 30;
+                s.NormalTip_Aircraft_Width = 300; s.NormalTip_Aircraft_Height = 200;
+                s.NormalTip_Aircraft_Position_X = s.NormalTip_Fungus_Position_X = s.NormalTip_Zombie_Position_X = 0.15f;
+                s.NormalTip_Penguin_Position_X = s.NormalTip_Ninja_Position_X = s.NormalTip_Princess_Position_X = 0.15f;
+                s.NormalTip_Aircraft_Position_Y = s.NormalTip_Fungus_Position_Y = s.NormalTip_Zombie_Position_Y = 0.1f;
+                s.NormalTip_Penguin_Position_Y = s.NormalTip_Ninja_Position_Y = s.NormalTip_Princess_Position_Y = 0.1f;
+                s.NormalTip_Start_Width = 80; s.NormalTip_Start_Height = 40;
+                s.NormalTip_Back_Width = 40; s.NormalTip_Back_Height = 30;
+                s.NormalTip_SkinModeBack_Position_X = 0.02f; s.NormalTip_SkinModeBack_Position_Y = 0.85f;
+                s.NormalTip_SkinModeBack_Width = 80; s.NormalTip_SkinModeBack_Height = 40;
+                s.NormalTip_YinZhang_Position_X = 0.4f; s.NormalTip_YinZhang_Position_Y = 0.3f;
+                s.NormalTip_YinZhang_Width = 500; s.NormalTip_YinZhang_Height = 500;
+                s.Buy_Position_X = 0.6f; s.Buy_Position_Y = 0.7f; s.Buy_Width = 160; s.Buy_Height = 80;
+                s.Shop_Position_X = 0.6f; s.Shop_Position_Y = 0.2f; s.Shop_Width = 100; s.Shop_Height = 60;
+                s.Number_Width = 30; s.Number_Height = 40;
+                s.DiscountWidth = 60; s.DiscountHeight = 60;
+                s.Key_texture_Width = 20; s.Key_texture_Height = 20; s.Key_texture_Position_Y = 0.5f;
+                s.Key01_texture_Position_X = 0.24f; s.Key02_texture_Position_X = 0.29f; s.Key03_texture_Position_X = 0.34f;
+                s.Key04_texture_Position_X = 0.39f; s.Key05_texture_Position_X = 0.44f;
+            });
+        },
+        ["MainMenu_01"] = () => ChapterMenu("Level_01", "01"),
+        ["MainMenu_02"] = () => ChapterMenu("Level_02", "02"),
+        ["MainMenu_03"] = () => ChapterMenu("Level_03", "03"),
+        ["MainMenu_04"] = () => ChapterMenu("Level_04", "04"),
+        ["MainMenu_05"] = () => ChapterMenu("Level_05", "05"),
+        ["MainMenu_06"] = () => ChapterMenu("Level_06", "06"),
+        ["MainMenu_Classical"] = () => ChapterMenu("ClassicalLevel", "Classical"),
+        ["Shop"] = () =>
+        {
+            Make("Globle").Add<Globle_Menu>();
+            Make("BackgroundMusic").Add<AudioSource>().Add<BackgroundMusic>();
+            Make("AndroidPayInPlugin").Add<AndroidPayInPlugin>();
+            Make("Shop").Add<AudioSource>().Add<isAdShow>().Add<Shop>(s =>
+            {
+                s.Shop_Position_X = 0.03f; s.Shop_Position_Y = 0.05f; s.Shop_Width = 900; s.Shop_Height = 560;
+                s.Buy_Width = 120; s.Buy_Height = 60;
+                s.Number_Width = 30; s.Number_Height = 40;
+                s.NormalTip_SkinModeBack_Position_X = 0.02f; s.NormalTip_SkinModeBack_Position_Y = 0.85f;
+                s.NormalTip_SkinModeBack_Width = 80; s.NormalTip_SkinModeBack_Height = 40;
+                s.ShowStateTIme = 3;
+            });
+        },
     };
+
+    /// <summary>A chapter menu (MainMenu_01..06, MainMenu_Classical): its item shop and the level it starts.</summary>
+    private static void ChapterMenu(string level, string levelShort)
+    {
+        Make("Globle").Add<Globle_Menu>();
+        Make("BackgroundMusic").Add<AudioSource>().Add<BackgroundMusic>();
+        var loading = Make("ButtonScript");
+        var buttons = new[] { "GetPointsButton", "QuitButton", "WonderfulButton", "StoryButton", "SoundOnButton", "SoundOffButton" };
+        var objects = Array.ConvertAll(buttons, n => Make(n));
+        Make("MenuPlayer").Add<Renderer>().Add<MenuPlayer>(s => { s.BasieSpeed = 1; s.X_min = -3; s.X_Max = 3; s.RandomMoveTimeDuration = 3; });
+        Make("Menu").Add<AudioSource>().Add<Menu>(s => s.ButtonScript = loading).Add<FiveElementUIScript>(s =>
+        {
+            s.LoadLevelName = level; s.LoadLevelNameShort = levelShort; s.TempObject = loading;
+            s.GetPointsButtonObj = objects[0]; s.QuitButtonObj = objects[1]; s.WonderfulButtonObj = objects[2];
+            s.StoryButtonObj = objects[3]; s.SoundOnButtonObj = objects[4]; s.SoundOffButtonObj = objects[5];
+            s.StartX = 0.7f; s.StartY = 0.75f; s.StartWidth = 100; s.StartHeight = 50;
+            s.HelpX = 0.88f; s.HelpY = 0.03f; s.HelpWidth = 40; s.HelpHeight = 40;
+            s.TutorialX = 0.1f; s.TutorialY = 0.1f; s.TutorialWidth = 380; s.TutorialHeight = 240;
+            s.NormalTip_Back_Position_X = 0.88f; s.NormalTip_Back_Position_Y = 0.2f; s.NormalTip_Back_Width = 40; s.NormalTip_Back_Height = 40;
+            s.ItemShop_Button_Position_X = 0.02f; s.ItemShop_Button_Position_Y = 0.35f;
+            s.ItemShop_Position_X = 0.08f; s.ItemShop_Position_Y = 0.15f; s.ItemShop_Width = 800; s.ItemShop_Height = 500;
+            s.Item_001_Position_X = 0.25f; s.Item_002_Position_X = 0.45f; s.Item_003_Position_X = 0.65f;
+            s.Item_001_Position_Y = s.Item_002_Position_Y = s.Item_003_Position_Y = 0.45f;
+            s.Item_001_Width = s.Item_002_Width = s.Item_003_Width = 50;
+            s.Item_001_Height = s.Item_002_Height = s.Item_003_Height = 50;
+            s.Item_shop_BuyButton_Width = 50; s.Item_shop_BuyButton_Height = 25;
+            s.Number_Width = 20; s.Number_Height = 30;
+            s.CoinsShop_Width = 100; s.CoinsShop_Height = 50;
+            s.DiscountWidth = 60; s.DiscountHeight = 60;
+        });
+    }
 
     private static readonly List<GameObject> s_Made = new List<GameObject>();
 

@@ -22,5 +22,15 @@ public static class Fresh
         Commands.Start(null, seed);
     }
 
+    /// <summary>A fresh start with the given prefs (key, value, key, value...), then straight into a scene.</summary>
+    public static string Scene(string name, params object[] prefs)
+    {
+        Start();
+        for (int i = 0; i < prefs.Length; i += 2) PlayerPrefs.SetInt((string)prefs[i], (int)prefs[i + 1]);
+        Application.LoadLevel(name);
+        Commands.Frames(2);
+        return Commands.Show();
+    }
+
     private static object Copy(object v) { return v is Array a ? a.Clone() : v; }
 }
