@@ -11,16 +11,17 @@ public static class Program
     {
         string prefs = "PlayerPrefs.txt";
         int? seed = null;
-        for (int i = 0; i + 1 < args.Length; i += 2)
+        for (int i = 0; i < args.Length; i++)
         {
-            if (args[i] == "--screen")
+            if (args[i] == "--device") Application.isEditor = false;
+            else if (args[i] == "--screen")
             {
-                var size = args[i + 1].Split('x');
+                var size = args[++i].Split('x');
                 Screen.width = int.Parse(size[0]);
                 Screen.height = int.Parse(size[1]);
             }
-            else if (args[i] == "--prefs") prefs = args[i + 1];
-            else if (args[i] == "--seed") seed = int.Parse(args[i + 1], CultureInfo.InvariantCulture);
+            else if (args[i] == "--prefs") prefs = args[++i];
+            else if (args[i] == "--seed") seed = int.Parse(args[++i], CultureInfo.InvariantCulture);
         }
         Debug.Output = Console.Error;
         Commands.Start(prefs, seed, Screen.width, Screen.height);

@@ -91,6 +91,24 @@ public static class SceneTable
         ["MainMenu_05"] = () => ChapterMenu("Level_05", "05"),
         ["MainMenu_06"] = () => ChapterMenu("Level_06", "06"),
         ["MainMenu_Classical"] = () => ChapterMenu("ClassicalLevel", "Classical"),
+        ["Level_01"] = () =>
+        {
+            var items = Make("ItemEmiiter").Add<ItemEmiiter>(s =>
+            {
+                s.Item_Player_HighSpeed = Item("Item_Player_HighSpeed", "Player_HighSpeed");
+                s.Item_Player_Invincibility = Item("Item_Player_Invincibility", "Player_Invincibility");
+                s.Item_Player_SlowSpeed = Item("Item_Player_SlowSpeed", "Player_SlowSpeed");
+                s.Item_Key = Item("Key_01", "Key");
+            });
+            Level<UpdateHighScore_01>(items);
+            Make("BulletEmitter").Add<BulletEmitter_01>(s =>
+            {
+                s.Bullet_Normal = Bullet("Bullet_Normal", 3); s.Bullet_SlowSpeed = Bullet("Bullet_SlowSpeed", 1.5f);
+                s.Bullet_HighSpeed = Bullet("Bullet_HighSpeed", 5); s.Bullet_Trace = Bullet("Bullet_Trace", 2.5f, 0.02f);
+                s.CreateBulletTimes = 3; s.WaitSecondsCreate = 1; s.AddBulletRate = 10; s.Duration = 10; s.MaxBulletCount = 8; s.MaxBullet = 30;
+            });
+        },
+        ["LocalHighScore_01"] = () => Make("HighScore").Add<HighScore_01>(s => s.BlingBlingRate = 0.3f),
         ["Shop"] = () =>
         {
             Make("Globle").Add<Globle_Menu>();
@@ -137,6 +155,82 @@ public static class SceneTable
             s.CoinsShop_Width = 100; s.CoinsShop_Height = 50;
             s.DiscountWidth = 60; s.DiscountHeight = 60;
         });
+    }
+
+    /// <summary>
+    /// What every level has: the camera, music, the countdown, the player with its items, UI and
+    /// high-score script, the near-miss zone, the effects and life icons, pause, game over and the
+    /// achievement window. Returns the player.
+    /// </summary>
+    private static GameObject Level<THighScore>(GameObject itemEmitter) where THighScore : Component, new()
+    {
+        Make("Main Camera", "MainCamera").Add<Camera>().Add<Shake>();
+        Make("Globle").Add<Globle>().Add<Globle_Menu>();
+        var music = Make("BackgroundMusic").Add<AudioSource>().Add<BackgroundMusic>();
+        var countdown = Make("Gravity").Add<GUITexture>(s => s.texture = Blank("ready")).Add<GravityCorrectingScript>()
+            .Add<Animation>(s => Clip(s, 3, (2f, "ChangeToGo"), (3f, "RemoveMe")));
+        var explosion = Prefab("Explosion");
+        var lifeEffect = Make("Player_Life_P").Add<Renderer>().Add<Player_Life_P>();
+        var render = Make("PlayerRender");
+        var player = Make("Player", "Player").Add<Renderer>().Add<AudioSource>().Add<Collider>(c => c.size = new Vector3(0.6f, 0.6f, 2));
+        render.transform.parent = player.transform;
+        player.Add<Player>(s =>
+        {
+            s.PlayerSpeed = 4; s.PlayerHighSpeed = 6; s.GetHitTime_Duration = 2; s.ScaleARG = 1.1f;
+            s.spriteSheetTotalRow = 4; s.SheetTimerRate = 0.1f; s.SheetTimerRate_Idle = 0.3f;
+            s.PlayerRender = render; s.AudioResource = music; s.ExplosionPrefab = explosion; s.KeyExplosion = explosion;
+        }).Add<Item_01>(s =>
+        {
+            s.PlayerSlowSpeed = 2; s.BulletSlowSpeedScale = 0.5f; s.BulletHighSpeedScale = 1.5f; s.DestroyBulletDistance = 3;
+            s.ExplosionPrefab = explosion; s.boom = explosion; s.bonus = explosion; s.Life = lifeEffect;
+        }).Add<Player_UI>(s =>
+        {
+            s.ItemEmiiter = itemEmitter; s.Gracity = countdown; s.PlayerRender = render; s.AudioResource = music;
+            s.R = 1; s.G = 1; s.B = 1;
+        }).Add<THighScore>();
+        Make("Wonderful").Add<AudioSource>().Add<Collider>(c => c.size = new Vector3(2.5f, 2.5f, 2)).Add<Wonderful>(s => s.Player = player.transform);
+        Make("Player_HighSpeed_P").Add<Renderer>().Add<Player_HighSpeed_P>();
+        Make("Player_Invincibility_P").Add<Renderer>().Add<Player_Invincibility_P>(s => s.tPlayer = player);
+        foreach (var life in new[] { "Life_01", "Life_02", "Life_03", "Life_04", "Life_05" }) Make(life).Add<Renderer>().Add<Life>();
+        Make("Pause_Black").Add<Renderer>().Add<Pause_Black>(s => s.GameOverToDark_P = 0.6f);
+        var background = Make("PositionSetting_Background").Add<PositionSetting_Background>();
+        var calibration = Prefab("Bullet_PositionSetting").Add<Renderer>().Add<PositionSetting_Bullet>();
+        Make("UI").Add<AudioSource>().Add<PauseUI>(s =>
+        {
+            s.BackGround = background; s.Bullet = calibration; s.AudioResource = music; s.BtnWidth = 100; s.BtnHeight = 30;
+            s.textColr_R = 1; s.textColr_G = 1; s.textColr_B = 1;
+        }).Add<GameOverUI>(s =>
+        {
+            s.AudioResource = music;
+            s.HighScore_Position_X = 0.1f; s.HighScore_Position_Y = 0.8f; s.HighScore_BtnWidth = 100; s.HighScore_BtnHeight = 35;
+            s.Restart_Position_X = 0.4f; s.Restart_Position_Y = 0.8f; s.Restart_BtnWidth = 100; s.Restart_BtnHeight = 35;
+            s.Quit_Position_X = 0.7f; s.Quit_Position_Y = 0.8f; s.Quit_BtnWidth = 100; s.Quit_BtnHeight = 35;
+            s.Coins_Position_X = 0.8f; s.Coins_Position_Y = 0.02f; s.Coins_BtnWidth = 40; s.Coins_BtnHeight = 40;
+        });
+        Make("RewardWindow").Add<AudioSource>().Add<RewardWindow>(s => { s.WindowWidth = 240; s.WindowHeight = 40; s.ShowWindowTime = 3; });
+        return player;
+    }
+
+    /// <summary>A clip played when the scene starts, firing its events (time, method) on the object.</summary>
+    private static void Clip(Animation animation, float length, params (float, string)[] events)
+    {
+        var clip = new AnimationClip { name = "Countdown", length = length };
+        foreach (var (time, method) in events) clip.events.Add(new KeyValuePair<float, string>(time, method));
+        animation.clip = clip.name;
+        animation.clips[clip.name] = clip;
+    }
+
+    /// <summary>A bullet prefab: tag Bullet, a small collider, moved by Bullet_Normal at its speed (Trace bullets home in).</summary>
+    private static GameObject Bullet(string name, float speed, float trace = 0)
+    {
+        return Prefab(name, "Bullet").Add<Renderer>().Add<Collider>(c => c.size = new Vector3(0.4f, 0.4f, 2))
+            .Add<Bullet_Normal>(s => { s.currentSpeed = speed; s.TraceParameter = trace; s.spriteSheetTotalRow = 1; });
+    }
+
+    /// <summary>A pick-up prefab, known to the player by its tag.</summary>
+    private static GameObject Item(string name, string tag)
+    {
+        return Prefab(name, tag).Add<Renderer>().Add<Collider>(c => c.size = new Vector3(0.6f, 0.6f, 2));
     }
 
     private static readonly List<GameObject> s_Made = new List<GameObject>();

@@ -400,7 +400,7 @@ SHeight = 320;
 		if(m_Restart_texture.BtnClick() && Globle.BlingTime > Duration)
 		{	
 			Loaded = true;
-			BlingTime = 0;
+			Globle.BlingTime = 0;
 			
 			audio.clip = Audio_Button;
 			audio.Play();
@@ -489,7 +489,7 @@ SHeight = 320;
 				
 			}			
 			Loaded = true;
-			BlingTime = 0;		
+			Globle.BlingTime = 0;		
 			
 			// Quick play always returns to MainMenu; otherwise an already set MenuName is kept,
 			// and only a null one is derived from the current level.

@@ -84,7 +84,7 @@ public class Blade : MonoBehaviour {
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider otherObject   ){
 		Player PlayerScript = (Player)Player.gameObject.GetComponent("Player");
-		if(global::Player.invincibility || global::Player.Get_ItemInvincibility || global::Player.GetHit)
+		if(global::Player.invincibility || global::Player.Get_ItemInvincibilityTime || global::Player.GetHit)
 			return;
 		if (otherObject.tag == "Bullet" && !global::Player.broken) {
 			// Play a sound if there is one attached to the audio source

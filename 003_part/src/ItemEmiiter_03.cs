@@ -64,7 +64,7 @@ public class ItemEmiiter_03 : MonoBehaviour
 //
 			if (temp <= 0.33f)
 			{
-				if (Item_Player_Defense && Player.Item_Metal == false && Player.Get_ItemInvincibility == false)
+				if (Item_Player_Defense && Player.Item_Metal == false && Player.Get_ItemInvincibilityTime == false)
 				{
 					if (PlayerPrefs.GetInt("Item_03_Level_03") == 1)
 					{
@@ -95,7 +95,7 @@ public class ItemEmiiter_03 : MonoBehaviour
 			}
 			else if (Item_Player_Invincibility)
 			{
-				if (Player.Get_ItemInvincibility == false && Player.Item_Metal == false)
+				if (Player.Get_ItemInvincibilityTime == false && Player.Item_Metal == false)
 				{
 					if (PlayerPrefs.GetInt("Item_02_Level_03") == 1)
 					{

@@ -744,7 +744,7 @@ public class Player : MonoBehaviour
 			{
 				audio.clip = Audio_Item_3;
 				audio.Play();
-				if((otherObject.transform.name == "Bullet_SlowSpeed"))
+				if((otherObject.transform.name == "Bullet_SlowSpeed(Clone)"))
 				{
 					Globle.Metal_HP -= 2;
 					if((Globle.Metal_HP < 0))
@@ -760,7 +760,7 @@ public class Player : MonoBehaviour
 			}
 			else
 			{
-				if(((otherObject.transform.name == "Bullet_SlowSpeed") && (LevelName == "Level_03")))
+				if(((otherObject.transform.name == "Bullet_SlowSpeed(Clone)") && (LevelName == "Level_03")))
 				{
 					// A slow bullet on Level_03 costs 2 lives, floored at 0. Every life loss also
 					// resets the fever level.
@@ -1229,7 +1229,7 @@ public class Player : MonoBehaviour
 			Globle.g_X_Max_Player = Globle.g_X_Max_Player_Normal;
 			Globle.g_Y_Min_Player = Globle.g_Y_Min_Player_Normal;
 			Globle.g_Y_Max_Player = Globle.g_Y_Max_Player_Normal;
-			Globle.g_X_Min_Bullet = Globle.g_X_Min_Player_Normal;
+			Globle.g_X_Min_Bullet = Globle.g_X_Min_Bullet_Normal;
 			Globle.g_X_Max_Bullet = Globle.g_X_Max_Bullet_Normal;
 			Globle.g_Y_Min_Bullet = Globle.g_Y_Min_Bullet_Normal;
 			Globle.g_Y_Max_Bullet = Globle.g_Y_Max_Bullet_Normal;

@@ -504,9 +504,9 @@ public class Player_UI : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.42f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "score:", guiStyle_normal);
 				UnityEngine.GUI.Label(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width, 0.4f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 				//+Wonderful
-				if (Globle_Menu.isQuickPlay == true && Player.addWonderful > 0)
+				if (Globle_Menu.isQuickPlay == true && Globle.addWonderful > 0)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.55f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition(" +", Player.addWonderful), guiStyle_normal);//add Wonderful
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0.55f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition(" +", Globle.addWonderful), guiStyle_normal);//add Wonderful
 					Globle_Menu.isQuickPlay = false;
 				}
 				int bestscore = default(int);

@@ -60,7 +60,7 @@ public class Wonderful : MonoBehaviour
 	public new virtual void OnTriggerExit(Collider otherObject)
 	{
 		// Near misses do not count while the player is invincible or already hit.
-		if (global::Player.invincibility || global::Player.Get_ItemInvincibility || global::Player.GetHit)
+		if (global::Player.invincibility || global::Player.Get_ItemInvincibilityTime || global::Player.GetHit)
 		{
 			return;
 		}

@@ -12,7 +12,8 @@ namespace UnityEngine
     public static class Application
     {
         public static int targetFrameRate;
-        public static bool isEditor { get { return false; } }
+        /// <summary>True: the start plays the editor's part on a desktop (the scripts read the keys); false: as on the phone (tilt).</summary>
+        public static bool isEditor = true;
         public static string loadedLevelName { get { return Engine.LoadedLevelName; } }
         public static void LoadLevel(string name) { Engine.Load(name); }
         public static void LoadLevel(int index) { Engine.Load(Engine.SceneName(index)); }
