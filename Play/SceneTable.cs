@@ -100,15 +100,97 @@ public static class SceneTable
                 s.Item_Player_SlowSpeed = Item("Item_Player_SlowSpeed", "Player_SlowSpeed");
                 s.Item_Key = Item("Key_01", "Key");
             });
-            Level<UpdateHighScore_01>(items);
-            Make("BulletEmitter").Add<BulletEmitter_01>(s =>
+            Level<UpdateHighScore_01, Item_01>(items);
+            Emitter<Bullet_Normal>();
+        },
+        ["Level_02"] = () =>
+        {
+            var items = Make("ItemEmiiter").Add<ItemEmiiter>(s =>
             {
-                s.Bullet_Normal = Bullet("Bullet_Normal", 3); s.Bullet_SlowSpeed = Bullet("Bullet_SlowSpeed", 1.5f);
-                s.Bullet_HighSpeed = Bullet("Bullet_HighSpeed", 5); s.Bullet_Trace = Bullet("Bullet_Trace", 2.5f, 0.02f);
-                s.CreateBulletTimes = 3; s.WaitSecondsCreate = 1; s.AddBulletRate = 10; s.Duration = 10; s.MaxBulletCount = 8; s.MaxBullet = 30;
+                s.Item_Player_SlowSpeed = Item("Item_Player_SlowSpeed", "Player_SlowSpeed");
+                s.Item_Player_DestroyBullet = Item("Player_DestroyBullet", "Player_DestroyBullet");
+                s.Item_Player_Invincibility = Item("Item_Player_Invincibility", "Player_Invincibility");
+                s.Item_Key = Item("Key_02", "Key");
+            });
+            Level<UpdateHighScore_02, Item_02>(items);
+            Emitter<Bullet_Normal_02>();
+            var rainbow = Prefab("Rainbow").Add<Renderer>().Add<Collider>().Add<Rainbow>(s => s.RainbowSpeed = 0.5f);
+            var cloud = Prefab("Cloud").Add<Renderer>().Add<Cloud>(s => { s.Scale_X_Min = s.Scale_Y_Min = 1; s.Scale_X_Max = s.Scale_Y_Max = 2; s.CloudSpeed_Min = 0.5f; s.CloudSpeed_Max = 1; s.ScaleSpeed = 0.01f; });
+            rainbow.transform.parent = cloud.transform;
+            var dodgingRainbow = Prefab("DodgingRainbow").Add<Renderer>().Add<Collider>().Add<Rainbow>(s => s.RainbowSpeed = 0.5f);
+            var dodgingCloud = Prefab("DodgingCloud").Add<Renderer>().Add<DodgingCloud>(s => { s.Scale_X_Min = s.Scale_Y_Min = 1; s.Scale_X_Max = s.Scale_Y_Max = 2; s.CloudSpeed_Min = 0.5f; s.CloudSpeed_Max = 1; s.ScaleSpeed = 0.01f; });
+            dodgingRainbow.transform.parent = dodgingCloud.transform;
+            Make("CloudEmiiter").Add<CloudEmiiter>(s => { s.Cloud = cloud; s.DodgingCloud = dodgingCloud; s.Rate_01 = 6; s.Rate_02 = 5; s.Rate_03 = 4; s.Rate_04 = 3; });
+        },
+        ["Level_03"] = () =>
+        {
+            var items = Make("ItemEmiiter").Add<ItemEmiiter_03>(s =>
+            {
+                s.Item_Player_Defense = Item("Item_Player_Defense", "Player_Defense");
+                s.Item_Player_Invincibility = Item("Item_Player_Invincibility", "Player_Invincibility");
+                s.Item_Player_Life = Item("Item_Player_Life", "Player_Lives");
+                s.Item_Key = Item("Key_03", "Key");
+            });
+            var player = Level<UpdateHighScore_03, Item_03>(items);
+            Emitter<Bullet_Normal>();
+            Make("Metal").Add<Renderer>().Add<Metal>(s => s.tPlayer = player.transform);
+            Make("NanGua").Add<Renderer>().Add<NanGua>(s => s.tPlayer = player.transform);
+            var fireBall = Prefab("FireBall_Normal", "FireBall").Add<Renderer>().Add<Collider>(c => c.size = new Vector3(0.6f, 0.6f, 2))
+                .Add<FireBall_Normal>(s => { s.MinimumSpeed = 3; s.MaximumSpeed = 5; s.spriteSheetTotalRow = 1; });
+            Make("FireBallEmitter").Add<AudioSource>().Add<FireBallEmitter>(s =>
+            {
+                s.MainCamera = GameObject.Find("Main Camera"); s.Player = player;
+                s.GO_FireBall_Normal = fireBall; s.GO_FireBall_Normal_02 = fireBall; s.CreateFireBallTimes = 5; s.WaitSecondsCreate = 0.3f;
             });
         },
+        ["Level_04"] = () =>
+        {
+            var items = Make("ItemEmiiter").Add<ItemEmiiter>(s =>
+            {
+                s.Item_Player_HighSpeed = Item("Item_Player_HighSpeed", "Player_HighSpeed");
+                s.Item_Player_SlowSpeed = Item("Item_Player_SlowSpeed", "Player_SlowSpeed");
+                s.Item_Player_Invincibility = Item("Item_Player_Invincibility", "Player_Invincibility");
+                s.Item_Key = Item("Key_04", "Key");
+            });
+            var player = Level<UpdateHighScore_04, Item_01>(items);
+            var emitter = Emitter<Bullet_Normal>();
+            var bubble = Prefab("Bubble").Add<Renderer>().Add<Collider>(c => c.size = new Vector3(0.8f, 0.8f, 2)).Add<Bubble>(s =>
+            {
+                s.Scale_Min = 1; s.Scale_Max = 2; s.ScaleSpeed = 0.01f; s.MinSpeed = 0.5f; s.MaxSpeed = 1; s.MinSinSpeed = 1; s.MaxSinSpeed = 2;
+            });
+            Make("BubbleEmitter").Add<AudioSource>().Add<BubbleEmitter>(s => { s.Bubble = bubble; s.Rate_01 = 8; s.Rate_02 = 7; s.Rate_03 = 6; s.Rate_04 = 5; s.Rate_05 = 4; });
+            Make("yangqiping").Add<Renderer>().Add<yangqiping>(s => s.tPlayer = player.transform);
+            Make("Particles_PaoPao").Add<Renderer>().Add<ParticleEmitter>().Add<Particles_PaoPao>(s => s.tPlayer = player.transform);
+            Make("SpecialBulletEmitter").Add<SpecialBulletEmitter>(s =>
+            {
+                s.Bullet_Normal = Bullet<SpecialBullet_Normal>("Bullet_Normal", 3); s.Bullet_SlowSpeed = Bullet<SpecialBullet_Normal>("Bullet_SlowSpeed", 1.5f);
+                s.Bullet_HighSpeed = Bullet<SpecialBullet_Normal>("Bullet_HighSpeed", 5); s.Bullet_Trace = Bullet<SpecialBullet_Normal>("Bullet_Trace", 2.5f);
+                s.Rate_01 = 20; s.Rate_02 = 18; s.Rate_03 = 16; s.Rate_04 = 14; s.Rate_05 = 12; s.Rate_06 = 10;
+                s.NormalSpecialBulletNumber = 10; s.HighSpecialBulletNumber = 8; s.SlowSpecialBulletNumber = 6; s.TraceSpecialBulletNumber = 6;
+            });
+        },
+        ["Level_05"] = () =>
+        {
+            var items = Make("ItemEmiiter").Add<ItemEmiiter>(s =>
+            {
+                s.Item_Player_HighSpeed = Item("Item_Player_HighSpeed", "Player_HighSpeed");
+                s.Item_Player_DestroyBullet = Item("Player_DestroyBullet", "Player_DestroyBullet");
+                s.Item_Player_Invincibility = Item("Item_Player_Invincibility", "Player_Invincibility");
+                s.Item_Key = Item("Key_05", "Key");
+            });
+            var shadow = Make("NinjaShadow").Add<Renderer>().Add<AudioSource>().Add<NinjaShadow>(s => s.Item_Ball = Item("Item_Ball", "Ball"));
+            var player = Level<UpdateHighScore_05, Item_01>(items);
+            player.GetComponent<Item_01>().NinjaShadow = shadow;
+            Emitter<Bullet_Normal>();
+            Make("Blade").Add<AudioSource>().Add<Collider>(c => c.size = new Vector3(0.5f, 0.8f, 2))
+                .Add<Blade>(s => { s.NinjaShadow = shadow; s.Player = player.transform; s.ExplosionPrefab = s_Explosion; });
+            Make("StarsEmitter").Add<StarsEmitter>(s => { s.Stars = Prefab("Stars").Add<Renderer>().Add<Stars>(); s.MaxStars = 20; });
+        },
         ["LocalHighScore_01"] = () => Make("HighScore").Add<HighScore_01>(s => s.BlingBlingRate = 0.3f),
+        ["LocalHighScore_02"] = () => Make("HighScore").Add<HighScore_02>(s => s.BlingBlingRate = 0.3f),
+        ["LocalHighScore_03"] = () => Make("HighScore").Add<HighScore_03>(s => s.BlingBlingRate = 0.3f),
+        ["LocalHighScore_04"] = () => Make("HighScore").Add<HighScore_04>(s => s.BlingBlingRate = 0.3f),
+        ["LocalHighScore_05"] = () => Make("HighScore").Add<HighScore_05>(s => s.BlingBlingRate = 0.3f),
         ["Shop"] = () =>
         {
             Make("Globle").Add<Globle_Menu>();
@@ -134,7 +216,8 @@ public static class SceneTable
         var loading = Make("ButtonScript");
         var buttons = new[] { "GetPointsButton", "QuitButton", "WonderfulButton", "StoryButton", "SoundOnButton", "SoundOffButton" };
         var objects = Array.ConvertAll(buttons, n => Make(n));
-        Make("MenuPlayer").Add<Renderer>().Add<MenuPlayer>(s => { s.BasieSpeed = 1; s.X_min = -3; s.X_Max = 3; s.RandomMoveTimeDuration = 3; });
+        var menuPlayer = Make("MenuPlayer").Add<Renderer>().Add<MenuPlayer>(s => { s.BasieSpeed = 1; s.X_min = -3; s.X_Max = 3; s.RandomMoveTimeDuration = 3; });
+        if (level == "Level_05") Make("Shadow_Level05_Menu").Add<Renderer>().Add<Shadow_Level05_Menu>(s => s.tPlayer = menuPlayer.transform);
         Make("Menu").Add<AudioSource>().Add<Menu>(s => s.ButtonScript = loading).Add<FiveElementUIScript>(s =>
         {
             s.LoadLevelName = level; s.LoadLevelNameShort = levelShort; s.TempObject = loading;
@@ -162,14 +245,14 @@ public static class SceneTable
     /// high-score script, the near-miss zone, the effects and life icons, pause, game over and the
     /// achievement window. Returns the player.
     /// </summary>
-    private static GameObject Level<THighScore>(GameObject itemEmitter) where THighScore : Component, new()
+    private static GameObject Level<THighScore, TItems>(GameObject itemEmitter) where THighScore : Component, new() where TItems : Component, new()
     {
         Make("Main Camera", "MainCamera").Add<Camera>().Add<Shake>();
         Make("Globle").Add<Globle>().Add<Globle_Menu>();
         var music = Make("BackgroundMusic").Add<AudioSource>().Add<BackgroundMusic>();
         var countdown = Make("Gravity").Add<GUITexture>(s => s.texture = Blank("ready")).Add<GravityCorrectingScript>()
             .Add<Animation>(s => Clip(s, 3, (2f, "ChangeToGo"), (3f, "RemoveMe")));
-        var explosion = Prefab("Explosion");
+        var explosion = s_Explosion = Prefab("Explosion");
         var lifeEffect = Make("Player_Life_P").Add<Renderer>().Add<Player_Life_P>();
         var render = Make("PlayerRender");
         var player = Make("Player", "Player").Add<Renderer>().Add<AudioSource>().Add<Collider>(c => c.size = new Vector3(0.6f, 0.6f, 2));
@@ -179,11 +262,8 @@ public static class SceneTable
             s.PlayerSpeed = 4; s.PlayerHighSpeed = 6; s.GetHitTime_Duration = 2; s.ScaleARG = 1.1f;
             s.spriteSheetTotalRow = 4; s.SheetTimerRate = 0.1f; s.SheetTimerRate_Idle = 0.3f;
             s.PlayerRender = render; s.AudioResource = music; s.ExplosionPrefab = explosion; s.KeyExplosion = explosion;
-        }).Add<Item_01>(s =>
-        {
-            s.PlayerSlowSpeed = 2; s.BulletSlowSpeedScale = 0.5f; s.BulletHighSpeedScale = 1.5f; s.DestroyBulletDistance = 3;
-            s.ExplosionPrefab = explosion; s.boom = explosion; s.bonus = explosion; s.Life = lifeEffect;
-        }).Add<Player_UI>(s =>
+        }).Add<TItems>(s => Inspector(s, ("PlayerSlowSpeed", 2f), ("BulletSlowSpeedScale", 0.5f), ("BulletHighSpeedScale", 1.5f),
+            ("DestroyBulletDistance", 3f), ("ExplosionPrefab", explosion), ("boom", explosion), ("bonus", explosion), ("Life", lifeEffect))).Add<Player_UI>(s =>
         {
             s.ItemEmiiter = itemEmitter; s.Gracity = countdown; s.PlayerRender = render; s.AudioResource = music;
             s.R = 1; s.G = 1; s.B = 1;
@@ -220,11 +300,30 @@ public static class SceneTable
         animation.clips[clip.name] = clip;
     }
 
-    /// <summary>A bullet prefab: tag Bullet, a small collider, moved by Bullet_Normal at its speed (Trace bullets home in).</summary>
-    private static GameObject Bullet(string name, float speed, float trace = 0)
+    private static GameObject s_Explosion;
+
+    /// <summary>The level's BulletEmitter_01 with its four bullet prefabs, moved by the level's bullet script.</summary>
+    private static GameObject Emitter<TBullet>() where TBullet : Component, new()
+    {
+        return Make("BulletEmitter").Add<BulletEmitter_01>(s =>
+        {
+            s.Bullet_Normal = Bullet<TBullet>("Bullet_Normal", 3); s.Bullet_SlowSpeed = Bullet<TBullet>("Bullet_SlowSpeed", 1.5f);
+            s.Bullet_HighSpeed = Bullet<TBullet>("Bullet_HighSpeed", 5); s.Bullet_Trace = Bullet<TBullet>("Bullet_Trace", 2.5f, 0.02f);
+            s.CreateBulletTimes = 3; s.WaitSecondsCreate = 1; s.AddBulletRate = 10; s.Duration = 10; s.MaxBulletCount = 8; s.MaxBullet = 30;
+        });
+    }
+
+    /// <summary>A bullet prefab: tag Bullet, a small collider, moved by its script at its speed (Trace bullets home in).</summary>
+    private static GameObject Bullet<TBullet>(string name, float speed, float trace = 0) where TBullet : Component, new()
     {
         return Prefab(name, "Bullet").Add<Renderer>().Add<Collider>(c => c.size = new Vector3(0.4f, 0.4f, 2))
-            .Add<Bullet_Normal>(s => { s.currentSpeed = speed; s.TraceParameter = trace; s.spriteSheetTotalRow = 1; });
+            .Add<TBullet>(s => Inspector(s, ("currentSpeed", speed), ("TraceParameter", trace), ("spriteSheetTotalRow", 1f)));
+    }
+
+    /// <summary>Sets the Inspector fields a script has, by name (scripts of one kind name them alike).</summary>
+    private static void Inspector(Component script, params (string, object)[] values)
+    {
+        foreach (var (name, value) in values) script.GetType().GetField(name)?.SetValue(script, value);
     }
 
     /// <summary>A pick-up prefab, known to the player by its tag.</summary>

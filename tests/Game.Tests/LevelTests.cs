@@ -4,41 +4,52 @@ using Xunit;
 /// <summary>Jobs 8 and 12-15: playing Level_01, pause, game over, the high-score table and the achievement window.</summary>
 public class LevelTests
 {
-    private static GameObject Player { get { return GameObject.Find("Player"); } }
+    internal static GameObject Player { get { return GameObject.Find("Player"); } }
 
-    /// <summary>Level_01 loaded and its countdown over.</summary>
-    private static void Play(params object[] prefs)
+    /// <summary>A level loaded and its countdown over.</summary>
+    internal static void PlayIn(string level, params object[] prefs)
     {
-        Fresh.Scene("Level_01", prefs);
+        Fresh.Scene(level, prefs);
         Commands.Run("wait 3.5");
     }
 
+    private static void Play(params object[] prefs) { PlayIn("Level_01", prefs); }
+
     /// <summary>Play with the emitter stopped and its bullets gone, once any hit window has passed.</summary>
-    private static void Quiet(params object[] prefs)
+    internal static void QuietIn(string level, params object[] prefs)
     {
-        Play(prefs);
+        PlayIn(level, prefs);
         var emitter = GameObject.Find("BulletEmitter");
-        s_Bullet = emitter.GetComponent<BulletEmitter_01>().Bullet_Normal;
+        s_Bullets = emitter.GetComponent<BulletEmitter_01>();
         emitter.SetActive(false);
         foreach (var bullet in GameObject.FindGameObjectsWithTag("Bullet")) Object.Destroy(bullet);
         Commands.Run("wait 2.1");
         Globle.Score = 0;
-        global::Player.Lives = 3;
+        global::Player.Lives = level == "Level_03" ? 5 : 3;
     }
 
-    private static GameObject s_Bullet;
+    private static void Quiet(params object[] prefs) { QuietIn("Level_01", prefs); }
 
-    private static void WaitForGameOver()
+    private static BulletEmitter_01 s_Bullets;
+
+    internal static void WaitForGameOver()
     {
         for (int i = 0; i < 60 && !Globle.GameOverUI; i++) Commands.Run("wait 5");
         Assert.True(Globle.GameOverUI);
     }
 
-    /// <summary>A bullet from the level's emitter placed on the player just before a frame.</summary>
-    private static void Shoot()
+    /// <summary>A bullet from the level's emitter, away from the player until it has started.</summary>
+    internal static GameObject Bullet(bool slow = false)
     {
-        var bullet = (GameObject)Object.Instantiate(s_Bullet, new Vector3(0, 5, 0), Quaternion.identity);
+        var bullet = (GameObject)Object.Instantiate(slow ? s_Bullets.Bullet_SlowSpeed : s_Bullets.Bullet_Normal, new Vector3(0, 5, 0), Quaternion.identity);
         Commands.Frames(1);
+        return bullet;
+    }
+
+    /// <summary>A bullet placed on the player just before a frame.</summary>
+    internal static void Shoot(bool slow = false)
+    {
+        var bullet = Bullet(slow);
         bullet.transform.position = Player.transform.position;
         Commands.Frames(1);
     }
@@ -113,8 +124,7 @@ public class LevelTests
     public void ABulletThatPassesCloseCountsAWonderful()
     {
         Quiet("Wonderful", 5);
-        var bullet = (GameObject)Object.Instantiate(s_Bullet, new Vector3(0, 5, 0), Quaternion.identity);
-        Commands.Frames(1);
+        var bullet = Bullet();
         int score = Globle.Score;
         bullet.transform.position = Player.transform.position + new Vector3(1, 0, 0);
         Commands.Frames(1);
