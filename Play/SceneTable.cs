@@ -186,6 +186,55 @@ public static class SceneTable
                 .Add<Blade>(s => { s.NinjaShadow = shadow; s.Player = player.transform; s.ExplosionPrefab = s_Explosion; });
             Make("StarsEmitter").Add<StarsEmitter>(s => { s.Stars = Prefab("Stars").Add<Renderer>().Add<Stars>(); s.MaxStars = 20; });
         },
+        ["Level_06"] = () =>
+        {
+            var bloodUI = Prefab("BloodUI").Add<MeshRenderer>().Add<TextMesh>().Add<UIEffectAnimationScript>()
+                .Add<Animation>(s => { s.playAutomatically = false; Clip(s, "hitAnim", (1f, "OnAnimationOver")); });
+            var models = Array.ConvertAll(new[] { "PrincessModel_thin", "PrincessModel_mid", "PrincessModel_fat" }, name =>
+            {
+                var model = Make(name).Add<Animation>(s => s.playAutomatically = false);
+                Make(name + "_mesh").Add<SkinnedMeshRenderer>().transform.parent = model.transform;
+                return model;
+            });
+            var status = Make("CharactorStatus");
+            var blood = Make("Blood").Add<Renderer>();
+            Stage<GravityCorrectingScript>(new[] { (2f, "ChangeToGo"), (3f, "RemoveMe") }, player =>
+            {
+                status.transform.parent = player.transform;
+                blood.transform.parent = status.transform;
+                status.Add<CharactorStatus_06>(s => s.Blood = blood);
+                player.Add<FunModePlayer>(s =>
+                {
+                    s.PlayerSpeed = s.PlayerNormalSpeed = 4; s.PlayerHighSpeed = 6; s.GetHitTime_Duration = 2;
+                    s.PrincessModel_thin = models[0]; s.PrincessModel_mid = models[1]; s.PrincessModel_fat = models[2];
+                    s.EatEffect1 = Make("EatEffect1"); s.EatEffect2 = Make("EatEffect2"); s.objBloodUI = bloodUI;
+                    s.PlayerRender = s_Render; s.AudioResource = s_Music; s.ExplosionPrefab = s_Explosion; s.CharactorStatus = status;
+                }).Add<Player_UI>(s => { s.Gracity = s_Countdown; s.PlayerRender = s_Render; s.AudioResource = s_Music; s.R = 1; s.G = 1; s.B = 1; })
+                    .Add<UpdateHighScore_06>();
+            });
+            Emitter<Bullet_Normal>();
+            Make("CakeEmitter").Add<BulletEmitter_06>(s =>
+            {
+                s.Cake_01 = Cake("Cake_01"); s.Cake_02 = Cake("Cake_02"); s.Cake_03 = Cake("Cake_03"); s.Cake_04 = Cake("Cake_04"); s.Cake_05 = Cake("Cake_05");
+                s.CreateBulletTimes = 2; s.WaitSecondsCreate = 1; s.AddBulletRate = 10; s.Duration = 10; s.MaxBulletCount = 4;
+            });
+        },
+        ["ClassicalLevel"] = () =>
+        {
+            var player = Stage<GravityCorrectingScript_Classical>(new[] { (1f, "ChangeTo2"), (2f, "ChangeTo1"), (3f, "ChangeToGo"), (4f, "RemoveMe") },
+                p => p.Add<Player>(s =>
+                {
+                    s.PlayerSpeed = 4; s.GetHitTime_Duration = 2; s.PlayerRender = s_Render; s.AudioResource = s_Music; s.ExplosionPrefab = s_Explosion;
+                }).Add<Player_UI_Classical>(s => { s.Gracity = s_Countdown; s.PlayerRender = s_Render; s.AudioResource = s_Music; })
+                    .Add<UpdateHighScore_Classical>());
+            Make("BulletEmitter").Add<BulletEmitter>(s =>
+            {
+                s.Bullet_Classical = Bullet<global::Bullet>("Bullet_Classical", 2.2f, 0.02f);
+                s.Player = player.transform; s.CreateBulletTimes = 3; s.WaitSecondsCreate = 1; s.AddBulletRate = 5; s.Duration = 10;
+            });
+        },
+        ["HighScore_Classical"] = () => Make("HighScore").Add<HighScore_Classical>(s => s.BlingBlingRate = 0.3f),
+        ["LocalHighScore_06"] = () => Make("HighScore").Add<HighScore_06>(s => s.BlingBlingRate = 0.3f),
         ["LocalHighScore_01"] = () => Make("HighScore").Add<HighScore_01>(s => s.BlingBlingRate = 0.3f),
         ["LocalHighScore_02"] = () => Make("HighScore").Add<HighScore_02>(s => s.BlingBlingRate = 0.3f),
         ["LocalHighScore_03"] = () => Make("HighScore").Add<HighScore_03>(s => s.BlingBlingRate = 0.3f),
@@ -240,34 +289,42 @@ public static class SceneTable
         });
     }
 
-    /// <summary>
-    /// What every level has: the camera, music, the countdown, the player with its items, UI and
-    /// high-score script, the near-miss zone, the effects and life icons, pause, game over and the
-    /// achievement window. Returns the player.
-    /// </summary>
+    /// <summary>A normal level's player: Player, its item script, Player_UI and the level's high-score script.</summary>
     private static GameObject Level<THighScore, TItems>(GameObject itemEmitter) where THighScore : Component, new() where TItems : Component, new()
     {
-        Make("Main Camera", "MainCamera").Add<Camera>().Add<Shake>();
-        Make("Globle").Add<Globle>().Add<Globle_Menu>();
-        var music = Make("BackgroundMusic").Add<AudioSource>().Add<BackgroundMusic>();
-        var countdown = Make("Gravity").Add<GUITexture>(s => s.texture = Blank("ready")).Add<GravityCorrectingScript>()
-            .Add<Animation>(s => Clip(s, 3, (2f, "ChangeToGo"), (3f, "RemoveMe")));
-        var explosion = s_Explosion = Prefab("Explosion");
-        var lifeEffect = Make("Player_Life_P").Add<Renderer>().Add<Player_Life_P>();
-        var render = Make("PlayerRender");
-        var player = Make("Player", "Player").Add<Renderer>().Add<AudioSource>().Add<Collider>(c => c.size = new Vector3(0.6f, 0.6f, 2));
-        render.transform.parent = player.transform;
-        player.Add<Player>(s =>
+        return Stage<GravityCorrectingScript>(new[] { (2f, "ChangeToGo"), (3f, "RemoveMe") }, player => player.Add<Player>(s =>
         {
             s.PlayerSpeed = 4; s.PlayerHighSpeed = 6; s.GetHitTime_Duration = 2; s.ScaleARG = 1.1f;
             s.spriteSheetTotalRow = 4; s.SheetTimerRate = 0.1f; s.SheetTimerRate_Idle = 0.3f;
-            s.PlayerRender = render; s.AudioResource = music; s.ExplosionPrefab = explosion; s.KeyExplosion = explosion;
+            s.PlayerRender = s_Render; s.AudioResource = s_Music; s.ExplosionPrefab = s_Explosion; s.KeyExplosion = s_Explosion;
         }).Add<TItems>(s => Inspector(s, ("PlayerSlowSpeed", 2f), ("BulletSlowSpeedScale", 0.5f), ("BulletHighSpeedScale", 1.5f),
-            ("DestroyBulletDistance", 3f), ("ExplosionPrefab", explosion), ("boom", explosion), ("bonus", explosion), ("Life", lifeEffect))).Add<Player_UI>(s =>
+            ("DestroyBulletDistance", 3f), ("ExplosionPrefab", s_Explosion), ("boom", s_Explosion), ("bonus", s_Explosion), ("Life", s_LifeEffect))).Add<Player_UI>(s =>
         {
-            s.ItemEmiiter = itemEmitter; s.Gracity = countdown; s.PlayerRender = render; s.AudioResource = music;
+            s.ItemEmiiter = itemEmitter; s.Gracity = s_Countdown; s.PlayerRender = s_Render; s.AudioResource = s_Music;
             s.R = 1; s.G = 1; s.B = 1;
-        }).Add<THighScore>();
+        }).Add<THighScore>());
+    }
+
+    private static GameObject s_Music, s_Countdown, s_Explosion, s_LifeEffect, s_Render;
+
+    /// <summary>
+    /// What every level has: the camera, music, the countdown with its clip, the player (its scripts
+    /// added by the caller), the near-miss zone, the effects and life icons, pause, game over and
+    /// the achievement window. Returns the player.
+    /// </summary>
+    private static GameObject Stage<TCountdown>((float, string)[] countdown, Action<GameObject> playerScripts) where TCountdown : Component, new()
+    {
+        Make("Main Camera", "MainCamera").Add<Camera>().Add<Shake>();
+        Make("Globle").Add<Globle>().Add<Globle_Menu>();
+        s_Music = Make("BackgroundMusic").Add<AudioSource>().Add<BackgroundMusic>();
+        s_Countdown = Make("Gravity").Add<GUITexture>(s => s.texture = Blank("ready")).Add<TCountdown>()
+            .Add<Animation>(s => Clip(s, "Countdown", countdown));
+        s_Explosion = Prefab("Explosion");
+        s_LifeEffect = Make("Player_Life_P").Add<Renderer>().Add<Player_Life_P>();
+        s_Render = Make("PlayerRender").Add<Renderer>();
+        var player = Make("Player", "Player").Add<Renderer>().Add<AudioSource>().Add<Collider>(c => c.size = new Vector3(0.6f, 0.6f, 2));
+        s_Render.transform.parent = player.transform;
+        playerScripts(player);
         Make("Wonderful").Add<AudioSource>().Add<Collider>(c => c.size = new Vector3(2.5f, 2.5f, 2)).Add<Wonderful>(s => s.Player = player.transform);
         Make("Player_HighSpeed_P").Add<Renderer>().Add<Player_HighSpeed_P>();
         Make("Player_Invincibility_P").Add<Renderer>().Add<Player_Invincibility_P>(s => s.tPlayer = player);
@@ -277,11 +334,11 @@ public static class SceneTable
         var calibration = Prefab("Bullet_PositionSetting").Add<Renderer>().Add<PositionSetting_Bullet>();
         Make("UI").Add<AudioSource>().Add<PauseUI>(s =>
         {
-            s.BackGround = background; s.Bullet = calibration; s.AudioResource = music; s.BtnWidth = 100; s.BtnHeight = 30;
+            s.BackGround = background; s.Bullet = calibration; s.AudioResource = s_Music; s.BtnWidth = 100; s.BtnHeight = 30;
             s.textColr_R = 1; s.textColr_G = 1; s.textColr_B = 1;
         }).Add<GameOverUI>(s =>
         {
-            s.AudioResource = music;
+            s.AudioResource = s_Music;
             s.HighScore_Position_X = 0.1f; s.HighScore_Position_Y = 0.8f; s.HighScore_BtnWidth = 100; s.HighScore_BtnHeight = 35;
             s.Restart_Position_X = 0.4f; s.Restart_Position_Y = 0.8f; s.Restart_BtnWidth = 100; s.Restart_BtnHeight = 35;
             s.Quit_Position_X = 0.7f; s.Quit_Position_Y = 0.8f; s.Quit_BtnWidth = 100; s.Quit_BtnHeight = 35;
@@ -291,16 +348,14 @@ public static class SceneTable
         return player;
     }
 
-    /// <summary>A clip played when the scene starts, firing its events (time, method) on the object.</summary>
-    private static void Clip(Animation animation, float length, params (float, string)[] events)
+    /// <summary>A clip that plays when the object wakes, firing its events (time, method) on the object; it ends with the last.</summary>
+    private static void Clip(Animation animation, string name, params (float, string)[] events)
     {
-        var clip = new AnimationClip { name = "Countdown", length = length };
-        foreach (var (time, method) in events) clip.events.Add(new KeyValuePair<float, string>(time, method));
+        var clip = new AnimationClip { name = name };
+        foreach (var (time, method) in events) { clip.events.Add(new KeyValuePair<float, string>(time, method)); clip.length = time; }
         animation.clip = clip.name;
         animation.clips[clip.name] = clip;
     }
-
-    private static GameObject s_Explosion;
 
     /// <summary>The level's BulletEmitter_01 with its four bullet prefabs, moved by the level's bullet script.</summary>
     private static GameObject Emitter<TBullet>() where TBullet : Component, new()
@@ -324,6 +379,13 @@ public static class SceneTable
     private static void Inspector(Component script, params (string, object)[] values)
     {
         foreach (var (name, value) in values) script.GetType().GetField(name)?.SetValue(script, value);
+    }
+
+    /// <summary>A cake prefab: tag Cake, carried towards the princess by Bullet_Normal_03.</summary>
+    private static GameObject Cake(string name)
+    {
+        return Prefab(name, "Cake").Add<Renderer>().Add<Collider>(c => c.size = new Vector3(0.6f, 0.6f, 2))
+            .Add<Bullet_Normal_03>(s => s.currentSpeed = 2);
     }
 
     /// <summary>A pick-up prefab, known to the player by its tag.</summary>

@@ -559,7 +559,7 @@ public class FunModePlayer : MonoBehaviour{
 		if( BigSize > 6 ) if( Time.time > ( this.BigSizeTime + 2 )){
 			if( Lives < 10 && Lives > 0){
 				Lives ++;
-				this.gameObject.BroadcastMessage("HPSetRatio",Lives * 0.1f);
+				this.gameObject.BroadcastMessage("ChangeHpRate",Lives * 0.1f);
 			}
 			this.BigSizeTime = Time.time;
 		}
@@ -746,7 +746,7 @@ public class FunModePlayer : MonoBehaviour{
 				}
 			}
 			
-			if ( this.CharactorStatus ) this.gameObject.BroadcastMessage("HPSetRatio",Lives * 0.1f);
+			if ( this.CharactorStatus ) this.gameObject.BroadcastMessage("ChangeHpRate",Lives * 0.1f);
 			
 			Instantiate(ExplosionPrefab,transform.position,Quaternion.identity);
 			
@@ -801,8 +801,8 @@ public class FunModePlayer : MonoBehaviour{
 			
 
 			Destroy(otherObject.gameObject);//Cake Remove
-			// The cake is counted as one of the live bullets, so this count drops with it.
-			Globle.CurrentBulletCount --;
+			// The emitter counts live cakes, so this count drops with the eaten one.
+			Globle.CurrentCakeCount --;
 			
 			this.Recover_Time = Time.time;
 			PrincessModel.GetComponent<Animation>().Play("eat");

@@ -780,7 +780,7 @@ public class Player : MonoBehaviour
 			if((CharactorStatus))
 			{
 				// The HP ratio assumes 10 lives as full, which matches Level_06.
-				gameObject.BroadcastMessage("HPSetRatio", Lives * 0.1f);
+				gameObject.BroadcastMessage("ChangeHpRate", Lives * 0.1f);
 			}
 			Instantiate(ExplosionPrefab, transform.position, Quaternion.identity);
 			if((LevelName != "ClassicalLevel") && (otherObject.tag != "FireBall"))

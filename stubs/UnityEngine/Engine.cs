@@ -42,6 +42,7 @@ namespace UnityEngine
         private static readonly Dictionary<string, Action> s_Scenes = new Dictionary<string, Action>();
         private static readonly List<string> s_BuildOrder = new List<string>();
         private static readonly Queue<Event> s_Events = new Queue<Event>();
+        private static readonly HashSet<string> s_Errors = new HashSet<string>();
         private static string s_PendingLevel;
         private static AsyncOperation s_PendingOperation;
         private static bool s_Building;
@@ -107,7 +108,13 @@ namespace UnityEngine
                 object result = m.Invoke(target, ps.Length == 0 ? null : new[] { arg });
                 return result;
             }
-            catch (TargetInvocationException e) { Debug.LogError(target.GetType().Name + "." + name + ": " + e.InnerException); return null; }
+            catch (TargetInvocationException e)
+            {
+                // Like the editor's collapsed console: each distinct error is logged once.
+                string error = target.GetType().Name + "." + name + ": " + e.InnerException;
+                if (s_Errors.Add(error)) Debug.LogError(error);
+                return null;
+            }
         }
 
         private static bool Has(MonoBehaviour target, string name) { return Method(target.GetType(), name) != null; }
@@ -120,13 +127,19 @@ namespace UnityEngine
 
         internal static void Send(GameObject go, string name, object arg, bool toChildren)
         {
+            if (!Deliver(go, name, arg, toChildren)) Debug.Log("SendMessage " + name + " has no receiver!");
+        }
+
+        /// <summary>Calls the method on the object's scripts (and its active children's); false when none has it.</summary>
+        private static bool Deliver(GameObject go, string name, object arg, bool toChildren)
+        {
             bool received = false;
             foreach (var mb in go.components.OfType<MonoBehaviour>().ToList())
                 if (Has(mb, name)) { received = true; Run(mb, name, arg); }
             if (toChildren)
                 foreach (var child in go.transform.m_Children.ToList())
-                    if (child.gameObject.activeInHierarchy) { Send(child.gameObject, name, arg, true); received = true; }
-            if (!received) Debug.Log("SendMessage " + name + " has no receiver!");
+                    if (child.gameObject.activeInHierarchy) received |= Deliver(child.gameObject, name, arg, true);
+            return received;
         }
 
         // ---- creation, activation, destruction ----
