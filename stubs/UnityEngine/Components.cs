@@ -43,11 +43,9 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1;
-        public bool loop;
-        public bool isPlaying { get; private set; }
+        public bool isPlaying;
         public void Play() { isPlaying = true; }
         public void Pause() { isPlaying = false; }
-        public void Stop() { isPlaying = false; }
     }
 
     public static class AudioListener
@@ -55,7 +53,7 @@ namespace UnityEngine
         public static float volume = 1;
     }
 
-    public enum WrapMode { Default, Once, Loop }
+    public enum WrapMode { Default, Once }
 
     /// <summary>A clip: its length and the events it fires (method name at a time into the clip).</summary>
     public class AnimationClip
@@ -67,7 +65,6 @@ namespace UnityEngine
 
     public class AnimationState
     {
-        public float speed = 1;
         public WrapMode wrapMode;
     }
 
@@ -80,11 +77,9 @@ namespace UnityEngine
         public string clip;
         public Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
         private readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
-        public WrapMode wrapMode;
 
         public AnimationState this[string name] { get { return m_States.TryGetValue(name, out var s) ? s : m_States[name] = new AnimationState(); } }
-        public bool isPlaying { get { return m_Playing != null && (Time.time < m_Until || wrapMode == WrapMode.Loop); } }
-        public bool IsPlaying(string name) { return isPlaying && m_Playing == name; }
+        public bool IsPlaying(string name) { return m_Playing == name && Time.time < m_Until; }
         public bool Play() { return Play(clip); }
         public bool Play(string name)
         {
@@ -100,7 +95,6 @@ namespace UnityEngine
     public class ParticleEmitter : Component
     {
         public bool enabled = true;
-        public bool emit = true;
     }
 
     public class Collider : Component

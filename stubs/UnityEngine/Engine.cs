@@ -66,10 +66,8 @@ namespace UnityEngine
         /// <summary>Registers a scene's builder at the next build index.</summary>
         public static void Scene(string name, Action build) { s_Scenes[name] = build; s_BuildOrder.Add(name); }
         public static string SceneName(int index) { return s_BuildOrder[index]; }
-        public static int SceneIndex(string name) { return s_BuildOrder.IndexOf(name); }
 
         public static IEnumerable<GameObject> Live() { return s_Objects.Where(g => g && g.activeInHierarchy).ToList(); }
-        public static IEnumerable<GameObject> All() { return s_Objects.Where(g => g).ToList(); }
 
         internal static void Add(GameObject go) { s_Objects.Add(go); }
 
@@ -199,11 +197,9 @@ namespace UnityEngine
                 }
         }
 
-        internal static void Destroy(Object obj, float t)
+        internal static void Destroy(Object obj)
         {
-            if (!obj) return;
-            if (t > 0) s_Timed.Add(new KeyValuePair<float, Action>(Time.time + t, () => s_ToDestroy.Add(obj)));
-            else s_ToDestroy.Add(obj);
+            if (obj) s_ToDestroy.Add(obj);
         }
 
         private static void MarkDestroyed(GameObject go)
@@ -234,11 +230,6 @@ namespace UnityEngine
             s_Coroutines.Add(co);
             Step(co);
             return co;
-        }
-
-        internal static void StopCoroutines(MonoBehaviour owner)
-        {
-            foreach (var co in s_Coroutines.Where(c => c.m_Owner == (object)owner)) co.m_Done = true;
         }
 
         private static void Step(Coroutine co)

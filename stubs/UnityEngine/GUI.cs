@@ -12,8 +12,6 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        public Texture2D() { }
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
         /// <summary>A blank placeholder: every pixel is opaque white.</summary>
         public Color GetPixel(int x, int y) { return Color.white; }
     }
@@ -30,22 +28,15 @@ namespace UnityEngine
     {
         public string name = "";
         public Font font;
-        public int fontSize;
         public GUIStyleState normal = new GUIStyleState();
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { name = other.name; font = other.font; fontSize = other.fontSize; normal = new GUIStyleState { textColor = other.normal.textColor, background = other.normal.background }; }
     }
 
     public class GUISkin : Object
     {
         public GUIStyle label = new GUIStyle { name = "label" };
         public GUIStyle button = new GUIStyle { name = "button" };
-        public GUIStyle[] customStyles = new GUIStyle[0];
-        public GUIStyle GetStyle(string styleName)
-        {
-            foreach (var s in customStyles) if (s.name == styleName) return s;
-            return new GUIStyle { name = styleName };
-        }
+        /// <summary>A placeholder skin has no custom styles: each name gets a plain style of that name.</summary>
+        public GUIStyle GetStyle(string styleName) { return new GUIStyle { name = styleName }; }
     }
 
     public static class GUI
@@ -55,7 +46,6 @@ namespace UnityEngine
         private static GUISkin s_Skin;
 
         public static GUISkin skin { get { return s_Skin ? s_Skin : (s_Skin = new GUISkin { name = "default skin" }); } set { s_Skin = value; } }
-        public static Color color = Color.white;
 
         internal static void BeginPass() { s_Groups.Clear(); }
 

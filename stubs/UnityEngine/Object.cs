@@ -25,10 +25,8 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b) { return !(a == b); }
         public override string ToString() { return name; }
 
-        public static Object Instantiate(Object original) { return Engine.Clone(original, null, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, position, rotation); }
-        public static void Destroy(Object obj) { Engine.Destroy(obj, 0); }
-        public static void Destroy(Object obj, float t) { Engine.Destroy(obj, t); }
+        public static void Destroy(Object obj) { Engine.Destroy(obj); }
         public static void DontDestroyOnLoad(Object target) { Engine.Keep(target); }
     }
 
@@ -51,7 +49,6 @@ namespace UnityEngine
         internal void Attach(Component c) { c.m_GameObject = this; m_Components.Add(c); }
 
         public bool active { get { return m_Active; } set { SetActive(value); } }
-        public bool activeSelf { get { return m_Active; } }
         /// <summary>Active itself and under active parents.</summary>
         public bool activeInHierarchy { get { return m_Active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
         public void SetActive(bool value)
@@ -98,7 +95,6 @@ namespace UnityEngine
 
         public void SendMessage(string methodName) { Engine.Send(this, methodName, null, false); }
         public void SendMessage(string methodName, object value) { Engine.Send(this, methodName, value, false); }
-        public void BroadcastMessage(string methodName) { Engine.Send(this, methodName, null, true); }
         public void BroadcastMessage(string methodName, object value) { Engine.Send(this, methodName, value, true); }
 
         public static GameObject Find(string name)
@@ -107,7 +103,6 @@ namespace UnityEngine
             return Engine.Live().FirstOrDefault(g => g.name == name);
         }
         public static GameObject FindWithTag(string tag) { return Engine.Live().FirstOrDefault(g => g.tag == tag); }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
         public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.Live().Where(g => g.tag == tag).ToArray(); }
     }
 
@@ -136,7 +131,6 @@ namespace UnityEngine
 
         public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
-        public void BroadcastMessage(string methodName, object value) { m_GameObject.BroadcastMessage(methodName, value); }
     }
 
     public class Behaviour : Component
@@ -151,7 +145,6 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Engine.Call(this, methodName, null)); }
-        public void StopAllCoroutines() { Engine.StopCoroutines(this); }
         public void Invoke(string methodName, float time) { Engine.Later(this, methodName, time); }
         public static void print(object message) { Debug.Log(message); }
     }
@@ -177,11 +170,6 @@ namespace UnityEngine
                 foreach (var child in m_Children) child.position += delta;
             }
         }
-        public Vector3 localPosition
-        {
-            get { return m_Parent ? m_Position - m_Parent.position : m_Position; }
-            set { position = m_Parent ? m_Parent.position + value : value; }
-        }
         public Transform parent
         {
             get { return m_Parent; }
@@ -192,8 +180,6 @@ namespace UnityEngine
                 if (value) value.m_Children.Add(this);
             }
         }
-        public int childCount { get { return m_Children.Count; } }
-        public IEnumerable<Transform> children { get { return m_Children; } }
 
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
@@ -205,22 +191,7 @@ namespace UnityEngine
         {
             position += relativeTo == Space.Self ? rotation * translation : translation;
         }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-        public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
 
-        public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
-        public void Rotate(Vector3 eulerAngles, Space relativeTo)
-        {
-            Quaternion q = Quaternion.Euler(eulerAngles);
-            rotation = relativeTo == Space.Self ? rotation * q : q * rotation;
-        }
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-        public void Rotate(float x, float y, float z, Space relativeTo) { Rotate(new Vector3(x, y, z), relativeTo); }
-        public void Rotate(Vector3 axis, float angle, Space relativeTo)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            rotation = relativeTo == Space.Self ? rotation * q : q * rotation;
-        }
-        public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position); }
+        public void Rotate(Vector3 eulerAngles) { rotation = rotation * Quaternion.Euler(eulerAngles); }
     }
 }
