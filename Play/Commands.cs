@@ -30,7 +30,7 @@ public static class Commands
             string before = Application.loadedLevelName;
             Engine.Frame();
             if (Application.loadedLevelName != before)
-                s_Loaded.AppendFormat(CultureInfo.InvariantCulture, "-- {0} loaded at t={1:0.00}s\n", Application.loadedLevelName, Time.time);
+                s_Loaded.AppendFormat(CultureInfo.InvariantCulture, "-- {0} loaded at t={1:0.00}s\n", Application.loadedLevelName, Time.time).Append(Texts());
         }
     }
 
@@ -88,6 +88,13 @@ public static class Commands
         s_Loaded.Clear();
         sb.AppendFormat(CultureInfo.InvariantCulture, "== {0}  t={1:0.00}s ==\n", Application.loadedLevelName, Time.time);
         foreach (var d in Engine.Drawn.Where(d => d.Rect.width > 0 && d.Rect.height > 0)) sb.Append("  ").Append(d).Append('\n');
+        return sb.Append(Texts()).ToString();
+    }
+
+    /// <summary>The GUITexture, GUIText and TextMesh contents of the active objects.</summary>
+    private static string Texts()
+    {
+        var sb = new StringBuilder();
         foreach (var go in Engine.Live())
         {
             var gt = go.GetComponent<GUITexture>();

@@ -11,6 +11,8 @@ public class StartUpTests
         Fresh.Start();
         Assert.Equal("Logo", Application.loadedLevelName);
         string screen = Commands.Run("wait 10");
+        Assert.Contains("-- Loading loaded", screen);
+        Assert.Contains("GUITexture Loading: loading", screen);
         Assert.Equal("MainMenu", Application.loadedLevelName);
         Assert.Contains("texNormal_Wind", screen);
         Assert.Contains("texClassical_Wind", screen);
