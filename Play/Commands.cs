@@ -73,7 +73,7 @@ public static class Commands
             ClickAt(x, y);
             return Show();
         }
-        var shown = Engine.Drawn.Where(d => d.Rect.width > 0 && d.Rect.height > 0).ToList();
+        var shown = Shown().ToList();
         var target = shown.LastOrDefault(d => d.Text == name || d.Texture == name)
             ?? shown.LastOrDefault(d => (d.Text ?? "").IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0
                                      || (d.Texture ?? "").IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0);
@@ -87,9 +87,12 @@ public static class Commands
         var sb = new StringBuilder(s_Loaded.ToString());
         s_Loaded.Clear();
         sb.AppendFormat(CultureInfo.InvariantCulture, "== {0}  t={1:0.00}s ==\n", Application.loadedLevelName, Time.time);
-        foreach (var d in Engine.Drawn.Where(d => d.Rect.width > 0 && d.Rect.height > 0)) sb.Append("  ").Append(d).Append('\n');
+        foreach (var d in Shown()) sb.Append("  ").Append(d).Append('\n');
         return sb.Append(Texts()).ToString();
     }
+
+    /// <summary>What OnGUI drew last frame that has an area (a zero-size rect draws nothing).</summary>
+    private static System.Collections.Generic.IEnumerable<Drawing> Shown() { return Engine.Drawn.Where(d => d.Rect.width > 0 && d.Rect.height > 0); }
 
     /// <summary>The GUITexture, GUIText and TextMesh contents of the active objects.</summary>
     private static string Texts()

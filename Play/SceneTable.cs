@@ -114,13 +114,11 @@ public static class SceneTable
             });
             Level<UpdateHighScore_02, Item_02>(items);
             Emitter<Bullet_Normal_02>();
-            var rainbow = Prefab("Rainbow").Add<Renderer>().Add<Collider>().Add<Rainbow>(s => s.RainbowSpeed = 0.5f);
-            var cloud = Prefab("Cloud").Add<Renderer>().Add<Cloud>(s => { s.Scale_X_Min = s.Scale_Y_Min = 1; s.Scale_X_Max = s.Scale_Y_Max = 2; s.CloudSpeed_Min = 0.5f; s.CloudSpeed_Max = 1; s.ScaleSpeed = 0.01f; });
-            rainbow.transform.parent = cloud.transform;
-            var dodgingRainbow = Prefab("DodgingRainbow").Add<Renderer>().Add<Collider>().Add<Rainbow>(s => s.RainbowSpeed = 0.5f);
-            var dodgingCloud = Prefab("DodgingCloud").Add<Renderer>().Add<DodgingCloud>(s => { s.Scale_X_Min = s.Scale_Y_Min = 1; s.Scale_X_Max = s.Scale_Y_Max = 2; s.CloudSpeed_Min = 0.5f; s.CloudSpeed_Max = 1; s.ScaleSpeed = 0.01f; });
-            dodgingRainbow.transform.parent = dodgingCloud.transform;
-            Make("CloudEmiiter").Add<CloudEmiiter>(s => { s.Cloud = cloud; s.DodgingCloud = dodgingCloud; s.Rate_01 = 6; s.Rate_02 = 5; s.Rate_03 = 4; s.Rate_04 = 3; });
+            Make("CloudEmiiter").Add<CloudEmiiter>(s =>
+            {
+                s.Cloud = Cloud<Cloud>("Cloud", "Rainbow"); s.DodgingCloud = Cloud<DodgingCloud>("DodgingCloud", "DodgingRainbow");
+                s.Rate_01 = 6; s.Rate_02 = 5; s.Rate_03 = 4; s.Rate_04 = 3;
+            });
         },
         ["Level_03"] = () =>
         {
@@ -153,7 +151,7 @@ public static class SceneTable
                 s.Item_Key = Item("Key_04", "Key");
             });
             var player = Level<UpdateHighScore_04, Item_01>(items);
-            var emitter = Emitter<Bullet_Normal>();
+            Emitter<Bullet_Normal>();
             var bubble = Prefab("Bubble").Add<Renderer>().Add<Collider>(c => c.size = new Vector3(0.8f, 0.8f, 2)).Add<Bubble>(s =>
             {
                 s.Scale_Min = 1; s.Scale_Max = 2; s.ScaleSpeed = 0.01f; s.MinSpeed = 0.5f; s.MaxSpeed = 1; s.MinSinSpeed = 1; s.MaxSinSpeed = 2;
@@ -348,7 +346,7 @@ public static class SceneTable
         return player;
     }
 
-    /// <summary>A clip that plays when the object wakes, firing its events (time, method) on the object; it ends with the last.</summary>
+    /// <summary>The animation's default clip, firing its events (time, method) on the object; it ends with the last.</summary>
     private static void Clip(Animation animation, string name, params (float, string)[] events)
     {
         var clip = new AnimationClip { name = name };
@@ -379,6 +377,15 @@ public static class SceneTable
     private static void Inspector(Component script, params (string, object)[] values)
     {
         foreach (var (name, value) in values) script.GetType().GetField(name)?.SetValue(script, value);
+    }
+
+    /// <summary>A falling cloud prefab (Cloud or DodgingCloud, which name their numbers alike) carrying its rainbow.</summary>
+    private static GameObject Cloud<TCloud>(string name, string rainbow) where TCloud : Component, new()
+    {
+        var cloud = Prefab(name).Add<Renderer>().Add<TCloud>(s => Inspector(s, ("Scale_X_Min", 1f), ("Scale_Y_Min", 1f), ("Scale_X_Max", 2f),
+            ("Scale_Y_Max", 2f), ("CloudSpeed_Min", 0.5f), ("CloudSpeed_Max", 1f), ("ScaleSpeed", 0.01f)));
+        Prefab(rainbow).Add<Renderer>().Add<Collider>().Add<Rainbow>(s => s.RainbowSpeed = 0.5f).transform.parent = cloud.transform;
+        return cloud;
     }
 
     /// <summary>A cake prefab: tag Cake, carried towards the princess by Bullet_Normal_03.</summary>

@@ -17,6 +17,7 @@ namespace UnityEngine
         public Shader shader;
         public Texture mainTexture;
         public Vector2 mainTextureOffset, mainTextureScale = new Vector2(1, 1);
+        internal Material Copy() { return (Material)MemberwiseClone(); }
         public void SetTextureOffset(string propertyName, Vector2 offset) { mainTextureOffset = offset; }
         public void SetTextureScale(string propertyName, Vector2 scale) { mainTextureScale = scale; }
     }

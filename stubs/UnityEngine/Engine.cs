@@ -49,7 +49,7 @@ namespace UnityEngine
 
         /// <summary>What OnGUI drew in the last frame.</summary>
         public static readonly List<Drawing> Drawn = new List<Drawing>();
-        public static readonly List<Drawing> Drawing = new List<Drawing>();
+        internal static readonly List<Drawing> Drawing = new List<Drawing>();
         public static string LoadedLevelName = "";
         public static bool QuitRequested;
 
@@ -102,9 +102,7 @@ namespace UnityEngine
             if (m == null) return null;
             try
             {
-                var ps = m.GetParameters();
-                object result = m.Invoke(target, ps.Length == 0 ? null : new[] { arg });
-                return result;
+                return m.Invoke(target, m.GetParameters().Length == 0 ? null : new[] { arg });
             }
             catch (TargetInvocationException e)
             {
@@ -183,7 +181,10 @@ namespace UnityEngine
             return copy;
         }
 
-        /// <summary>Copies the serialized (public, not NonSerialized) fields, pointing references into the copy.</summary>
+        /// <summary>
+        /// Copies the serialized (public, not NonSerialized) fields, pointing references into the copy;
+        /// arrays and materials are copied, so each clone colours and animates on its own.
+        /// </summary>
         private static void CopyFields(object from, object to, Dictionary<object, object> map)
         {
             for (var t = from.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
@@ -193,6 +194,7 @@ namespace UnityEngine
                     object v = f.GetValue(from);
                     if (v != null && map.TryGetValue(v, out var mapped)) v = mapped;
                     else if (v is Array a) v = a.Clone();
+                    else if (v is Material m) v = m.Copy();
                     f.SetValue(to, v);
                 }
         }
@@ -307,10 +309,11 @@ namespace UnityEngine
             s_Events.Clear();
             passes.Add(new Event { type = EventType.Repaint, mousePosition = Input.GuiMouse() });
             Drawing.Clear();
+            var scripts = Scripts().Where(mb => mb.m_Started && Has(mb, "OnGUI")).ToList();
             foreach (var e in passes)
             {
                 UnityEngine.Event.current = e;
-                foreach (var mb in Scripts()) if (mb.m_Started && Has(mb, "OnGUI")) { GUI.BeginPass(); Call(mb, "OnGUI", null); }
+                foreach (var mb in scripts) if (mb && mb.enabled) { GUI.BeginPass(); Call(mb, "OnGUI", null); }
                 if (e.type == EventType.MouseUp) GUI.s_PressPoint = null;
             }
             Drawn.Clear();
