@@ -223,7 +223,7 @@ public static class SceneTable
                 p => p.Add<Player>(s =>
                 {
                     s.PlayerSpeed = 4; s.GetHitTime_Duration = 2; s.PlayerRender = s_Render; s.AudioResource = s_Music; s.ExplosionPrefab = s_Explosion;
-                }).Add<Player_UI_Classical>(s => { s.Gracity = s_Countdown; s.PlayerRender = s_Render; s.AudioResource = s_Music; })
+                }).Add<Player_UI_Classical>(s => { s.Gracity = s_Countdown; s.PlayerRender = p; s.AudioResource = s_Music; })
                     .Add<UpdateHighScore_Classical>());
             Make("BulletEmitter").Add<BulletEmitter>(s =>
             {
@@ -384,7 +384,7 @@ public static class SceneTable
     {
         var cloud = Prefab(name).Add<Renderer>().Add<TCloud>(s => Inspector(s, ("Scale_X_Min", 1f), ("Scale_Y_Min", 1f), ("Scale_X_Max", 2f),
             ("Scale_Y_Max", 2f), ("CloudSpeed_Min", 0.5f), ("CloudSpeed_Max", 1f), ("ScaleSpeed", 0.01f)));
-        Prefab(rainbow).Add<Renderer>().Add<Collider>().Add<Rainbow>(s => s.RainbowSpeed = 0.5f).transform.parent = cloud.transform;
+        Prefab(rainbow).Add<Renderer>().Add<Collider>().Add<AudioSource>().Add<Rainbow>(s => s.RainbowSpeed = 0.5f).transform.parent = cloud.transform;
         return cloud;
     }
 

@@ -74,6 +74,8 @@ public class ModeTests
         LevelTests.WaitForGameOver();
         Assert.Equal(0, global::Player.Lives);
         Assert.Equal(global::Player.surviveTime, PlayerPrefs.GetFloat("Score_Classical_01"));
+        Assert.DoesNotContain("Position_01_texture", Commands.Run("click 240 60"));
+        Assert.False(Globle.bPause);
         Commands.Run("click 400 260");
         Assert.Equal("HighScore_Classical", Application.loadedLevelName);
         Assert.Contains(global::Player.surviveTime.ToString("f2"), Commands.Run("wait 0.5"));
