@@ -65,12 +65,13 @@ public class DragControl : MonoBehaviour {
         {
             //只改变X.
             Vector3 vCurPos = gameObject.transform.position;
-            // deltaX is measured from the press point, not the last frame, so the offset is added
-            // again every frame while held and the view keeps drifting.
+            // deltaX is measured from the last frame's pointer, so the view follows the pointer;
+            // the press point's y is kept for the page check.
             float deltaX = GetMousePos().x - m_MouseDownPos.x;
 			print(deltaX);
             float correctX = deltaX * 0.005f;
             vCurPos.x +=correctX ;
+            m_MouseDownPos.x = GetMousePos().x;
             // Offset is clamped to -0.5..0.5 world units.
             vCurPos.x = Mathf.Clamp(vCurPos.x, -0.5f, 0.5f);
             if (correctX != 0)

@@ -696,11 +696,13 @@ public class FiveElementUIScript : MonoBehaviour {
 			
 		}
 		
-		// These rotate and quit controls are re-enabled after the tutorial block, so they stay
-		// available even on the first run.
+		// These rotate and quit controls stay hidden while the first-run tutorial shows; closing
+		// it enables them.
+		if(!tuition){
 		m_btnRotLeft.m_bEnable = true;
 		m_btnRotRight.m_bEnable = true;
 		QuitButtonObj.active = true;
+		}
 	}
 	
 	/// <summary>
@@ -725,8 +727,8 @@ public class FiveElementUIScript : MonoBehaviour {
 		if(!Suggestioned)
 			SuggestionTime += Time.deltaTime;
 		
-		// Debug key: pressing C sets the saved balance to 0.
-		if(Input.GetKeyDown("c")){
+		// Debug key, in the editor only: pressing C sets the saved balance to 0.
+		if(Application.isEditor && Input.GetKeyDown("c")){
 			PlayerPrefs.SetInt("Wonderful",0);
 		}
 	}
@@ -755,7 +757,7 @@ public class FiveElementUIScript : MonoBehaviour {
 		
 		
 		//0.10
-		if(Input.GetKeyDown(KeyCode.R)){
+		if(Application.isEditor && Input.GetKeyDown(KeyCode.R)){
 			PlayerPrefs.SetInt("Item_01_Level_03",0);
 			PlayerPrefs.SetInt("Item_02_Level_03",0);
 			PlayerPrefs.SetInt("Item_03_Level_03",0);
@@ -944,9 +946,10 @@ public class FiveElementUIScript : MonoBehaviour {
 				m_Conis_01.m_bEnable = false;
 				m_Multiplication_01.m_bEnable = false;
 			}else{
-				// When the balance is short, the Shop scene load is started at once. The sound and
-				// blink that follow only run for as long as this scene stays alive.
-				Application.LoadLevelAsync("Shop");
+				// When the balance is short, the Shop scene load is started at once, and only once.
+				// The sound and blink that follow only run for as long as this scene stays alive.
+				if(!isLoadNewScene) Application.LoadLevelAsync("Shop");
+				isLoadNewScene = true;
 				if(PlayerPrefs.GetInt("Wonderful") < Item_01_Price){
 		
 					audio.clip = Audio_Close;
@@ -987,7 +990,8 @@ public class FiveElementUIScript : MonoBehaviour {
 				m_Conis_02.m_bEnable = false;
 				m_Multiplication_02.m_bEnable = false;
 			}else{
-				Application.LoadLevelAsync("Shop");
+				if(!isLoadNewScene) Application.LoadLevelAsync("Shop");
+				isLoadNewScene = true;
 				if(PlayerPrefs.GetInt("Wonderful") < Item_02_Price){
 		
 					audio.clip = Audio_Close;
@@ -1026,7 +1030,8 @@ public class FiveElementUIScript : MonoBehaviour {
 				m_Conis_03.m_bEnable = false;
 				m_Multiplication_03.m_bEnable = false;
 			}else{
-				Application.LoadLevelAsync("Shop");
+				if(!isLoadNewScene) Application.LoadLevelAsync("Shop");
+				isLoadNewScene = true;
 				if(PlayerPrefs.GetInt("Wonderful") < Item_03_Price){
 		
 					audio.clip = Audio_Close;
@@ -1393,9 +1398,10 @@ public class FiveElementUIScript : MonoBehaviour {
 	//0.13
 	void ShowDiscount(){
 		
-			// Only a negative stored DiscountPos shows a discount. 0, which is also what an unset
-			// key returns, means no discount badge.
-			if(DiscountPos < 0){
+			// Only a negative stored DiscountPos, -(level*10+item), shows a discount, and only in
+			// that level's menu. 0, which is also what an unset key returns, means no discount badge.
+			if(DiscountPos < 0 && "0" + DiscountPos / -10 == LoadLevelNameShort){
+				bShowDiscountPic = true;
 			    
 				
 				switch(DiscountPrice){

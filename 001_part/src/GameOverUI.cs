@@ -291,7 +291,7 @@ public class GameOverUI : MonoBehaviour {
             {
                 
             }
-            if (Globle.GameOverUI == true)
+            if (Globle.GameOverUI == true && Loaded == false)
             {
                 if (GUI.Button(new Rect(0.75f * Screen.width, 0.75f * Screen.height, 0.2f * Screen.width, 0.15f * Screen.height), texVirtualShopButton, Style))
                 {
@@ -306,6 +306,7 @@ public class GameOverUI : MonoBehaviour {
         {
             if (m_HighScore.BtnClick())
             {
+                Loaded = true;
                 audio.clip = Audio_Button;
                 audio.Play();
                 if (LevelName == "Level_01")
@@ -358,7 +359,7 @@ public class GameOverUI : MonoBehaviour {
             {
 
             }
-            if (Globle.GameOverUI == true)
+            if (Globle.GameOverUI == true && Loaded == false)
             {
                 if (GUI.Button(new Rect(0.02f * Screen.width, 0.75f * Screen.height, 0.2f * Screen.width, 0.15f * Screen.height), texVirtualShopButton, Style))
                 {

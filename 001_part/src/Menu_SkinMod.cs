@@ -909,8 +909,8 @@ public class Menu_SkinMod : MonoBehaviour {
 	{
 		StartTime += Time.deltaTime;
 		
-		// Delete all
-		if (Input.GetKeyDown("c"))
+		// Delete all (a test key, in the editor only)
+		if (Application.isEditor && Input.GetKeyDown("c"))
 		{
 			PlayerPrefs.DeleteAll();
 		}

@@ -512,7 +512,7 @@ public class Menu_UI : MonoBehaviour {
 		}
 		
 // **************** FOR Test only ******************
-		 if(Input.GetKeyDown("c"))
+		 if(Application.isEditor && Input.GetKeyDown("c"))
 		{
 			PlayerPrefs.DeleteAll();		
 		}
@@ -786,10 +786,9 @@ public class Menu_UI : MonoBehaviour {
 		
 		
 		
-		// Clamping applies only while Normal is at or right of 0.1 * SWidth (48). During the
-		// slide-off Normal is left of that, so these clamps cannot pull the buttons back on
-		// screen.
-		if(m_btnNormal.m_BtnPos.x >= 0.1f * SWidth && STAGE == "Free")
+		// Clamping applies only while Normal is at or right of 0.1 * SWidth (48) and no scene is
+		// loading, so these clamps cannot pull the buttons back on screen during the slide-off.
+		if(m_btnNormal.m_BtnPos.x >= 0.1f * SWidth && STAGE == "Free" && LoadNormal == false)
 		{
 			
 				

@@ -112,12 +112,13 @@ public class MoreGameTest : MonoBehaviour {
 	
 	/// <summary>
 	/// Runs as a coroutine. The yield waits for the download to finish before the texture is read,
-	/// so the renderer is only touched after the request completes. The object must have a renderer
+	/// so the renderer is only touched after the request succeeds. The object must have a renderer
 	/// with a material.
 	/// </summary>
 	IEnumerator Start () {
 		WWW www = new WWW (url);
 		yield return www;
+		if (www.error == null)
 		renderer.material.mainTexture = www.texture;
 	}
 	

@@ -29,7 +29,7 @@ public class PositionSetting_Background : MonoBehaviour
 	{
 		if (Application.loadedLevelName == "Level_06")
 		{
-			gameObject.transform.position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y - 2.0f, 6f);
+			gameObject.transform.position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y - 1.5f, 6f);
 		} else
 		{
 			gameObject.transform.position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, 6f);

@@ -49,7 +49,7 @@ public class Story : MonoBehaviour {
 	
 	void OnGUI () 
 	{
-		 if (GUI.Button(new Rect(0.05f * Screen.width, 0.05f * Screen.height, 0.80f * Screen.width, 0.80f * Screen.height), texVirtualShopButton, stl_large))
+		 if (!LoadMainMenu&&GUI.Button(new Rect(0.05f * Screen.width, 0.05f * Screen.height, 0.80f * Screen.width, 0.80f * Screen.height), texVirtualShopButton, stl_large))
 		{
 			ShowNext();
 		}
@@ -75,6 +75,7 @@ public class Story : MonoBehaviour {
 		if(Stage >= tex_Story.Length)
 		{
 			Application.LoadLevelAsync(2);
+			LoadMainMenu=true;
 		}
 		else
 		{

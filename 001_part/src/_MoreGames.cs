@@ -47,12 +47,13 @@ public class _MoreGames : MonoBehaviour {
     {
         GUI.skin = myGUISkin;
 
-        // The slide is stepped inside OnGUI, which can run several times per frame, so the motion
-        // can be faster than moveSpeed suggests.
+        // The slide is stepped inside OnGUI, which can run several times per frame, so it moves
+        // only on the repaint event, once a frame.
         if (!isBack)
         {
             if (curX > 0)
             {
+                if (Event.current.type == EventType.Repaint)
                 curX -= Time.deltaTime * moveSpeed;
             }
             else
@@ -65,6 +66,7 @@ public class _MoreGames : MonoBehaviour {
         {
             if (curX < 2 * Screen.height)
             {
+                if (Event.current.type == EventType.Repaint)
                 curX += Time.deltaTime * moveSpeed;
             }
             else

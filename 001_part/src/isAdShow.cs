@@ -69,16 +69,20 @@ public class isAdShow : MonoBehaviour
 		{
 			print(ver[0]);
 			
-			// Only the first character of the system version is checked, so "10.x" reads as '1'
-			// and is not treated as 4 or 5.
+			// ios4 means version 4 or later: a first digit of 4 to 9, or a two-digit major
+			// version such as "10.x".
 			switch (ver[0])
 			{						
 			case '4':
 			case '5':
+			case '6':
+			case '7':
+			case '8':
+			case '9':
 				ios4 = true;
 				break;
 			default:
-				ios4 = false;	
+				ios4 = ver.Length > 1 && char.IsDigit(ver[1]);	
 				break;
             }	
 		}

@@ -194,8 +194,8 @@ public class HighScore_01 : MonoBehaviour
 				GUI.Label(new Rect(0.35f * Screen.width, 0.9f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "loading...", tempstyle_normal);
 		}
 		
-		// Pressing C clears all stored PlayerPrefs, including the five scores.
-		if(Input.GetKeyDown("c"))
+		// In the editor, pressing C clears all stored PlayerPrefs, including the five scores.
+		if(Application.isEditor && Input.GetKeyDown("c"))
 		{
 			PlayerPrefs.DeleteAll();
 		}

@@ -151,8 +151,8 @@ public class HighScore_02 : MonoBehaviour
 				GUI.Label(new Rect(0.32f * Screen.width , 0.9f *Screen.height, 0.7f * SWidth, 0.3f * SHeight), "loading...", Normal_fontStyle);	
 		}
 		
-		// Pressing c wipes every PlayerPrefs key, all stored scores included.
-		if(Input.GetKeyDown("c"))
+		// In the editor, pressing c wipes every PlayerPrefs key, all stored scores included.
+		if(Application.isEditor && Input.GetKeyDown("c"))
 			PlayerPrefs.DeleteAll();
 		
 		// Loaded guards the async load so held touches over many frames start it only once.

@@ -225,7 +225,7 @@ public class HighScore_03 : MonoBehaviour
 		
 		
 		// Deletes every PlayerPrefs key, not only the five score entries.
-		if (Input.GetKeyDown("c"))
+		if (Application.isEditor && Input.GetKeyDown("c"))
 		{
 			PlayerPrefs.DeleteAll();
 		}

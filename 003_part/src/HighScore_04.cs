@@ -192,8 +192,8 @@ public class HighScore_04 : MonoBehaviour
 				GUI.Label(new Rect (0.4f*Screen.width,0.95f*Screen.height,0.7f*SWidth,0.3f*SHeight),"LOADING...",standard);
 		}
 		
-		// Pressing C clears all saved prefs, scores included.
-		if (Input.GetKeyDown("c"))  
+		// In the editor, pressing C clears all saved prefs, scores included.
+		if (Application.isEditor && Input.GetKeyDown("c"))  
 			PlayerPrefs.DeleteAll();
 		
 		// Loaded makes sure the menu scene is requested only once, though OnGUI runs many times

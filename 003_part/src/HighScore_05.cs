@@ -205,7 +205,7 @@ public class HighScore_05 : MonoBehaviour {
 	}
 
 
-if (Input.GetKeyDown("c"))
+if (Application.isEditor && Input.GetKeyDown("c"))
 	PlayerPrefs.DeleteAll();
 	
 

@@ -129,8 +129,8 @@ public class HighScore_06 : MonoBehaviour
             // after the first tap.
             if (!Loaded) GUI.Label(new Rect(0.3f * Screen.width, 0.9f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "tap to continue", textStyle); else GUI.Label(new Rect(0.35f * Screen.width, 0.9f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "loading...", textStyle);
         }
-        // The c key erases every PlayerPrefs key, including all five saved scores.
-        if (Input.GetKeyDown("c")) PlayerPrefs.DeleteAll();
+        // In the editor, the c key erases every PlayerPrefs key, including all five saved scores.
+        if (Application.isEditor && Input.GetKeyDown("c")) PlayerPrefs.DeleteAll();
         // Loaded blocks a second async load while touches keep arriving on later frames.
         if (Input.touchCount > 0 || Input.GetKeyDown("space")) if (!Loaded) {
             Application.LoadLevelAsync("MainMenu_06");

@@ -105,7 +105,7 @@ public class HighScore_Classical : MonoBehaviour {
 	 		}
 	 		} 
 	 		// Clears every PlayerPrefs key, not only the classical high scores.
-	 		if(Input.GetKeyDown("c")){
+	 		if(Application.isEditor && Input.GetKeyDown("c")){
 	 			PlayerPrefs.DeleteAll();
 	 		}
 		if(Input.touchCount > 0 || Input.GetKeyDown("space")){

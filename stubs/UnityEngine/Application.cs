@@ -41,6 +41,8 @@ namespace UnityEngine
     public sealed class WWW : AsyncOperation
     {
         public readonly Texture2D texture;
+        /// <summary>Null: the placeholder stands for a finished fetch.</summary>
+        public readonly string error;
         public WWW(string url) { texture = new Texture2D { name = url }; isDone = true; }
     }
 

@@ -208,6 +208,17 @@ public class LevelTests
     }
 
     [Fact]
+    public void OpeningAndClosingCalibrationPutsLevel06sBackgroundBack()
+    {
+        PlayIn("Level_06");
+        var background = GameObject.Find("PositionSetting_Background").transform;
+        Commands.Run("click Pause_texture");
+        Commands.Run("click Position_03_texture");
+        Commands.Run("click PositionDone_texture");
+        Assert.Equal(0, background.position.y, 3);
+    }
+
+    [Fact]
     public void TheTableTakesANewScoreByTheCodesRule()
     {
         Play("Score_Mogu_01", 500, "Score_Mogu_02", 400, "Score_Mogu_03", 300, "Score_Mogu_04", 200, "Score_Mogu_05", 100);

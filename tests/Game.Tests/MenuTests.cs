@@ -51,6 +51,19 @@ public class MenuTests
     }
 
     [Fact]
+    public void OnTheDeviceTheTestKeyWipesNoProgress()
+    {
+        Application.isEditor = false;
+        try
+        {
+            ToMainMenu(1);
+            Commands.Run("key c");
+            Assert.Equal(1, PlayerPrefs.GetInt("Tuition"));
+        }
+        finally { Application.isEditor = true; }
+    }
+
+    [Fact]
     public void StoryTurnsPagesShowsTheTipLateAndEndsOnTheWorldMap()
     {
         ToMainMenu();

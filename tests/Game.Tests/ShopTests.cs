@@ -42,6 +42,20 @@ public class ShopTests
     }
 
     [Fact]
+    public void OnTheDeviceTheWorldMapsTestKeyWipesNoProgress()
+    {
+        Application.isEditor = false;
+        try
+        {
+            Fresh.Scene("SkinMode", "Wonderful", 50, "LockedPlane", 1);
+            Commands.Run("key c");
+            Assert.Equal(50, PlayerPrefs.GetInt("Wonderful"));
+            Assert.Equal(1, PlayerPrefs.GetInt("LockedPlane"));
+        }
+        finally { Application.isEditor = true; }
+    }
+
+    [Fact]
     public void TheWorldMapsBackReturnsToTheMainMenu()
     {
         Fresh.Scene("SkinMode");
@@ -77,6 +91,17 @@ public class ShopTests
         Commands.Run("click 230 250");
         Assert.Equal(0, PlayerPrefs.GetInt("Item_02_Level_02"));
         Assert.Equal("Shop", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void TheItemShopShowsTheBadgeOfItsOwnLevelsDiscountOnly()
+    {
+        Fresh.Scene("MainMenu_02", "Tuition", 1, "DiscountPos", -21, "DiscountNumber", 20);
+        Commands.Run("wait 3");
+        Assert.Contains("texDiscount_20", Commands.Run("click ItemShop_Button"));
+        Fresh.Scene("MainMenu_01", "Tuition", 1, "DiscountPos", -21, "DiscountNumber", 20);
+        Commands.Run("wait 3");
+        Assert.DoesNotContain("texDiscount", Commands.Run("click ItemShop_Button"));
     }
 
     [Fact]
