@@ -38,12 +38,12 @@ public class Gui_AlphaButton
                 m_bIsClicked = true;
             }
         }
-        // Clearing m_bActive cancels a press, and returns true if the pointer is inside the rect
-        // during that event.
+        // Clearing m_bActive cancels a press; only a release inside the rect of an active button
+        // returns true.
         if (Event.current.type == EventType.MouseUp || !m_bActive)
         {
             m_bIsClicked = false;
-            if (GUI_Common.CheckRect(Event.current.mousePosition, myRect))
+            if (m_bActive && GUI_Common.CheckRect(Event.current.mousePosition, myRect))
             {
                 return true;
             }
@@ -74,11 +74,10 @@ public class Gui_AlphaButton
         if (!GUI_Common.CheckRect(Event.current.mousePosition, myRect))
             return false;
         
-        // The offset uses the unscaled position against the scaled mouse, so it matches texture
-        // pixels only at 480x320. GetPixel also needs a readable texture, and its y axis runs from
-        // the bottom.
-        Vector2 ScreenToPixel = new Vector2(Event.current.mousePosition.x - m_BtnPos.x,
-                                               Event.current.mousePosition.y - m_BtnPos.y);
+        // The offset within the scaled rect is mapped to texture pixels, with y flipped because
+        // GetPixel's y axis runs from the bottom. GetPixel also needs a readable texture.
+        Vector2 ScreenToPixel = new Vector2((Event.current.mousePosition.x - myPos.x) / mySize.x * m_BtnTexNormal.width,
+                                               (1 - (Event.current.mousePosition.y - myPos.y) / mySize.y) * m_BtnTexNormal.height);
 
         if (m_BtnTexNormal.GetPixel((int)ScreenToPixel.x, (int)ScreenToPixel.y).a < m_fAlphaThreshold)
             return false;

@@ -26,7 +26,7 @@ public class Gui_Anim
     /// </summary>
     public void Init()
     {
-        m_curFrap = m_arrFraps[0];
+        m_curFrap = m_arrFraps[m_arrIndex[0]];
     }
 
     public void Update()
@@ -42,12 +42,12 @@ public class Gui_Anim
         {
             m_fTimer = 0;
 
-            // After the last index the animation rests on array frame 0 and turns off; setting
-            // m_bEnable again replays it.
+            // After the last index the animation rests on the first listed frame and turns off;
+            // setting m_bEnable again replays it.
             if (m_icurIndex + 1 == m_arrIndex.Length)
             {
                 m_icurIndex = 0;
-                m_curFrap = m_arrFraps[m_icurIndex];
+                m_curFrap = m_arrFraps[m_arrIndex[m_icurIndex]];
                 m_bEnable = false;
 
                 return;

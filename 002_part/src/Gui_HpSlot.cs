@@ -45,10 +45,11 @@ public class Gui_HpSlot
         Vector2 mySize;
         Rect myRect;
 
-        // Rect is rebuilt before the frame is drawn, so this first value is only a default.
+        // The base background is drawn first, under the fill.
         myPos = GenSize(m_vecPos);
         mySize = GenSize(m_vecBackGroundSize);
         myRect = new Rect(myPos.x, myPos.y, mySize.x, mySize.y);
+        GUI.DrawTexture(myRect, m_texBackGroundBase);
 
         if (m_fCurLength > 0.1f)
         {
@@ -84,14 +85,13 @@ public class Gui_HpSlot
             }
             myRect = new Rect(myPos.x, myPos.y, mySize.x, mySize.y);
 
-            GUI.DrawTexture(myRect, m_texHead);
+            GUI.DrawTexture(myRect, m_texContent);
         }
 
-        // Frame textures are drawn after the fill so they cover its edges.
+        // The top frame is drawn after the fill so it covers its edges.
         myPos = GenSize(m_vecPos);
         mySize = GenSize(m_vecBackGroundSize);
         myRect = new Rect(myPos.x, myPos.y, mySize.x, mySize.y);
-        GUI.DrawTexture(myRect, m_texBackGroundBase);
         GUI.DrawTexture(myRect, m_texBackGroundTop);
     }
 
