@@ -48,7 +48,7 @@ public class BulletAnimation : MonoBehaviour
 				scale.x = flippedX;
 				gameObject.transform.localScale = scale;
 				
-				Direction_right = true;
+				Direction_right = false;
 				
 				// The direction is checked again after the wait, so a player who has crossed sides
 				// is still faced correctly.

@@ -145,9 +145,9 @@ public class BulletEmitter_06 : MonoBehaviour
 		if (num == 0)
 		{
 			// Cakes are created at (10, 10); the prefab's own script is expected to reposition
-			// them.
+			// them. A normal cake leaves the current kind as it is, so a refill does not end a
+			// special kind early.
 			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_01, new Vector3(x, y, z), transform.rotation);
-			bulletType = "cake01";
 		}
 		else if (num == 1)
 		{

@@ -48,7 +48,7 @@ public class Bullet_Move_02
 		Bullet_Normal_Script = (Bullet_Normal) GetComponent("Bullet_Normal");
 		DirectionVector = Vector3.zero;
 		if( Bullet_Normal_Script )
-            DirectionVector = new Vector3(offset_X + Bullet_Normal.VectorOffset, offset_Y + Bullet_Normal.VectorOffset, 0);
+            DirectionVector = new Vector3(offset_X + Bullet_Normal_Script.VectorOffset, offset_Y + Bullet_Normal_Script.VectorOffset, 0);
 			
 		// Negating localScale.x mirrors the sprite to match the direction sign; an x of exactly 0
 		// counts as right.

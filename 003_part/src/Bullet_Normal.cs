@@ -16,7 +16,7 @@ public class Bullet_Normal : MonoBehaviour {
         private float y;
 		private float z;
 
-        static public float VectorOffset;
+        public float VectorOffset;
 		/////////////////////// New Add //////////////////
 	   public float spriteSheetTotalRow;  
 	   public float spriteSheetCount = 1;
@@ -51,9 +51,8 @@ public class Bullet_Normal : MonoBehaviour {
             RandomPosition ();//做出子彈隨機出生位置
 
             DirectionVector = Vector3.zero;//子彈方向
-            // VectorOffset is static, so every bullet overwrites the shared value. Accurate and
-            // trace clones aim exactly at the player. Others get a spread in [-2, 2) added to both
-            // x and y, so the shot can miss.
+            // Each bullet keeps its own VectorOffset. Accurate and trace clones aim exactly at the
+            // player. Others get a spread in [-2, 2) added to both x and y, so the shot can miss.
             if (gameObject.name != "Bullet_Accurate(Clone)" && gameObject.name != "Bullet_Trace(Clone)")//亂數散射單位
             VectorOffset = Random.value * 4 - 2;
             else
@@ -119,8 +118,8 @@ public class Bullet_Normal : MonoBehaviour {
 			
 			///////////// 追蹤子彈進行時間判定 
 			if(this.gameObject.name=="Bullet_Trace(Clone)"){
-                // Start time for homing. Update stops homing once 5 to 9 seconds have passed.
-                StopTraceTime = Time.time;
+                // Homing stops once 5 to 9 seconds, drawn once here, have passed.
+                StopTraceTime = Time.time + Random.Range (5,10);
 	        }
 		}
 		// Update is called once per frame
@@ -139,7 +138,7 @@ public class Bullet_Normal : MonoBehaviour {
             DirectionVector.Normalize();
 			
 			/////////////////// 判斷如何開始追蹤或停止追蹤
-			if(TraceParameter >0 &&this.gameObject.name=="Bullet_Trace(Clone)" && Time.time > StopTraceTime + Random.Range (5,10)){
+			if(TraceParameter >0 &&this.gameObject.name=="Bullet_Trace(Clone)" && Time.time > StopTraceTime){
                TraceParameter=0;
 			}
 	        if(this.gameObject.name=="Bullet_Trace(Clone)"){
@@ -240,10 +239,9 @@ public class Bullet_Normal : MonoBehaviour {
              
 			int RandomBirth;
 			float randomX;
-			// Integer Random.Range excludes the upper bound, so RandomBirth is 1 to 4: case 0 is
-			// never chosen, and a 4 falls to default and returns with the position and z
-			// unchanged.
-			RandomBirth = Random.Range (1,5);
+			// Integer Random.Range excludes the upper bound, so RandomBirth is 0 to 3, one case
+			// for each edge.
+			RandomBirth = Random.Range (0,4);
 			randomX = Random.value;
 
   			switch (RandomBirth) {

@@ -73,9 +73,9 @@ public class Bullet_Normal_02 : MonoBehaviour
         // Spin rate in degrees per second; the int overload excludes the top, so 100 to 499.
         RotationRate = UnityEngine.Random.Range(100, 500);
 
-        // Spawn time of a trace bullet, the reference point for ending its homing.
+        // End of a trace bullet's homing, 5 to 9 seconds after spawn, drawn once.
         if (gameObject.name == "Bullet_Trace(Clone)")
-            StopTraceTime = Time.time;
+            StopTraceTime = Time.time + UnityEngine.Random.Range(5, 10);
      }
 
     // Update is called once per frame
@@ -96,10 +96,9 @@ public class Bullet_Normal_02 : MonoBehaviour
         //关闭追踪效果
         if (TraceParameter > 0
             && gameObject.name == "Bullet_Trace(Clone)"
-            && Time.time > StopTraceTime + UnityEngine.Random.Range(5, 10))
+            && Time.time > StopTraceTime)
         {
-            // Homing ends 5 to 9 seconds after spawn. The bound is redrawn each frame, so the
-            // exact cutoff varies from frame to frame.
+            // Homing ends 5 to 9 seconds after spawn.
             TraceParameter = 0;
         }
 
@@ -177,8 +176,8 @@ public class Bullet_Normal_02 : MonoBehaviour
         //比较精确的扩大范围方式
         //计算得到百分比数与范围宽度只之后使用随机范围，需要进行额外的计算工作。
         //并没有更高效，只是个人比较喜欢比较精确的方式
-        //生成1-4之间整数
-        number = UnityEngine.Random.Range(1, 5);
+        //生成0-3之间整数
+        number = UnityEngine.Random.Range(0, 4);
         //生成0-1之间随机小数
         temp = UnityEngine.Random.value;
 

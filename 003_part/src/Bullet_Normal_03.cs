@@ -92,7 +92,7 @@ public class Bullet_Normal_03 : MonoBehaviour
 		}
 		if (gameObject.name == "Bullet_Trace(Clone)")
 		{
-			StopTraceTime = UnityEngine.Time.time;
+			StopTraceTime = UnityEngine.Time.time + (float)UnityEngine.Random.Range(5, 10);
 		}
 	}
 
@@ -122,9 +122,9 @@ public class Bullet_Normal_03 : MonoBehaviour
 		{
 			if (gameObject.name == "Bullet_Trace(Clone)")
 			{
-				// The random 5..10 second limit is redrawn every frame, so homing stops at an
-				// unpredictable moment within that window rather than at a fixed one.
-				if (UnityEngine.Time.time > StopTraceTime + (float)UnityEngine.Random.Range(5, 10))
+				// The random 5..9 second limit was drawn once at spawn, so homing stops for good
+				// once it has passed.
+				if (UnityEngine.Time.time > StopTraceTime)
 				{
 					CurrentTraceParameter = 0f;
 				}

@@ -84,7 +84,7 @@ public class Item_01
 			// The clear runs as a coroutine, so nearby bullets vanish 0.5 s after the pickup.
 			StartCoroutine(DestroyBullet ());
 			GameObject PlayerDestroyBullet = null;
-			PlayerDestroyBullet = GameObject.Find("Player_DestroyBullet(Clone)");
+			PlayerDestroyBullet = otherObject.gameObject;
 			// The 0/1 values joined with & act as a logical AND: the effect spawns only if both
 			// the clone and the boom prefab exist.
 			if ( (((PlayerDestroyBullet) ? 1 : 0) & ((this.boom) ? 1 : 0))!= 0  )				Instantiate(this.boom, PlayerDestroyBullet.transform.position, Quaternion.identity);
@@ -121,7 +121,7 @@ public class Item_01
 			Globle.getItem ++;
 			ItemEmiiter.DestroyShadow();
 			GameObject PlayerBonus = null;
-			PlayerBonus = GameObject.Find("Player_Bonus(Clone)");
+			PlayerBonus = otherObject.gameObject;
 			if( PlayerBonus && (this.bonus))
 				Instantiate(this.bonus, PlayerBonus.transform.position, Quaternion.identity);
 			

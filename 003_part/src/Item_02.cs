@@ -52,8 +52,8 @@ public class Item_02 : MonoBehaviour
 			Globle.Score += 50;
 			Globle.ItemShowTime = Time.time +  2f;
 			GameObject original = null;
-			// Finds the first clone by name, which may not be the one just touched.
-			original = GameObject.Find("Player_DestroyBullet(Clone)");
+			// The effect goes where the touched item was.
+			original = otherObject.gameObject;
 			if(original && boom)
 				Instantiate(boom,original.transform.position, Quaternion.identity);
 			Destroy(otherObject.gameObject);
@@ -93,7 +93,7 @@ public class Item_02 : MonoBehaviour
 			///cancel the shadow of item
 			ItemEmiiter.DestroyShadow();
 			GameObject original = null;
-			original = GameObject.Find("Player_Bonus(Clone)");
+			original = otherObject.gameObject;
 			if(original && bonus)
 				Instantiate(bonus,original.transform.position, Quaternion.identity);
 		}

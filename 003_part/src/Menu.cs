@@ -66,6 +66,7 @@ public class Menu : MonoBehaviour {
 			CustomStyle_2.normal.textColor = Color.white;
 			CustomStyle_3.normal.textColor = Color.white;
 			text = "Use tilt to control";
+			GUI.Label(new Rect (Screen.width * 0.21f, Screen.height * 0.6f, 0.7f * SWidth, 0.3f * SHeight), text, CustomStyle_3);
 			if(loaded)GUI.Label(new Rect (Screen.width * 0.4f, Screen.height * 0.75f, 0.7f * SWidth, 0.3f * SHeight), "LOADING...", CustomStyle_3);
 		}
 

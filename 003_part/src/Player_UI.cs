@@ -507,7 +507,6 @@ public class Player_UI : UnityEngine.MonoBehaviour
 				if (Globle_Menu.isQuickPlay == true && Globle.addWonderful > 0)
 				{
 					UnityEngine.GUI.Label(new UnityEngine.Rect(0.55f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition(" +", Globle.addWonderful), guiStyle_normal);//add Wonderful
-					Globle_Menu.isQuickPlay = false;
 				}
 				int bestscore = default(int);
 				// Level_06 reads best score and survive time from FunModePlayer. The other levels

@@ -194,11 +194,11 @@ public class Player_UI_Classical : MonoBehaviour
 			GUI.Label(new Rect(0.3f*SWidth,0.3f*SHeight,0.7f*SWidth,0.3f*SHeight),"GAME OVER",_style_large);
 			GUI.Label(new Rect(0.35f*SWidth,0.6f*SHeight,0.5f*SWidth,0.3f*SHeight), "Survive:\t\t\t " + Player.surviveTime.ToString("f2"),_style_normal);
 			
-			// The best score is truncated to int, so a run of 30.4 against a stored 30.9 still
-			// beats 30 and shows NEW RECORD.
-			int bestScore = (int)PlayerPrefs.GetFloat("Score_Classical_01");
+			// The table already holds this run, so a new record equals the stored best; a run of
+			// 30.4 against a stored 30.9 shows no NEW RECORD.
+			float bestScore = PlayerPrefs.GetFloat("Score_Classical_01");
 			
-			if (Globle.GameOverUI && Player.surviveTime > bestScore ) {
+			if (Globle.GameOverUI && Player.surviveTime >= bestScore ) {
 				
 				// BlingTime counts GUI events, not frames: the label shows for counts 0..Duration
 				// and hides for Duration+1..2*Duration+1. With Duration 60 that is roughly a

@@ -81,6 +81,9 @@ public class Rainbow : MonoBehaviour
 	}
 	
 	public virtual void OnTriggerEnter (Collider otherObject){
+		// Only the player charges a rainbow or hides in a dodging one.
+		if(otherObject.tag != "Player")
+			return;
 		if(DodgingRainbow)	//if it is a dodging rainbow
 		{
 			Player.invincibility = true; //Set invincibility to true
@@ -105,9 +108,10 @@ public class Rainbow : MonoBehaviour
 	}
 	
 	public virtual void OnTriggerExit (Collider otherObject){
+		if(otherObject.tag != "Player")
+			return;
 		if(DodgingRainbow)	//if it is a dodging rainbow
 		{
-			// Any collider leaving also ends invincibility, as the collider is not checked.
 			Player.invincibility = false; //Set invincibility to false
 			PlayerScript.bHide = false; //Set bHide to false for showing Player
 		}else

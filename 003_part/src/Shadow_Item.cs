@@ -3,11 +3,12 @@ using UnityEngine;
 public class Shadow_Item : MonoBehaviour {
 	
 	public GameObject Shadow;
+	GameObject shadowInstance;
 	
 	// Use this for initialization
 	void Start () {
 		
-		GameObject shadowInstance = null;
+		shadowInstance = null;
 		float x,y;
 		
 		x = y = 0;
@@ -19,9 +20,9 @@ public class Shadow_Item : MonoBehaviour {
 		shadowInstance = (GameObject)Instantiate(Shadow, new Vector3(x, y-0.2f, 0.2f), Quaternion.Euler(0, 0, 0));
 	}
 	
-	// Update is called once per frame
-	void Update () {
-		if(!this)
-			Destroy(Shadow.gameObject);
+	// The shadow goes with the item.
+	void OnDestroy () {
+		if(shadowInstance)
+			Destroy(shadowInstance);
 	}
 }

@@ -32,6 +32,30 @@ public class LevelRuleTests
     }
 
     [Fact]
+    public void OnlyThePlayerChargesARainbowOrLeavesADodgingOne()
+    {
+        LevelTests.QuietIn("Level_02");
+        var clouds = GameObject.Find("CloudEmiiter");
+        clouds.SetActive(false);
+        var emitter = clouds.GetComponent<CloudEmiiter>();
+        var rainbow = (Rainbow)((GameObject)Object.Instantiate(emitter.Cloud, new Vector3(-5, 0, 0), Quaternion.identity)).GetComponentInChildren(typeof(Rainbow));
+        var dodging = (Rainbow)((GameObject)Object.Instantiate(emitter.DodgingCloud, new Vector3(5, 0, 0), Quaternion.identity)).GetComponentInChildren(typeof(Rainbow));
+        var bullet = LevelTests.Bullet();
+        bullet.transform.position = rainbow.transform.position;
+        Commands.Frames(1);
+        Assert.False(rainbow.PlayerEnter);
+
+        Player.transform.position = dodging.transform.position;
+        Commands.Frames(1);
+        Assert.True(global::Player.invincibility);
+        bullet.transform.position = dodging.transform.position + new Vector3(0, 0.65f, 0);
+        Commands.Frames(1);
+        bullet.transform.position = new Vector3(0, 5, 0);
+        Commands.Frames(1);
+        Assert.True(global::Player.invincibility);
+    }
+
+    [Fact]
     public void ThePailTakesAHitInsteadOfALifeAndASlowBulletCostsTwo()
     {
         LevelTests.QuietIn("Level_03");

@@ -69,7 +69,8 @@ public class LevelTests
         Assert.True(Globle.Score > 0);
         Assert.Equal(Globle.Score, PlayerPrefs.GetInt("Score_Mogu_01"));
         Assert.Equal(0, PlayerPrefs.GetInt("Score_Mogu_02"));
-        string screen = Commands.Run("look");
+        // NEW RECORD blinks, 61 frames on and 61 off, so one of two looks 61 frames apart shows it.
+        string screen = Commands.Run("look") + Commands.Run("wait 1.0167");
         Assert.Contains("\"GAME OVER\"", screen);
         Assert.Contains("\"NEW RECORD\"", screen);
     }
@@ -118,6 +119,24 @@ public class LevelTests
         Shoot();
         Assert.Equal(2, global::Player.Lives);
         Assert.Equal(10, Globle.Additional_Score);
+    }
+
+    [Theory]
+    [InlineData("Level_01")]
+    [InlineData("Level_02")]
+    public void EachBulletEntersAtAnEdgeTheTopOneIncluded(string level)
+    {
+        QuietIn(level);
+        bool top = false;
+        for (int i = 0; i < 20; i++)
+        {
+            var bullet = (GameObject)Object.Instantiate(s_Bullets.Bullet_Normal, Vector3.zero, Quaternion.identity);
+            Commands.Frames(1);
+            var at = bullet.transform.position;
+            Assert.True(at.magnitude > 4.4f, at.ToString());
+            top |= at.y > 4.4f && Mathf.Abs(at.x) < 7.4f;
+        }
+        Assert.True(top);
     }
 
     [Fact]

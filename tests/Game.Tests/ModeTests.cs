@@ -51,6 +51,20 @@ public class ModeTests
     }
 
     [Fact]
+    public void ASpecialCakeBurstEndsAndTheNormalCakesComeBack()
+    {
+        LevelTests.QuietIn("Level_06");
+        bool special = false, back = false;
+        for (int i = 0; i < 120 && !back; i++)
+        {
+            Commands.Run("wait 0.5");
+            if (Globle.bulletType.StartsWith("cake0") && Globle.bulletType != "cake01") special = true;
+            else back = special;
+        }
+        Assert.True(back);
+    }
+
+    [Fact]
     public void AHitTakesHpAndTheBarFollows()
     {
         LevelTests.QuietIn("Level_06");
