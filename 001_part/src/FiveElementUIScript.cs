@@ -699,9 +699,9 @@ public class FiveElementUIScript : MonoBehaviour {
 		// These rotate and quit controls stay hidden while the first-run tutorial shows; closing
 		// it enables them.
 		if(!tuition){
-		m_btnRotLeft.m_bEnable = true;
-		m_btnRotRight.m_bEnable = true;
-		QuitButtonObj.active = true;
+			m_btnRotLeft.m_bEnable = true;
+			m_btnRotRight.m_bEnable = true;
+			QuitButtonObj.active = true;
 		}
 	}
 	

@@ -119,7 +119,7 @@ public class MoreGameTest : MonoBehaviour {
 		WWW www = new WWW (url);
 		yield return www;
 		if (www.error == null)
-		renderer.material.mainTexture = www.texture;
+			renderer.material.mainTexture = www.texture;
 	}
 	
 	// Update is called once per frame

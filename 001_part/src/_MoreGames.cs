@@ -54,7 +54,7 @@ public class _MoreGames : MonoBehaviour {
             if (curX > 0)
             {
                 if (Event.current.type == EventType.Repaint)
-                curX -= Time.deltaTime * moveSpeed;
+                    curX -= Time.deltaTime * moveSpeed;
             }
             else
             {
@@ -67,7 +67,7 @@ public class _MoreGames : MonoBehaviour {
             if (curX < 2 * Screen.height)
             {
                 if (Event.current.type == EventType.Repaint)
-                curX += Time.deltaTime * moveSpeed;
+                    curX += Time.deltaTime * moveSpeed;
             }
             else
             {
