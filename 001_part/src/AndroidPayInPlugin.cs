@@ -8,7 +8,7 @@ public class AndroidPayInPlugin : MonoBehaviour {
 	private static int __PurchaseSuccess = 2;
 
 	private int m_billItemID = -1;
-	private AndroidJavaClass cls_Plasma;
+	private AndroidJavaClass cls_Billing;
 	
 	private bool m_bInBilling = false;
 	
@@ -22,16 +22,16 @@ public class AndroidPayInPlugin : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		cls_Plasma = new AndroidJavaClass("com.ggee.examples.billing.BillingActivity");
+		cls_Billing = new AndroidJavaClass("com.ggee.examples.billing.BillingActivity");
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if(cls_Plasma == null || !m_bInBilling) return;
+		if(cls_Billing == null || !m_bInBilling) return;
 		
 		// Polled every frame while a purchase is pending, because the Java side exposes the result
 		// only through GetBillResult and never calls back.
-		int result = cls_Plasma.CallStatic<int>("GetBillResult");
+		int result = cls_Billing.CallStatic<int>("GetBillResult");
 		Debug.Log("#####################___result:" + result);
 		
 		// Zero means the Java side has no answer yet, so keep waiting.
@@ -43,13 +43,13 @@ public class AndroidPayInPlugin : MonoBehaviour {
 			m_bInBilling = false;
 			// The result is reset after handling so the same outcome is not read again on the next
 			// purchase.
-			cls_Plasma.CallStatic("ResetBillResult");
+			cls_Billing.CallStatic("ResetBillResult");
 		}
 		else {
 			Debug.LogWarning("购买失败");
 			Shop.m_pIns.Invoke_FailedPurchase();
 			m_bInBilling = false;
-			cls_Plasma.CallStatic("ResetBillResult");
+			cls_Billing.CallStatic("ResetBillResult");
 		}
 	}
 	
@@ -62,7 +62,7 @@ public class AndroidPayInPlugin : MonoBehaviour {
 		Debug.Log ("Plugin:BuyCoins" + Common.AndroidPayInName[index]);
 		// The index must be valid for Common.AndroidPayInName, otherwise this throws before the
 		// Java call.
-		cls_Plasma.CallStatic("BillItem", Common.AndroidPayInName[index]);
+		cls_Billing.CallStatic("BillItem", Common.AndroidPayInName[index]);
 
 	}
 }

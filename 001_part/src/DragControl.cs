@@ -136,13 +136,13 @@ public class DragControl : MonoBehaviour {
     public Vector2 InputToOrtho(Vector2 inputPos)
     {
         //Init.
-        float ScreenHeight = (float)Screen.width;
-        float ScreenWidth = (float)Screen.height;
+        float ScreenWidth = Screen.width;
+        float ScreenHeight = Screen.height;
         float CameraOrthSize = Camera.main.orthographicSize;
-        float CameraOrthSize2 = Camera.main.aspect * Camera.main.orthographicSize;
+        float CameraOrthHalfWidth = Camera.main.aspect * Camera.main.orthographicSize;
         //First, Change Pos.
-        float hPercent = (inputPos.x * 2.0f * CameraOrthSize2) / ScreenHeight;
-        float vPercent = (inputPos.y * 2.0f * CameraOrthSize) / ScreenWidth;
+        float hPercent = (inputPos.x * 2.0f * CameraOrthHalfWidth) / ScreenWidth;
+        float vPercent = (inputPos.y * 2.0f * CameraOrthSize) / ScreenHeight;
         return new Vector2(hPercent, vPercent);
     }
     public Vector2 GetMousePos()
@@ -152,8 +152,8 @@ public class DragControl : MonoBehaviour {
     public bool MouseInRect()
     {
         Vector2 Pos = Input.mousePosition;
-        float posX = Pos.x / (float)Screen.width;
-        float posY = Pos.y / (float)Screen.height;
+        float posX = Pos.x / Screen.width;
+        float posY = Pos.y / Screen.height;
         //0.2375
         if (posX < 0.2375f)
         {

@@ -211,9 +211,9 @@ public class FiveElementUIScript : MonoBehaviour {
 	Gui_AlphaButton m_Item_03_Qian;
 	
 	//0.10 Coins And Multiplication
-	Gui_AlphaButton m_Conis_01;
-	Gui_AlphaButton m_Conis_02;
-	Gui_AlphaButton m_Conis_03;
+	Gui_AlphaButton m_Coins_01;
+	Gui_AlphaButton m_Coins_02;
+	Gui_AlphaButton m_Coins_03;
 	
 	Gui_AlphaButton m_Multiplication_01;
 	Gui_AlphaButton m_Multiplication_02;
@@ -471,13 +471,13 @@ public class FiveElementUIScript : MonoBehaviour {
 		m_Item_01_Qian.m_BtnSize = new Vector2(Number_Width * 0.5f,Number_Height * 0.5f);
 		m_Item_01_Qian.m_bEnable = false;
 			
-		m_Conis_01 = new Gui_AlphaButton();
-		m_Conis_01.m_BtnTexNormal = tex_Coins;
-		m_Conis_01.m_BtnTexClicked = tex_Coins;
-		m_Conis_01.m_BtnPos = new Vector2(116.352f,213.216f);
-		m_Conis_01.m_fAlphaThreshold = 0;
-		m_Conis_01.m_BtnSize = new Vector2(28.0f,27.5f);
-		m_Conis_01.m_bEnable = false;
+		m_Coins_01 = new Gui_AlphaButton();
+		m_Coins_01.m_BtnTexNormal = tex_Coins;
+		m_Coins_01.m_BtnTexClicked = tex_Coins;
+		m_Coins_01.m_BtnPos = new Vector2(116.352f,213.216f);
+		m_Coins_01.m_fAlphaThreshold = 0;
+		m_Coins_01.m_BtnSize = new Vector2(28.0f,27.5f);
+		m_Coins_01.m_bEnable = false;
 		
 		m_Multiplication_01 = new Gui_AlphaButton();
 		m_Multiplication_01.m_BtnTexNormal = tex_Multiplication;
@@ -511,13 +511,13 @@ public class FiveElementUIScript : MonoBehaviour {
 		m_Item_02_Qian.m_BtnSize = new Vector2(Number_Width * 0.5f,Number_Height * 0.5f);
 		m_Item_02_Qian.m_bEnable = false;
 
-		m_Conis_02 = new Gui_AlphaButton();
-		m_Conis_02.m_BtnTexNormal = tex_Coins;
-		m_Conis_02.m_BtnTexClicked = tex_Coins;
-		m_Conis_02.m_BtnPos = new Vector2(215.088f,213.216f);
-		m_Conis_02.m_fAlphaThreshold = 0;
-		m_Conis_02.m_BtnSize = new Vector2(28.0f,27.5f);
-		m_Conis_02.m_bEnable = false;
+		m_Coins_02 = new Gui_AlphaButton();
+		m_Coins_02.m_BtnTexNormal = tex_Coins;
+		m_Coins_02.m_BtnTexClicked = tex_Coins;
+		m_Coins_02.m_BtnPos = new Vector2(215.088f,213.216f);
+		m_Coins_02.m_fAlphaThreshold = 0;
+		m_Coins_02.m_BtnSize = new Vector2(28.0f,27.5f);
+		m_Coins_02.m_bEnable = false;
 		
 		m_Multiplication_02 = new Gui_AlphaButton();
 		m_Multiplication_02.m_BtnTexNormal = tex_Multiplication;
@@ -551,13 +551,13 @@ public class FiveElementUIScript : MonoBehaviour {
 		m_Item_03_Qian.m_BtnSize = new Vector2(Number_Width * 0.5f,Number_Height * 0.5f);
 		m_Item_03_Qian.m_bEnable = false;
 		
-		m_Conis_03 = new Gui_AlphaButton();
-		m_Conis_03.m_BtnTexNormal = tex_Coins;
-		m_Conis_03.m_BtnTexClicked = tex_Coins;
-		m_Conis_03.m_BtnPos = new Vector2(311.616f,213.216f);
-		m_Conis_03.m_fAlphaThreshold = 0;
-		m_Conis_03.m_BtnSize = new Vector2(28.0f,27.5f);
-		m_Conis_03.m_bEnable = false;
+		m_Coins_03 = new Gui_AlphaButton();
+		m_Coins_03.m_BtnTexNormal = tex_Coins;
+		m_Coins_03.m_BtnTexClicked = tex_Coins;
+		m_Coins_03.m_BtnPos = new Vector2(311.616f,213.216f);
+		m_Coins_03.m_fAlphaThreshold = 0;
+		m_Coins_03.m_BtnSize = new Vector2(28.0f,27.5f);
+		m_Coins_03.m_bEnable = false;
 		
 		m_Multiplication_03 = new Gui_AlphaButton();
 		m_Multiplication_03.m_BtnTexNormal = tex_Multiplication;
@@ -943,7 +943,7 @@ public class FiveElementUIScript : MonoBehaviour {
 				m_Item_01_Bai.m_bEnable = false;
 				m_Item_01_Qian.m_bEnable = false;
 				
-				m_Conis_01.m_bEnable = false;
+				m_Coins_01.m_bEnable = false;
 				m_Multiplication_01.m_bEnable = false;
 			}else{
 				// When the balance is short, the Shop scene load is started at once, and only once.
@@ -987,7 +987,7 @@ public class FiveElementUIScript : MonoBehaviour {
 				m_Item_02_Bai.m_bEnable = false;
 				m_Item_02_Qian.m_bEnable = false;
 				
-				m_Conis_02.m_bEnable = false;
+				m_Coins_02.m_bEnable = false;
 				m_Multiplication_02.m_bEnable = false;
 			}else{
 				if(!isLoadNewScene) Application.LoadLevelAsync("Shop");
@@ -1027,7 +1027,7 @@ public class FiveElementUIScript : MonoBehaviour {
 				m_Item_03_Bai.m_bEnable = false;
 				m_Item_03_Qian.m_bEnable = false;
 				
-				m_Conis_03.m_bEnable = false;
+				m_Coins_03.m_bEnable = false;
 				m_Multiplication_03.m_bEnable = false;
 			}else{
 				if(!isLoadNewScene) Application.LoadLevelAsync("Shop");
@@ -1066,7 +1066,7 @@ public class FiveElementUIScript : MonoBehaviour {
 		}
 		if(m_Item_01_Qian.BtnClick()){
 		}
-		if(m_Conis_01.BtnClick()){
+		if(m_Coins_01.BtnClick()){
 		}
 		if(m_Multiplication_01.BtnClick()){
 		}
@@ -1079,7 +1079,7 @@ public class FiveElementUIScript : MonoBehaviour {
 		}
 		if(m_Item_02_Qian.BtnClick()){
 		}
-		if(m_Conis_02.BtnClick()){
+		if(m_Coins_02.BtnClick()){
 		}
 		if(m_Multiplication_02.BtnClick()){
 		}
@@ -1092,7 +1092,7 @@ public class FiveElementUIScript : MonoBehaviour {
 		}
 		if(m_Item_03_Qian.BtnClick()){
 		}
-		if(m_Conis_03.BtnClick()){
+		if(m_Coins_03.BtnClick()){
 		}
 		if(m_Multiplication_03.BtnClick()){
 		}
@@ -1620,13 +1620,13 @@ public class FiveElementUIScript : MonoBehaviour {
 	//0.10
 	void SetItemNumber(){
 		
-				m_Conis_01.m_bEnable = true;
+				m_Coins_01.m_bEnable = true;
 				m_Multiplication_01.m_bEnable = true;
 				
-				m_Conis_02.m_bEnable = true;
+				m_Coins_02.m_bEnable = true;
 				m_Multiplication_02.m_bEnable = true;
 				
-				m_Conis_03.m_bEnable = true;
+				m_Coins_03.m_bEnable = true;
 				m_Multiplication_03.m_bEnable = true;
 				
 				m_Item_01_Ge.m_bEnable = true;
@@ -1847,7 +1847,7 @@ public class FiveElementUIScript : MonoBehaviour {
 							m_Item_01_Qian.m_BtnTexClicked = texNumber_0;
 							break;		
 					}
-					m_Conis_01.m_BtnPos = new Vector2(106.752f, 213.216f);
+					m_Coins_01.m_BtnPos = new Vector2(106.752f, 213.216f);
 					m_Multiplication_01.m_BtnPos = new Vector2(128.928f, 216.448f);
 				}else{
 					m_Item_01_Qian.m_bEnable = false;	
@@ -2015,7 +2015,7 @@ public class FiveElementUIScript : MonoBehaviour {
 				if(Item_02_Price >= 1000){
 					
 						m_Item_02_Qian.m_bEnable = true;
-					m_Conis_02.m_BtnPos = new Vector2(205.48799f, 213.216f);
+					m_Coins_02.m_BtnPos = new Vector2(205.48799f, 213.216f);
 					m_Multiplication_02.m_BtnPos = new Vector2(227.664f, 216.448f);
 					switch(Item_02_Price % 10000 / 1000){
 					
@@ -2229,7 +2229,7 @@ public class FiveElementUIScript : MonoBehaviour {
 				if(Item_03_Price >= 1000){
 					
 						m_Item_03_Qian.m_bEnable = true;
-					m_Conis_03.m_BtnPos = new Vector2(306.72f, 213.216f);
+					m_Coins_03.m_BtnPos = new Vector2(306.72f, 213.216f);
 					m_Multiplication_03.m_BtnPos = new Vector2(326.832f, 216.448f);
 					switch(Item_03_Price % 10000 / 1000){
 					
@@ -2285,7 +2285,7 @@ public class FiveElementUIScript : MonoBehaviour {
 				// Owned items hide their price, which overrides the enabling above. This must stay
 				// last in the method.
 				if(PlayerPrefs.GetInt("Item_01_Level_" + LoadLevelNameShort) == 1){
-					m_Conis_01.m_bEnable = false;
+					m_Coins_01.m_bEnable = false;
 					m_Multiplication_01.m_bEnable = false;
 					m_Item_01_Ge.m_bEnable = false;
 					m_Item_01_Shi.m_bEnable = false;
@@ -2293,7 +2293,7 @@ public class FiveElementUIScript : MonoBehaviour {
 					m_Item_01_Qian.m_bEnable = false;
 				}
 				if(PlayerPrefs.GetInt("Item_02_Level_" + LoadLevelNameShort) == 1){
-					m_Conis_02.m_bEnable = false;
+					m_Coins_02.m_bEnable = false;
 					m_Multiplication_02.m_bEnable = false;
 					m_Item_02_Ge.m_bEnable = false;
 					m_Item_02_Shi.m_bEnable = false;
@@ -2301,7 +2301,7 @@ public class FiveElementUIScript : MonoBehaviour {
 					m_Item_02_Qian.m_bEnable = false;
 				}
 				if(PlayerPrefs.GetInt("Item_03_Level_" + LoadLevelNameShort) == 1){
-					m_Conis_03.m_bEnable = false;
+					m_Coins_03.m_bEnable = false;
 					m_Multiplication_03.m_bEnable = false;
 					m_Item_03_Ge.m_bEnable = false;
 					m_Item_03_Shi.m_bEnable = false;
@@ -2321,7 +2321,7 @@ public class FiveElementUIScript : MonoBehaviour {
 						m_Item_01_Bai.m_bEnable = false;
 						m_Item_01_Qian.m_bEnable = false;
 						
-						m_Conis_01.m_bEnable = false;
+						m_Coins_01.m_bEnable = false;
 						m_Multiplication_01.m_bEnable = false;
 						
 						m_Item_02_Ge.m_bEnable = false;
@@ -2329,7 +2329,7 @@ public class FiveElementUIScript : MonoBehaviour {
 						m_Item_02_Bai.m_bEnable = false;
 						m_Item_02_Qian.m_bEnable = false;
 						
-						m_Conis_02.m_bEnable = false;
+						m_Coins_02.m_bEnable = false;
 						m_Multiplication_02.m_bEnable = false;
 						
 						m_Item_03_Ge.m_bEnable = false;
@@ -2337,7 +2337,7 @@ public class FiveElementUIScript : MonoBehaviour {
 						m_Item_03_Bai.m_bEnable = false;
 						m_Item_03_Qian.m_bEnable = false;
 						
-						m_Conis_03.m_bEnable = false;
+						m_Coins_03.m_bEnable = false;
 						m_Multiplication_03.m_bEnable = false;
 					
 	}

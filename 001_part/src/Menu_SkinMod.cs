@@ -2072,27 +2072,27 @@ public class Menu_SkinMod : MonoBehaviour {
 	
 	void SetNumber()
 	{
-		int Pirice = 10;
+		int Price = 10;
 		switch (CurrentShop)
 		{
 			case "Plane":
-				Pirice = Map_02_Price;
+				Price = Map_02_Price;
 				break;
 			case "Zombie":
-				Pirice = Map_03_Price;
+				Price = Map_03_Price;
 				break;
 			case "Ship":
-				Pirice = Map_04_Price;
+				Price = Map_04_Price;
 				break;
 			case "Ninja":
-				Pirice = Map_05_Price;
+				Price = Map_05_Price;
 				break;
 			default:
 				break;
 		}
 		
 		m_Map_02_Ge.m_bEnable = true;
-		switch ( Pirice% 10)
+		switch ( Price% 10)
 		{
 			case 0:
 				{
@@ -2162,10 +2162,10 @@ public class Menu_SkinMod : MonoBehaviour {
 				}
 		}
 		
-		if ( Pirice >= 10)
+		if ( Price >= 10)
 		{
 			m_Map_02_Shi.m_bEnable = true;
-			switch ( (int)(Pirice / 10) % 10)
+			switch ( (Price / 10) % 10)
 			{
 				case 0:
 					{
@@ -2239,10 +2239,10 @@ public class Menu_SkinMod : MonoBehaviour {
 			m_Map_02_Shi.m_bEnable = false;
 		}
 		
-		if ( Pirice >= 100)
+		if ( Price >= 100)
 		{
 			m_Map_02_Bai.m_bEnable = true;
-			switch ( (int)(Pirice / 100) % 10)
+			switch ( (Price / 100) % 10)
 			{
 				case 0:
 					{
@@ -2316,10 +2316,10 @@ public class Menu_SkinMod : MonoBehaviour {
 			m_Map_02_Bai.m_bEnable = false;
 		}
 		
-		if ( Pirice >= 1000)
+		if ( Price >= 1000)
 		{
 			m_Map_02_Qian.m_bEnable = true;
-			switch ( (int)(Pirice / 1000) % 10)
+			switch ( (Price / 1000) % 10)
 			{
 				case 0:
 					{
@@ -2471,7 +2471,7 @@ public class Menu_SkinMod : MonoBehaviour {
 		if ( Coin >= 10)
 		{
 			m_btn_Shi.m_bEnable = true;
-			switch ( (int)(Coin / 10) % 10)
+			switch ( (Coin / 10) % 10)
 			{
 				case 0:
 					{
@@ -2548,7 +2548,7 @@ public class Menu_SkinMod : MonoBehaviour {
 		if ( Coin >= 100)
 		{
 			m_btn_Bai.m_bEnable = true;
-			switch ( (int)(Coin / 100) % 10)
+			switch ( (Coin / 100) % 10)
 			{
 				case 0:
 					{
@@ -2625,7 +2625,7 @@ public class Menu_SkinMod : MonoBehaviour {
 		if ( Coin >= 1000)
 		{
 			m_btn_Qian.m_bEnable = true;
-			switch ( (int)(Coin / 1000) % 10)
+			switch ( (Coin / 1000) % 10)
 			{
 				case 0:
 					{
@@ -2702,7 +2702,7 @@ public class Menu_SkinMod : MonoBehaviour {
 		if ( Coin >= 10000)
 		{
 			m_btn_Wan.m_bEnable = true;
-			switch ( (int)(Coin / 10000) % 10)
+			switch ( (Coin / 10000) % 10)
 			{
 				case 0:
 					{

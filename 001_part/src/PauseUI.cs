@@ -63,7 +63,7 @@ int SHeight;
 
 	public AudioClip Audio_Button;
 	public  GameObject AudioResource;
-	int Duration;int BlingTime;
+	int Duration;
 
 	int Position_01_Width = 98;
 	int Position_01_Height = 123;	
@@ -119,7 +119,7 @@ int SHeight;
 
 SHeight = 320;
 		
-		Duration = 20;BlingTime = 0;
+		Duration = 20;
 
 		PositionSetting = false;
 		

@@ -75,7 +75,7 @@ void OnGUI()
 		ShowReward(RewardNumber,RewardString);
 	
 	if(bShowTapjoyAchievement == true)
-		ShowTapjoyAchievemtn(RewardString);	
+		ShowTapjoyAchievement(RewardString);	
 }
 
 
@@ -157,7 +157,7 @@ void ShowReward(int Number, string Description)
 		GUI.Label(new Rect(0.39f * Screen.width,0.09f * Screen.height,1.7f * Screen.width,1.3f * Screen.height),"+ "+ Number,stl_normal);
 }
 
-void ShowTapjoyAchievemtn(string Description)
+void ShowTapjoyAchievement(string Description)
 {
 	stl_normal.font = myFont_normal_ip4;
 	stl_normal.normal.textColor =Color.black;

@@ -4,7 +4,7 @@ public class Story : MonoBehaviour {
 	public Texture2D[] tex_Story;
 	private int Stage;
 	public float ShowTipTime;
-	private float TImer;
+	private float Timer;
 	public Texture2D texVirtualShopButton;
 	public Texture2D Skip;
 	public AudioClip Audio_Story01;
@@ -25,7 +25,7 @@ public class Story : MonoBehaviour {
 		LoadMainMenu = false;
 		Stage = 0;
 		bShowTip = false;
-		TImer = Time.time;
+		Timer = Time.time;
 		guiTexture.pixelInset = new Rect(0f, 0f, Screen.width, Screen.height);
 		
 		
@@ -43,7 +43,7 @@ public class Story : MonoBehaviour {
 	
 	void Update () 
 	{
-		if(Time.time > TImer + ShowTipTime)
+		if(Time.time > Timer + ShowTipTime)
 			bShowTip = true;
 	}
 	
@@ -69,7 +69,7 @@ public class Story : MonoBehaviour {
 	
 	private void ShowNext()
 	{
-		TImer = Time.time;
+		Timer = Time.time;
 		Stage ++;
 		bShowTip = false;
 		if(Stage >= tex_Story.Length)

@@ -7,11 +7,11 @@ public class UIController_MainMenu : MonoBehaviour {
 	public GameObject GetPointsButtonObj;
     public GameObject StoryButtonObj;
 	
-	private static UIController_MainMenu m_plns;
+	private static UIController_MainMenu m_pIns;
 	
 	void Start ()
 	{
-		m_plns = this;
+		m_pIns = this;
 		
 		// Only exactly 1 or 0 updates the buttons; any other volume leaves them as set in the
 		// scene.

@@ -73,8 +73,7 @@ public class _MoreGames : MonoBehaviour {
             {
                 // When the panel has slid fully off screen, control returns to the menu and this
                 // object destroys itself.
-                Menu_UI Menu_UI_1 = Menu_UI.GetComponent("Menu_UI") as Menu_UI;
-                Menu_UI_1.BackToMenu();
+                (Menu_UI.GetComponent("Menu_UI") as Menu_UI).BackToMenu();
                 Destroy(gameObject);
             }
         }
@@ -122,8 +121,7 @@ public class _MoreGames : MonoBehaviour {
             if (GUI.Button(new Rect(0.01f * Screen.width * scaleRate, 0.01f * Screen.height * scaleRate, 64 * scaleRate, 64 * scaleRate), "", GUI.skin.GetStyle("Close")))
             {
                 isBack = true;
-                Menu_UI Menu_UI_1 = Menu_UI.GetComponent("Menu_UI") as Menu_UI;
-                Menu_UI_1.PlayButtonSound();
+                (Menu_UI.GetComponent("Menu_UI") as Menu_UI).PlayButtonSound();
 
             }
         }
