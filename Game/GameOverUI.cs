@@ -216,7 +216,7 @@ public class GameOverUI : MonoBehaviour {
             // In these two levels, the bonus coins show only when some were earned.
             if (LevelName == "ClassicalLevel" || LevelName == "Level_06")
             {
-                if (Globle.WonderfulConis > 0)
+                if (Globle.WonderfulCoins > 0)
                 {
                     m_Coins_Wonderful.m_bEnable = true;
                 }

@@ -294,7 +294,7 @@ public class Globle : MonoBehaviour
     public static float g_ClassicalScore = 0;
 
 
-    public static int WonderfulConis = 0;
+    public static int WonderfulCoins = 0;
     public static int addWonderful = 0;
 
 

@@ -5,8 +5,8 @@ using UnityEngine;
 /// </summary>
 public class Gui_Anim
 {
-    public Texture2D[] m_arrFraps;
-    public int m_iFrapsNum;
+    public Texture2D[] m_arrFrames;
+    public int m_iFramesNum;
 
     public int[] m_arrIndex;
     public int m_iIndexNum;
@@ -14,9 +14,9 @@ public class Gui_Anim
     public Vector2 m_vecPos;
     public Vector2 m_vecSize;
     public bool m_bEnable;
-    public float m_fFrapsInterval;
+    public float m_fFramesInterval;
 
-    private Texture2D m_curFrap;
+    private Texture2D m_curFrame;
     private int m_icurIndex;
     float m_fTimer;
 
@@ -26,7 +26,7 @@ public class Gui_Anim
     /// </summary>
     public void Init()
     {
-        m_curFrap = m_arrFraps[m_arrIndex[0]];
+        m_curFrame = m_arrFrames[m_arrIndex[0]];
     }
 
     public void Update()
@@ -38,7 +38,7 @@ public class Gui_Anim
 
         // The timer resets to zero rather than subtracting the interval, so leftover time is
         // dropped and frames run a little slower than the interval.
-        if (m_fTimer > m_fFrapsInterval)
+        if (m_fTimer > m_fFramesInterval)
         {
             m_fTimer = 0;
 
@@ -47,7 +47,7 @@ public class Gui_Anim
             if (m_icurIndex + 1 == m_arrIndex.Length)
             {
                 m_icurIndex = 0;
-                m_curFrap = m_arrFraps[m_arrIndex[m_icurIndex]];
+                m_curFrame = m_arrFrames[m_arrIndex[m_icurIndex]];
                 m_bEnable = false;
 
                 return;
@@ -55,7 +55,7 @@ public class Gui_Anim
             else
             {
                 m_icurIndex++;
-                m_curFrap = m_arrFraps[m_arrIndex[m_icurIndex]];
+                m_curFrame = m_arrFrames[m_arrIndex[m_icurIndex]];
             }
         }
     }
@@ -71,7 +71,7 @@ public class Gui_Anim
         mySize = GenSize(m_vecSize);
         myRect = new Rect(myPos.x, myPos.y, mySize.x, mySize.y);
 
-        GUI.DrawTexture(myRect, m_curFrap);
+        GUI.DrawTexture(myRect, m_curFrame);
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ public class Gui_Anim
     public void Reset()
     {
         m_icurIndex = 0;
-        m_curFrap = m_arrFraps[m_icurIndex];
+        m_curFrame = m_arrFrames[m_icurIndex];
     }
 
     Vector2 GenSize(Vector2 vec)

@@ -9,7 +9,7 @@ public class Gui_ScaleAnim
     public float m_fCurScale = 1f;
     public float m_fScaleSpeed = 0.2f;
 
-    public float m_fTargeScale;
+    public float m_fTargetScale;
     public Vector2 m_vecStartPos;
     public Vector2 m_vecStartSize;
 
@@ -37,7 +37,7 @@ public class Gui_ScaleAnim
             return;
 
         // A target of 1 or less never grows, so the scale stays at 1.
-        if (m_fCurScale < m_fTargeScale)
+        if (m_fCurScale < m_fTargetScale)
         {
             m_fCurScale += m_fScaleSpeed * Time.deltaTime;
         }

@@ -157,7 +157,7 @@ public class FunModePlayer : MonoBehaviour{
 		Globle.BlingTime 			= 0;
 		
 		Globle.FeverWonderful 		= 0;
-		Globle.WonderfulConis		= 0;
+		Globle.WonderfulCoins		= 0;
 
 		Globle.EatCakeNumber		= 0;
 		
@@ -1043,18 +1043,18 @@ public class FunModePlayer : MonoBehaviour{
 			// 3.
 			Globle.addWonderful = Mathf.FloorToInt(surviveTime/30);
 			if( Globle.addWonderful > 10 ) Globle.addWonderful = 10;
-			Globle.WonderfulConis += Globle.addWonderful;
+			Globle.WonderfulCoins += Globle.addWonderful;
 		}
 		
 		// Score bands add coins: 1000 to 3999 give 1 or 2, 4000 to 5999 give 3, 6000 and up give
 		// 8.
-		if( Globle.Score >= 1000 && Globle.Score < 2000 )  Globle.WonderfulConis += 1;
-		if( Globle.Score >= 2000 && Globle.Score < 3000 )  Globle.WonderfulConis += 1;
-		if( Globle.Score >= 3000 && Globle.Score < 4000 )  Globle.WonderfulConis += 2;
-		if( Globle.Score >= 4000 && Globle.Score < 6000 )  Globle.WonderfulConis += 3;
-		if( Globle.Score >= 6000 )  Globle.WonderfulConis += 8;
+		if( Globle.Score >= 1000 && Globle.Score < 2000 )  Globle.WonderfulCoins += 1;
+		if( Globle.Score >= 2000 && Globle.Score < 3000 )  Globle.WonderfulCoins += 1;
+		if( Globle.Score >= 3000 && Globle.Score < 4000 )  Globle.WonderfulCoins += 2;
+		if( Globle.Score >= 4000 && Globle.Score < 6000 )  Globle.WonderfulCoins += 3;
+		if( Globle.Score >= 6000 )  Globle.WonderfulCoins += 8;
 		
-		PlayerPrefs.SetInt("Wonderful",PlayerPrefs.GetInt("Wonderful") + Globle.WonderfulConis);
+		PlayerPrefs.SetInt("Wonderful",PlayerPrefs.GetInt("Wonderful") + Globle.WonderfulCoins);
 		
 		Globle.Score_Princess = Globle.Score;
 		

@@ -196,7 +196,7 @@ public class Player : MonoBehaviour
 		Globle.ScoreMultiplier = 1;
 		Globle.FeverMultiplier = 1;
 		Globle.addWonderful = 0;
-		Globle.WonderfulConis = 0;
+		Globle.WonderfulCoins = 0;
 		Globle.getItem = 0;
 		Get_ItemInvincibilityTime = false;
 		Item_Player_HighSpeed = false;
@@ -1095,7 +1095,7 @@ public class Player : MonoBehaviour
 				Globle.addWonderful = Mathf.FloorToInt(surviveTime) / 20;
 			if((Globle.addWonderful > 10))
 				Globle.addWonderful = 10;
-			Globle.WonderfulConis += Globle.addWonderful;
+			Globle.WonderfulCoins += Globle.addWonderful;
 		}
 		audio.clip = Audio_Die;
 		audio.Play();
@@ -1123,54 +1123,54 @@ public class Player : MonoBehaviour
 			// ClassicalLevel pays one coin per full 10-second band up to 11, then jumps to 20 at
 			// 120 seconds. Only one band can match, so coins are not cumulative across bands.
 			if(((surviveTime >= 10) && (surviveTime < 20)))
-				Globle.WonderfulConis += 1;
+				Globle.WonderfulCoins += 1;
 			if(((surviveTime >= 20) && (surviveTime < 30)))
-				Globle.WonderfulConis += 2;
+				Globle.WonderfulCoins += 2;
 			if(((surviveTime >= 30) && (surviveTime < 40)))
-				Globle.WonderfulConis += 3;
+				Globle.WonderfulCoins += 3;
 			if(((surviveTime >= 40) && (surviveTime < 50)))
-				Globle.WonderfulConis += 4;
+				Globle.WonderfulCoins += 4;
 			if(((surviveTime >= 50) && (surviveTime < 60)))
-				Globle.WonderfulConis += 5;
+				Globle.WonderfulCoins += 5;
 			if(((surviveTime >= 60) && (surviveTime < 70)))
-				Globle.WonderfulConis += 6;
+				Globle.WonderfulCoins += 6;
 			if(((surviveTime >= 70) && (surviveTime < 80)))
-				Globle.WonderfulConis += 7;
+				Globle.WonderfulCoins += 7;
 			if(((surviveTime >= 80) && (surviveTime < 90)))
-				Globle.WonderfulConis += 8;
+				Globle.WonderfulCoins += 8;
 			if(((surviveTime >= 90) && (surviveTime < 100)))
-				Globle.WonderfulConis += 9;
+				Globle.WonderfulCoins += 9;
 			if(((surviveTime >= 100) && (surviveTime < 110)))
-				Globle.WonderfulConis += 10;
+				Globle.WonderfulCoins += 10;
 			if(((surviveTime >= 110) && (surviveTime < 120)))
-				Globle.WonderfulConis += 11;
+				Globle.WonderfulCoins += 11;
 			if((surviveTime >= 120))
-				Globle.WonderfulConis += 20;
+				Globle.WonderfulCoins += 20;
 		}
 		else
 		{
 			// Other stages pay by 20-second bands, with 30-second bands from 120 seconds on, and a
 			// flat 10 at 180 seconds or more. Below 20 seconds they pay nothing.
 			if(((surviveTime >= 20) && (surviveTime < 40)))
-				Globle.WonderfulConis += 1;
+				Globle.WonderfulCoins += 1;
 			if(((surviveTime >= 40) && (surviveTime < 60)))
-				Globle.WonderfulConis += 1;
+				Globle.WonderfulCoins += 1;
 			if(((surviveTime >= 60) && (surviveTime < 80)))
-				Globle.WonderfulConis += 2;
+				Globle.WonderfulCoins += 2;
 			if(((surviveTime >= 80) && (surviveTime < 100)))
-				Globle.WonderfulConis += 2;
+				Globle.WonderfulCoins += 2;
 			if(((surviveTime >= 100) && (surviveTime < 120)))
-				Globle.WonderfulConis += 3;
+				Globle.WonderfulCoins += 3;
 			if(((surviveTime >= 120) && (surviveTime < 150)))
-				Globle.WonderfulConis += 3;
+				Globle.WonderfulCoins += 3;
 			if(((surviveTime >= 150) && (surviveTime < 180)))
-				Globle.WonderfulConis += 4;
+				Globle.WonderfulCoins += 4;
 			if((surviveTime >= 180))
-				Globle.WonderfulConis += 10;
+				Globle.WonderfulCoins += 10;
 		}
-		// WonderfulConis already includes the quick-play coins added above, so both sources are
+		// WonderfulCoins already includes the quick-play coins added above, so both sources are
 		// saved in this single write.
-		PlayerPrefs.SetInt("Wonderful", PlayerPrefs.GetInt("Wonderful") + Globle.WonderfulConis);
+		PlayerPrefs.SetInt("Wonderful", PlayerPrefs.GetInt("Wonderful") + Globle.WonderfulCoins);
 		SendMessage("UpdateHighScore");
 	}
 	public virtual void  DestroyShadow ()

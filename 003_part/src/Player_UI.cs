@@ -423,9 +423,9 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					if (Globle.GameCenter_Submit == true)
 						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Submitted", guiStyle_normal);
 				}
-				if (Globle.WonderfulConis > 0)
+				if (Globle.WonderfulCoins > 0)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.68f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulConis), guiStyle_normal);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(0.68f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulCoins), guiStyle_normal);
 				}
 				UnityEngine.GUI.Label(new UnityEngine.Rect(0.3f * UnityEngine.Screen.width, 0.1f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "GAME OVER", guiStyle);			
 				UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.42f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Score:", guiStyle_normal);
@@ -490,12 +490,12 @@ public class Player_UI : UnityEngine.MonoBehaviour
 						UnityEngine.GUI.Label(new UnityEngine.Rect(0.85f * UnityEngine.Screen.width, 0.03f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), UnityEngine.PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
 					if (UnityEngine.PlayerPrefs.GetInt("Wonderful") >= 10000)
 						UnityEngine.GUI.Label(new UnityEngine.Rect(0.83f * UnityEngine.Screen.width, 0.03f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), UnityEngine.PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
-					if (Globle.WonderfulConis > 0)
+					if (Globle.WonderfulCoins > 0)
 					{
 						if (UnityEngine.Application.loadedLevelName == "Level_06")
-							UnityEngine.GUI.Label(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width, 0.632f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulConis), guiStyle);
+							UnityEngine.GUI.Label(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width, 0.632f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulCoins), guiStyle);
 						else
-							UnityEngine.GUI.Label(new UnityEngine.Rect(0.65f * UnityEngine.Screen.width, 0.52f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulConis), guiStyle);
+							UnityEngine.GUI.Label(new UnityEngine.Rect(0.65f * UnityEngine.Screen.width, 0.52f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulCoins), guiStyle);
 					}
 					//Submitted
 					if (Globle.GameCenter_Submit == true)

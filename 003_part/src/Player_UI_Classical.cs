@@ -183,8 +183,8 @@ public class Player_UI_Classical : MonoBehaviour
 			}
 			
 			//Get coins
-			if (Globle.WonderfulConis > 0 ) {
-				GUI.Label(new Rect(0.54f*Screen.width,0.675f*Screen.height,0.7f*SWidth,0.3f*SHeight),"+" + Globle.WonderfulConis,_style_normal);
+			if (Globle.WonderfulCoins > 0 ) {
+				GUI.Label(new Rect(0.54f*Screen.width,0.675f*Screen.height,0.7f*SWidth,0.3f*SHeight),"+" + Globle.WonderfulCoins,_style_normal);
 			}
 			
 			//Game Mode
