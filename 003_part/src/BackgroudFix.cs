@@ -10,7 +10,7 @@ public class BackgroudFix : MonoBehaviour
     {
     }
 
-    public virtual void  Start ()
+    public void  Start ()
     {
         SWidth = Screen.width;
         SHeight = Screen.height;
@@ -21,7 +21,7 @@ public class BackgroudFix : MonoBehaviour
             this.gameObject.transform.localScale = new Vector3 (-47.5f, this.gameObject.transform.localScale.y, this.gameObject.transform.localScale.z);
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
     }
 }

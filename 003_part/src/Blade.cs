@@ -11,7 +11,7 @@ public class Blade : MonoBehaviour {
 	public GameObject ExplosionPrefab;
 	bool VectorRight;
 	
-	public virtual void  Start () {
+	public void  Start () {
 		VectorRight = true;
 		// Block count restarts at zero each time a blade starts, so the blocked-bullet tally
 		// covers only this run.
@@ -26,7 +26,7 @@ public class Blade : MonoBehaviour {
 	/// Each frame the blade first snaps to the player's position, then takes its offsets, so
 	/// offsets never build up across frames.
 	/// </summary>
-	public virtual void  Update () {//player 
+	public void  Update () {//player 
 		 float pos_z = Player.position.z;
 		 transform.position = new Vector3(transform.position.x, transform.position.y, pos_z);
 		 
@@ -82,7 +82,7 @@ public class Blade : MonoBehaviour {
 	/// Blocks are ignored while the player is invincible, has the invincibility item or is being
 	/// hit.
 	/// </summary>
-	public virtual void  OnTriggerEnter ( Collider otherObject   ){
+	public void  OnTriggerEnter ( Collider otherObject   ){
 		Player PlayerScript = (Player)Player.gameObject.GetComponent("Player");
 		if(global::Player.invincibility || global::Player.Get_ItemInvincibilityTime || global::Player.GetHit)
 			return;
@@ -108,8 +108,5 @@ public class Blade : MonoBehaviour {
 				else
 				print("NinjaShadowScript is null");
 		}
-	}
-	
-	public virtual void  Main (){
 	}
 }

@@ -36,7 +36,7 @@ public class BulletEmitter_01 : MonoBehaviour
 
     private float EmitterTime;
 
-    public virtual IEnumerator Start ()
+    public IEnumerator Start ()
     {
         X_Min_Bullet = Globle.g_X_Min_Bullet_Normal;
         X_Max_Bullet = Globle.g_X_Max_Bullet_Normal;
@@ -72,7 +72,7 @@ public class BulletEmitter_01 : MonoBehaviour
     /// <summary>
     /// 程序开始执行时，初始化子弹数量
     /// </summary>
-    public virtual void  InitBullet ()
+    public void  InitBullet ()
     {
         // Integer division: a MaxBulletCount of 1 or less creates nothing.
         for (int i = 0; i < MaxBulletCount/2; i++)
@@ -80,7 +80,7 @@ public class BulletEmitter_01 : MonoBehaviour
     }
 	
     // 更新子弹生成状态
-    public virtual void  Update ()
+    public void  Update ()
     {
 
         EmitterTime += Time.deltaTime;
@@ -178,7 +178,7 @@ public class BulletEmitter_01 : MonoBehaviour
     }
 
     // 依子弹类型传值，生成子弹
-    public virtual void  CreateBullet (int Type)
+    public void  CreateBullet (int Type)
     {	
         CreateTime = Time.time;
         // Every bullet spawns at the fixed point (10, 10, 0); the bounds fields are not used here.
@@ -254,7 +254,7 @@ public class BulletEmitter_01 : MonoBehaviour
     }
 	
 	
-    public virtual void  RandomTime ()
+    public void  RandomTime ()
     {
         // Requires Duration above 2; the next type change comes 2 to Duration seconds from now.
         ChangeBulletTypeTime = Random.Range (2f, Duration) + Time.time;

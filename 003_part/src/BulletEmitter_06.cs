@@ -216,8 +216,4 @@ public class BulletEmitter_06 : MonoBehaviour
 		// float Range still returns a value between the two bounds.
 		ChangeBulletTypeTime = UnityEngine.Random.Range(2f, Duration) + UnityEngine.Time.time;
 	}
-	
-	public void Main()
-	{
-	}
 }

@@ -24,7 +24,7 @@ public class Bullet_Accurate : MonoBehaviour
         Y_Max_Bullet = Globle.g_Y_Max_Bullet;
     }
 
-    public virtual void  Start ()
+    public void  Start ()
     {
         // 朝向玩家
         Player = GameObject.FindWithTag ("Player");		
@@ -47,7 +47,7 @@ public class Bullet_Accurate : MonoBehaviour
         transform.eulerAngles = CurrentEulerRotation;
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
         float moveDistance = currentSpeed * Time.deltaTime;
         // Normalizing each frame keeps the speed equal to currentSpeed whatever the length of

@@ -9,7 +9,7 @@ public class Bullet_Accurate_02
 
 	public  bool  Direction_right ;
 
-	public virtual  IEnumerator  Start (){
+	public  IEnumerator  Start (){
 		rotateAngle = 0;
 		// After a 0.1 s wait, bullets left of x = -0.44 are turned 180 degrees around the forward
 		// axis.
@@ -17,9 +17,6 @@ public class Bullet_Accurate_02
 		if ( ((int)((transform.position.x >= -0.44f) ? 1 : 0))== 0  )		transform.rotation = Quaternion.AngleAxis(180, -Vector3.forward);
 	}
 	
-	public virtual void  Update (){
-	}
-	
-	public virtual void  Main (){
+	public void  Update (){
 	}
 }

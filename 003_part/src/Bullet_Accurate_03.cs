@@ -9,7 +9,7 @@ public class Bullet_Accurate_03 : MonoBehaviour
 {
 	private float rotateAngle;
 	public bool Direction_right;
-	public virtual IEnumerator  Start ()
+	public IEnumerator  Start ()
 	{
 	    rotateAngle = 0;
 		// Waits 0.1 s so the spawn position is set before it is checked.
@@ -22,6 +22,6 @@ public class Bullet_Accurate_03 : MonoBehaviour
 	}
 	
 	// Update is called once per frame
-	public virtual void Update (){
+	public void Update (){
 	}
 }

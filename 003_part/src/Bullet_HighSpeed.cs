@@ -25,11 +25,11 @@ public class Bullet_HighSpeed : MonoBehaviour
         Y_Max_Bullet = Globle.g_Y_Max_Bullet;
     }
 
-    public virtual void  Start ()
+    public void  Start ()
     {
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {	
     }
 }

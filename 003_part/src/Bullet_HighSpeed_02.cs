@@ -29,12 +29,9 @@ public class Bullet_HighSpeed_02
 		Y_Max_Bullet = Globle.g_Y_Max_Bullet;
 	}
 
-	public virtual void  Start (){
+	public void  Start (){
 	}
 	
-	public virtual void  Update (){
-	}
-	
-	public virtual void  Main (){
+	public void  Update (){
 	}
 }

@@ -29,12 +29,12 @@ public class Bullet_HighSpeed_03 : MonoBehaviour
 		Y_Max_Bullet = Globle.g_Y_Max_Bullet;
 	}
 	// Use this for initialization
-	public virtual void  Start (){
+	public void  Start (){
 	
 	}
 	
 	// Update is called once per frame
-	public virtual void  Update (){
+	public void  Update (){
 	
 	}
 }

@@ -35,7 +35,7 @@ public class Bullet_Move_02
 	/// The aim is taken once, 0.1 s after spawn, and needs an object tagged "Player"; the offsets
 	/// then stay fixed.
 	/// </summary>
-	public virtual  IEnumerator  Start (){
+	public  IEnumerator  Start (){
 		yield return  new WaitForSeconds (0.1f);
 		this.Player = GameObject.FindWithTag("Player");
 		DirectionVector = Vector3.zero;
@@ -44,7 +44,7 @@ public class Bullet_Move_02
 		DirectionVector = new Vector3( offset_X, offset_Y, 0);
 	}
 	
-	public virtual void  Update (){
+	public void  Update (){
 		Bullet_Normal_Script = (Bullet_Normal) GetComponent("Bullet_Normal");
 		DirectionVector = Vector3.zero;
 		if( Bullet_Normal_Script )
@@ -96,8 +96,5 @@ public class Bullet_Move_02
 			renderer.material.SetTextureScale("_MainTex", new Vector2( 1/spriteSheetTotalRow, 1));
 			renderer.material.SetTextureOffset("_MainTex", spriteSheetIndex);
 		}
-	}
-	
-	public virtual void  Main (){
 	}
 }

@@ -42,7 +42,7 @@ public class Bullet_Normal : MonoBehaviour {
             Y_Max_Bullet = Globle.g_Y_Max_Bullet_Normal;
            
         }
-		public virtual void Start () {
+		public void Start () {
 	
             //子彈效果開啟時間
             BlingTime = Time.time;
@@ -123,7 +123,7 @@ public class Bullet_Normal : MonoBehaviour {
 	        }
 		}
 		// Update is called once per frame
-		public virtual void Update () {//子彈效果
+		public void Update () {//子彈效果
             // Pins z every frame so Translate never drifts a bullet out of its draw and hit layer.
             transform.position = new Vector3(transform.position.x, transform.position.y, z);
             ///// 以下 關卡為 尖鼻陸地     進階鋸齒狀刀 以及          召喚大招爆風刀 一發射則需要有鋸齒狀爆風特效 
@@ -235,7 +235,7 @@ public class Bullet_Normal : MonoBehaviour {
 		}
         ///////////////////////////////////////////////////////////
         // 子彈在地圖上 兩對頭邊Random函數
-        public virtual void RandomPosition(){
+        public void RandomPosition(){
              
 			int RandomBirth;
 			float randomX;

@@ -166,7 +166,7 @@ public class Bullet_Normal_02 : MonoBehaviour
     /// Puts the bullet on a random screen edge, up to one unit inside it, so it starts within the
     /// removal bounds.
     /// </summary>
-    public virtual void RandomPosition()
+    public void RandomPosition()
     {
         int number;
         number = 0;

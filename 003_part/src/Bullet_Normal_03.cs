@@ -52,19 +52,19 @@ public class Bullet_Normal_03 : MonoBehaviour
 		Speed = currentSpeed;
 		RandomPosition();
 		DirectionVector = Vector3.zero;
-		float num = default(float);
+		float offset;
 		// Accurate and trace bullets aim straight at the player; others get the same random offset
 		// in -2..2 added to both x and y, so their aim is skewed diagonally.
 		if (gameObject.name != "Bullet_Accurate(Clone)" && gameObject.name != "Bullet_Trace(Clone)")
 		{
-			num = UnityEngine.Random.value * 4f - 2f;
+			offset = UnityEngine.Random.value * 4f - 2f;
 		}
 		else
 		{
-			num = 0;
+			offset = 0;
 		}
 		// The direction is taken once at spawn; only trace bullets steer afterwards.
-		DirectionVector = new Vector3(Player.transform.position.x - transform.position.x + num, Player.transform.position.y - transform.position.y + num, z);
+		DirectionVector = new Vector3(Player.transform.position.x - transform.position.x + offset, Player.transform.position.y - transform.position.y + offset, z);
 		if (Application.loadedLevelName == "Level_06")
 		{
 			if (gameObject.name == "Bullet_HighSpeed(Clone)" || gameObject.name == "Bullet_SlowSpeed(Clone)")
@@ -75,24 +75,18 @@ public class Bullet_Normal_03 : MonoBehaviour
 				{
 					if (transform.localScale.x > 0)
 					{
-						float x = -transform.localScale.x;
-						Vector3 vector = transform.localScale;
-						float num2 = vector.x = x;
-						Vector3 vector2 = transform.localScale = vector;
+						transform.localScale = new Vector3(-transform.localScale.x, transform.localScale.y, transform.localScale.z);
 					}
 				}
 				else if (transform.localScale.x < 0)
 				{
-					float x2 = -transform.localScale.x;
-					Vector3 vector3 = transform.localScale;
-					float num3 = vector3.x = x2;
-					transform.localScale = vector3;
+					transform.localScale = new Vector3(-transform.localScale.x, transform.localScale.y, transform.localScale.z);
 				}
 			}
 		}
 		if (gameObject.name == "Bullet_Trace(Clone)")
 		{
-			StopTraceTime = UnityEngine.Time.time + (float)UnityEngine.Random.Range(5, 10);
+			StopTraceTime = Time.time + UnityEngine.Random.Range(5, 10);
 		}
 	}
 
@@ -110,11 +104,9 @@ public class Bullet_Normal_03 : MonoBehaviour
 			CurrentTraceParameter = TraceParameter;
 			currentSpeed = Speed;
 		}
-		Vector3 vector = transform.position;
 		// z is reapplied every frame to keep the small depth offset set in RandomPosition.
-		float num = vector.z = z;
-		transform.position = vector;
-		float num2 = currentSpeed * UnityEngine.Time.deltaTime;
+		transform.position = new Vector3(transform.position.x, transform.position.y, z);
+		float step = currentSpeed * Time.deltaTime;
 		// Normalizing before steering keeps the speed independent of how much the trace term has
 		// bent the vector.
 		DirectionVector.Normalize();
@@ -124,7 +116,7 @@ public class Bullet_Normal_03 : MonoBehaviour
 			{
 				// The random 5..9 second limit was drawn once at spawn, so homing stops for good
 				// once it has passed.
-				if (UnityEngine.Time.time > StopTraceTime)
+				if (Time.time > StopTraceTime)
 				{
 					CurrentTraceParameter = 0f;
 				}
@@ -152,14 +144,14 @@ public class Bullet_Normal_03 : MonoBehaviour
 				DirectionVector.y = DirectionVector.y - CurrentTraceParameter;
 			}
 		}
-		transform.Translate(DirectionVector * num2);
+		transform.Translate(DirectionVector * step);
 		if (transform.position.y < Y_Min_Bullet || transform.position.y > Y_Max_Bullet || transform.position.x > X_Max_Bullet || transform.position.x < X_Min_Bullet)
 		{
 			// When the bullet is a child, the whole parent is destroyed so the composite object
 			// goes together.
-			if ((bool)transform.parent)
+			if (transform.parent)
 			{
-				if ((bool)transform.parent.gameObject)
+				if (transform.parent.gameObject)
 				{
 					if (transform.parent.gameObject.name == "Bullet_Normal(Clone)")
 					{
@@ -167,7 +159,7 @@ public class Bullet_Normal_03 : MonoBehaviour
 						// how they are counted when spawned.
 						Globle.CurrentBulletCount--;
 					}
-					UnityEngine.Object.Destroy(transform.parent.gameObject);
+					Destroy(transform.parent.gameObject);
 				}
 			}
 			else
@@ -176,43 +168,40 @@ public class Bullet_Normal_03 : MonoBehaviour
 				{
 					Globle.CurrentBulletCount--;
 				}
-				UnityEngine.Object.Destroy(gameObject);
+				Destroy(gameObject);
 			}
 		}
 	}
 
 	public void RandomPosition()
 	{
-		int num = default(int);
-		float num2 = default(float);
 		// Picks an edge: 0 top, 1 right, 2 bottom, 3 left; the position is then nudged up to 1
 		// unit inward from that edge.
-		num = UnityEngine.Random.Range(0, 4);
-		num2 = UnityEngine.Random.value;
-		int num3 = num;
-		if (num3 == 0)
+		int edge = UnityEngine.Random.Range(0, 4);
+		float inset = UnityEngine.Random.value;
+		if (edge == 0)
 		{
 			x = UnityEngine.Random.Range(X_Min_Bullet, X_Max_Bullet);
 			y = Y_Max_Bullet;
-			y -= num2;
+			y -= inset;
 		}
-		else if (num3 == 1)
+		else if (edge == 1)
 		{
 			y = UnityEngine.Random.Range(Y_Min_Bullet, Y_Max_Bullet);
 			x = X_Max_Bullet;
-			x -= num2;
+			x -= inset;
 		}
-		else if (num3 == 2)
+		else if (edge == 2)
 		{
 			x = UnityEngine.Random.Range(X_Min_Bullet, X_Max_Bullet);
 			y = Y_Min_Bullet;
-			y += num2;
+			y += inset;
 		}
-		else if (num3 == 3)
+		else if (edge == 3)
 		{
 			y = UnityEngine.Random.Range(Y_Min_Bullet, Y_Max_Bullet);
 			x = X_Min_Bullet;
-			x += num2;
+			x += inset;
 		}
 		else
 		{
@@ -220,17 +209,6 @@ public class Bullet_Normal_03 : MonoBehaviour
 		}
 		// z grows by 0.0001 each call so overlapping bullets don't fight over draw depth.
 		z += 0.0001f;
-		float num4 = x;
-		Vector3 vector = transform.position;
-		float num5 = vector.x = num4;
-		Vector3 vector2 = transform.position = vector;
-		num5 = y;
-		vector = transform.position;
-		float num6 = vector.y = num5;
-		Vector3 vector3 = transform.position = vector;
-	}
-
-	public void Main()
-	{
+		transform.position = new Vector3(x, y, transform.position.z);
 	}
 }

@@ -50,7 +50,7 @@ public class Bullet_PositionSettingAnimation : MonoBehaviour
 
     public bool Direction_right;
 
-    public virtual void Start()
+    public void Start()
     {
         DirectionVector = Vector3.zero;
         // The tilt at start becomes the zero point, so later tilt is measured relative to how the
@@ -61,7 +61,7 @@ public class Bullet_PositionSettingAnimation : MonoBehaviour
         SheetCount = 0;
     }
 
-    public virtual void Update()
+    public void Update()
     {
         // SheetCount advances 0.01 per frame, not per second, so the animation speed depends on
         // the frame rate.

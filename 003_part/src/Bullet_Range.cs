@@ -19,13 +19,13 @@ public class Bullet_Range : MonoBehaviour {
            
         }
 		// Use this for initialization
-		public virtual IEnumerator Start () {
+		public IEnumerator Start () {
 			// Only delays the coroutine. The bounds check in Update runs from the first frame.
 			yield return new WaitForSeconds (2);
 		}
 		
 		// Update is called once per frame
-		public virtual void Update () {
+		public void Update () {
 			
 			if (transform.position.y < Y_Min_Bullet 
 			    || transform.position.y > Y_Max_Bullet 

@@ -48,8 +48,4 @@ public class Bullet_SlowSpeed_03 : MonoBehaviour
 			transform.rotation = UnityEngine.Quaternion.AngleAxis(rotateAngle, Vector3.forward);
 		}
 	}
-	
-	public void Main()
-	{
-	}
 }

@@ -8,7 +8,7 @@ public class Bullet_Test : MonoBehaviour
     {
     }
 
-    public virtual void  Start ()
+    public void  Start ()
     {
     }
 
@@ -16,7 +16,7 @@ public class Bullet_Test : MonoBehaviour
     /// Unity does not call a method named Updata by itself, so this one runs only if something
     /// calls it.
     /// </summary>
-    public virtual void  Updata ()
+    public void  Updata ()
     {
     }
 }

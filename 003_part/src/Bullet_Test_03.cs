@@ -6,11 +6,11 @@ using UnityEngine;
 
 public class Bullet_Test_03 : MonoBehaviour 
 {
-	public virtual void  Start ()
+	public void  Start ()
 	{
 		// Fixed 50 degree clockwise rotation about z.
 		transform.rotation = Quaternion.AngleAxis(50, -Vector3.forward);
 	}
 	
-	public virtual void Updata (){}
+	public void Updata (){}
 }

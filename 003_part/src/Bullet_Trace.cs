@@ -27,11 +27,11 @@ public class Bullet_Trace : MonoBehaviour
         Y_Max_Bullet = Globle.g_Y_Max_Bullet;
     }
 
-    public virtual void  Start ()
+    public void  Start ()
     {
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
         // 计算运动方向
         float moveDistance = currentSpeed * Time.deltaTime;

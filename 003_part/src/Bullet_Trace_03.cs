@@ -31,10 +31,10 @@ public class Bullet_Trace_03 : MonoBehaviour
 	}
 	
 	// Use this for initialization
-	public virtual void  Start (){}
+	public void  Start (){}
 	
 	// Update is called once per frame
-	public virtual void  Update (){
+	public void  Update (){
 	
 		//for movement
 		float moveDistance = currentSpeed * Time.deltaTime;

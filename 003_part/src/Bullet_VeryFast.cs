@@ -22,7 +22,7 @@ public class Bullet_VeryFast : MonoBehaviour
         Y_Max_Bullet = Globle.g_Y_Max_Bullet;
     }
 
-    public virtual void  Start ()
+    public void  Start ()
     {
         // 朝向玩家
         Player = GameObject.FindWithTag ("Player");		
@@ -42,7 +42,7 @@ public class Bullet_VeryFast : MonoBehaviour
         transform.eulerAngles = CurrentEulerRotation;
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
         float moveDistance = currentSpeed * Time.deltaTime;
         DirectionVector.Normalize ();

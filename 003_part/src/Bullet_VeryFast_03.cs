@@ -25,7 +25,7 @@ public class Bullet_VeryFast_03 : MonoBehaviour
 		Y_Max_Bullet = Globle.g_Y_Max_Bullet;
 	}
 	// Use this for initialization
-	public virtual void  Start (){
+	public void  Start (){
 	
 		Player = GameObject.FindWithTag("Player");
 		
@@ -48,7 +48,7 @@ public class Bullet_VeryFast_03 : MonoBehaviour
 	}
 	
 	// Update is called once per frame
-	public virtual void  Update (){
+	public void  Update (){
 	
 		float moveDistance = currentSpeed * Time.deltaTime;
 		DirectionVector.Normalize();

@@ -8,13 +8,13 @@ public class FullResolution : MonoBehaviour
     {
     }
 
-    public virtual void  Start ()
+    public void  Start ()
     {
         // Stretches the texture to cover the whole screen at whatever resolution is running.
         guiTexture.pixelInset = new Rect (0, 0, Screen.width, Screen.height);
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
     }
 }

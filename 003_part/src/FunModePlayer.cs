@@ -110,7 +110,7 @@ public class FunModePlayer : MonoBehaviour{
 	private	int			Player_counter = 0;
 	private int			Score_Rate = 0;
 	
-	public virtual void Start () {
+	public void Start () {
 	
 		if( Globle_Menu.SoundOn )	this.GetComponent<AudioSource>().volume = 1.0f;
 		else						this.GetComponent<AudioSource>().volume = 0.0f;
@@ -196,7 +196,7 @@ public class FunModePlayer : MonoBehaviour{
 
 	static public float Duration = 5.0f;
 	
-	public virtual void Update () {
+	public void Update () {
 		FunModePlayer.FinishGravity = Globle.FinishGravity;
 		
 		if( Input.touchCount > 0 && TouchOn == false && broken == true ) TouchOn = true;
@@ -570,7 +570,7 @@ public class FunModePlayer : MonoBehaviour{
 	/// <summary>
 	/// Scales by the static BigSize, not by the argument passed in.
 	/// </summary>
-	public virtual void ChangePrincessSize( int FatSize ){
+	public void ChangePrincessSize( int FatSize ){
 		
 		switch(BigSize){
 		case 1:
@@ -609,7 +609,7 @@ public class FunModePlayer : MonoBehaviour{
 	/// 1, 2 and 3 show the thin, mid and fat mesh and make it current; 4 hides all three and keeps
 	/// the current model.
 	/// </summary>
-	public virtual void ChangePrincessModel( int FatLevel ){
+	public void ChangePrincessModel( int FatLevel ){
 			
 		SkinnedMeshRenderer GetPrincessModel_thin = (SkinnedMeshRenderer)PrincessModel_thin.GetComponentInChildren(typeof(SkinnedMeshRenderer));
 		SkinnedMeshRenderer GetPrincessModel_mid = (SkinnedMeshRenderer)PrincessModel_mid.GetComponentInChildren(typeof(SkinnedMeshRenderer));
@@ -645,7 +645,7 @@ public class FunModePlayer : MonoBehaviour{
 	
 //----------------------------------------------
 
-	public virtual IEnumerator OnTriggerEnter (Collider otherObject) {
+	public IEnumerator OnTriggerEnter (Collider otherObject) {
 	
 		//Bullet_Lazer
 		if( invincibility == true && otherObject.tag == "Bullet" && LevelName != "Level_05" ){
@@ -819,7 +819,7 @@ public class FunModePlayer : MonoBehaviour{
 	/// Shows a floating yellow "10" above the player and adds 10 bonus score; does nothing if
 	/// objBloodUI is unset.
 	/// </summary>
-	public	virtual void BloodUI() {
+	public void BloodUI() {
 		if (objBloodUI == null)
 			return;
 		
@@ -847,7 +847,7 @@ public class FunModePlayer : MonoBehaviour{
 	}
 	
 	
-	public virtual void CounterDiscount() {
+	public void CounterDiscount() {
 		
 		int temp_counter = 0;
 		
@@ -1012,7 +1012,7 @@ public class FunModePlayer : MonoBehaviour{
 	
 	
 	
-	public virtual void DestroyShip() {
+	public void DestroyShip() {
 		
 		// Play time builds up across games; once past RandomDidcountRate seconds a discount is
 		// drawn and the counter starts over.
@@ -1061,25 +1061,25 @@ public class FunModePlayer : MonoBehaviour{
 		this.SendMessage("UpdateHighScore");
 	}
 	
-	public virtual void DestroyShadow() {
+	public void DestroyShadow() {
 		GameObject obj = null;
 		obj = GameObject.Find("Shadow(Clone)");
 		if (obj) Destroy(obj);	
 	}
 	
-	public virtual void TurnOff() {
+	public void TurnOff() {
 		this.GetComponent<AudioSource>().volume = 0.0f;
 	}
 	
-	public virtual void TurnOn() {
+	public void TurnOn() {
 		this.GetComponent<AudioSource>().volume = 1f;
 	}
 	
-	public virtual void GetBestScore() {
+	public void GetBestScore() {
 		BestScore = PlayerPrefs.GetInt("Score_Princess_01");
 	}
 		
-	public virtual void LimitRange() {
+	public void LimitRange() {
 		
 		if( LevelName == "Level_06" ){
 			Globle.g_X_Min_Player = -8f;

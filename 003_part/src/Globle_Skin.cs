@@ -20,8 +20,4 @@ public class Globle_Skin : MonoBehaviour
 	public void Update()
 	{
 	}
-
-	public void Main()
-	{
-	}
 }

@@ -58,8 +58,4 @@ public class GravityCorrectingScript : MonoBehaviour
 		Globle.FinishGravity = true;
 		UnityEngine.Object.Destroy(gameObject);
 	}
-	
-	public void Main()
-	{
-	}
 }

@@ -46,8 +46,4 @@ public class GravityCorrectingScript_Classical : MonoBehaviour
 		Globle.FinishGravity = true;
 		UnityEngine.Object.Destroy(gameObject);
 	}
-	
-	public void Main()
-	{
-	}
 }

@@ -3,14 +3,14 @@ public class GuiText : MonoBehaviour
 {
     public GameObject other;
 
-    public virtual void Start()
+    public void Start()
     {
         // The other object must carry a GUIText, or this Start call fails.
         int number = 9;
         other.guiText.text = number.ToString();
     }
 
-    public virtual void Update()
+    public void Update()
     {
     }
 }

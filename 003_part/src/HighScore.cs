@@ -145,10 +145,4 @@ public class HighScore : MonoBehaviour
 			}
 		}
 	}
-
-	public void Main()
-	{
-
-	}
-	//
 }

@@ -20,7 +20,7 @@ public class HighScore_02 : MonoBehaviour
 	private bool Loaded;
 	
 	// Use this for initialization
-	public virtual void Start () 
+	public void Start () 
 	{
 		Globle Globle_C = ((Globle)gameObject.GetComponent(typeof(Globle)));
 		iphoneVersion = Globle.iphoneVersion;
@@ -34,7 +34,7 @@ public class HighScore_02 : MonoBehaviour
 		BlingTime = Time.time;
 	}
 	
-	public virtual void OnGUI()
+	public void OnGUI()
 	{
 		GUIStyle Large_fontStyle = new GUIStyle();
 		GUIStyle Normal_fontStyle = new GUIStyle();		

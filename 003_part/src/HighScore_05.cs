@@ -17,7 +17,7 @@ public class HighScore_05 : MonoBehaviour {
 	private int SHeight;
 	private bool Loaded;
 	private string iphoneVersion;
-	public virtual void  Start (){
+	public void  Start (){
 	// iphoneVersion picks the font set; any other value leaves the default GUI font.
 	Globle GW=(Globle)GetComponent(typeof(Globle));
 	iphoneVersion = Globle.iphoneVersion;
@@ -34,7 +34,7 @@ public class HighScore_05 : MonoBehaviour {
 	/// Every label is drawn twice, the black copy offset by 2 pixels, to give the white text a
 	/// shadow.
 	/// </summary>
-	public virtual void  OnGUI (){
+	public void  OnGUI (){
 	GUIStyle myStyle1 = new GUIStyle();
 	GUIStyle myStyle2 = new GUIStyle();
 	GUIStyle myShadow1 = new GUIStyle();
@@ -222,8 +222,5 @@ if (Input.touchCount>0 || Input.GetKeyDown("space"))
 	}
 	}
 	
-	}
-	
-	public virtual void  Main (){
 	}
 }

@@ -31,7 +31,7 @@ public class HighScore_06 : MonoBehaviour
 
     private string iphoneVersion;
 
-    public virtual void Start()
+    public void Start()
     {
         iphoneVersion = Globle.iphoneVersion;
         SWidth = Screen.width;
@@ -45,7 +45,7 @@ public class HighScore_06 : MonoBehaviour
     /// Redrawn every GUI event, so styles are rebuilt and all five scores are read from PlayerPrefs
     /// on each call.
     /// </summary>
-    public virtual void OnGUI()
+    public void OnGUI()
     {
         GUIStyle titleStyle = new GUIStyle();
         GUIStyle textStyle = new GUIStyle();

@@ -8,7 +8,7 @@ public class InitData : MonoBehaviour
     {
     }
 
-    public virtual void  Awake ()
+    public void  Awake ()
     {
         // Runs on every Awake, so these prices are reset to the same defaults each time the scene
         // with this object loads.
@@ -61,12 +61,12 @@ public class InitData : MonoBehaviour
 		
    }
    
-    public virtual void  Start ()
+    public void  Start ()
     {
        
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
     }
 }

@@ -171,9 +171,4 @@ public class ItemEmiiter_03 : MonoBehaviour
 		// The key appears inside the player's area, like the power-ups.
 		Instantiate(Item_Key, new Vector3(Random.Range(X_Min_Player + 1, X_Max_Player - 1), Random.Range(Y_Min_Player + 1, Y_Max_Player - 1), 0.1f), Quaternion.Euler(0, 0, 0));
 	}
-
-	public void Main()
-	{
-	}
-	//
 }

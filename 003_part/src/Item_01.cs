@@ -33,7 +33,7 @@ public class Item_01
 
 	public  GameObject  Life;
 
-	public virtual void  Start (){
+	public void  Start (){
 		if ( Globle_Menu.SoundOn  )			TurnOn ();
 		else			TurnOff ();
 		
@@ -45,7 +45,7 @@ public class Item_01
 		}
 	}
 	
-	public virtual void  Update (){
+	public void  Update (){
 		// The "q" key runs the same bullet clear as the pickup, but with no score, no item count
 		// and no pickup destroyed.
 		if ( Input.GetKeyDown ("q")  ) {
@@ -57,7 +57,7 @@ public class Item_01
 	/// Every pickup branch destroys the pickup, increments Globle.getItem and calls
 	/// ItemEmiiter.DestroyShadow; score and audio differ per tag.
 	/// </summary>
-	public virtual void  OnTriggerEnter ( Collider otherObject  ) {
+	public void  OnTriggerEnter ( Collider otherObject  ) {
 		Player Player = (Player) gameObject.GetComponent("Player");
 		if ( Player.invincibility  ) {
 		}
@@ -177,7 +177,7 @@ public class Item_01
 	/// The distance check uses sqrMagnitude, so DestroyBulletDistance is a squared radius: 9 clears
 	/// bullets within 3 units.
 	/// </summary>
-	public virtual  IEnumerator  DestroyBullet (){
+	public  IEnumerator  DestroyBullet (){
 		yield return  new WaitForSeconds (0.5f);
 		audio.clip = Audio_Item;
 		audio.Play();
@@ -200,7 +200,7 @@ public class Item_01
 	
 	//Effect functions
 	
-	public virtual void  BulletSlow (){
+	public void  BulletSlow (){
 		// Speeds multiply on every active "Bullet", so repeated pickups compound; bullets spawned
 		// later keep their own speed.
 		GameObject[] gos = null;
@@ -212,7 +212,7 @@ public class Item_01
 		}
 	}
 	
-	public virtual void  BulletHigh (){
+	public void  BulletHigh (){
 		GameObject[] gos = null;
 		gos = GameObject.FindGameObjectsWithTag("Bullet");
 		foreach (GameObject go in gos ) {
@@ -222,14 +222,11 @@ public class Item_01
 		}
 	}
 	
-	public virtual void  TurnOff (){
+	public void  TurnOff (){
 		audio.volume =0;
 	}
 	
-	public virtual void  TurnOn (){
+	public void  TurnOn (){
 		audio.volume =1;
-	}
-	
-	public virtual void  Main (){
 	}
 }

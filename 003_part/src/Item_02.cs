@@ -14,16 +14,16 @@ public class Item_02 : MonoBehaviour
 	public GameObject ExplosionPrefab;
 	public GameObject boom;
 	public GameObject bonus;
-	public virtual void  Start (){}
+	public void  Start (){}
 	
 	// Update is called once per frame
-	public virtual void  Update (){
+	public void  Update (){
 		// The q key clears nearby bullets just as the bullet clearing item does.
 		if(Input.GetKeyDown("q"))
 		 StartCoroutine_Auto(DestroyBullet());
 	}
 	
-	public virtual void OnTriggerEnter(Collider otherObject)
+	public void OnTriggerEnter(Collider otherObject)
 	{
 		// Read from this object, so Item_02 must sit beside a Player component.
 		Player PlayerScript = ((Player)gameObject.GetComponent("Player"));
@@ -130,7 +130,7 @@ public class Item_02 : MonoBehaviour
 	/// After half a second, destroys bullets inside DestroyBulletDistance and spawns an explosion
 	/// at each.
 	/// </summary>
-	public virtual System.Collections.IEnumerator DestroyBullet ()
+	public System.Collections.IEnumerator DestroyBullet ()
 	{
 		yield return new WaitForSeconds(0.5f);	//wait 0.5 seconds
 		GameObject[] gos = null;
@@ -151,7 +151,7 @@ public class Item_02 : MonoBehaviour
 		}
 	}
 	
-	public virtual void  BulletSlow (){
+	public void  BulletSlow (){
 	
 		GameObject[] gos = null;
 		gos = GameObject.FindGameObjectsWithTag("Bullet");
@@ -168,7 +168,7 @@ public class Item_02 : MonoBehaviour
 		}
 	}
 	
-	public virtual void  BulletHigh (){
+	public void  BulletHigh (){
 	
 		GameObject[] gos = null;
 		gos = GameObject.FindGameObjectsWithTag("Bullet");
@@ -181,12 +181,12 @@ public class Item_02 : MonoBehaviour
 		}
 	}
 	
-	public virtual void  TurnOff ()
+	public void  TurnOff ()
 	{
 		audio.volume = 0;
 	}
 	
-	public virtual void  TurnOn (){
+	public void  TurnOn (){
 		audio.volume = 1;
 	}
 }

@@ -1,11 +1,11 @@
 using System;using Boo.Lang.Runtime;using UnityEngine;[Serializable]
 public class Item_06 : MonoBehaviour
 {
-    public virtual void Start()
+    public void Start()
     {
     }
 
-    public virtual void Update()
+    public void Update()
     {
     }
 
@@ -13,7 +13,7 @@ public class Item_06 : MonoBehaviour
     /// Touching a Player_Thin object restores normal speed, fixes the scale at 5 by 2.4 and clears
     /// BigSize.
     /// </summary>
-    public virtual void OnTriggerEnter(Collider otherObject)
+    public void OnTriggerEnter(Collider otherObject)
     {
         Player player = (Player)gameObject.GetComponent("Player");
         // No change is applied while the player is invincible, and the touched object stays.

@@ -109,9 +109,4 @@ public class Life : MonoBehaviour
 			}
 		}
 	}
-
-	public void Main()
-	{
-	}
-//
 }

@@ -70,9 +70,4 @@ public class Life_GUITexture : MonoBehaviour
 			}
 		}
 	}
-
-	public void Main()
-	{
-	}
-//
 }

@@ -11,14 +11,14 @@ public class Loading : MonoBehaviour
     {
     }
 
-    public virtual IEnumerator Start ()
+    public IEnumerator Start ()
     {
         // Waits the Inspector-set delay, then loads the main menu.
         yield return new WaitForSeconds (WaitSeconds);
         Application.LoadLevel ("MainMenu");
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
     }
 }

@@ -28,9 +28,4 @@ public class LoadingSync : MonoBehaviour
         }
     }
 
-	public void Main ()
-	{
-		
-	}
-
 }

@@ -11,14 +11,14 @@ public class Logo : MonoBehaviour
     {
     }
 
-    public virtual IEnumerator Start ()
+    public IEnumerator Start ()
     {
         // Waits the Inspector-set delay, then loads the Loading scene.
         yield return new WaitForSeconds (WaitSeconds);
         Application.LoadLevel ("Loading");
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
     }
 }

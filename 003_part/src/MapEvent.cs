@@ -8,17 +8,17 @@ public class MapEvent : MonoBehaviour
     {
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
     }
 
-    public virtual void  EventEnd ()
+    public void  EventEnd ()
     {
         // Sets the shared flag to true when the event ends and back to false when it begins.
         Globle.MapEvent = true;
     }
 
-    public virtual void  EventBegin ()
+    public void  EventBegin ()
     {
         Globle.MapEvent = false;
     }

@@ -34,13 +34,13 @@ public class MenuPlayer : MonoBehaviour
     /// <summary>
     /// Picks an initial direction so the character moves from the first frame.
     /// </summary>
-    public virtual void Start()
+    public void Start()
     {
         Time.timeScale = 1f;
         RandomMove();
     }
 
-    public virtual void Update()
+    public void Update()
     {
         // A new random direction is chosen only after the duration has passed and the character is
         // strictly inside the X range.
@@ -53,7 +53,7 @@ public class MenuPlayer : MonoBehaviour
         FrameSequence();
     }
 
-    public virtual void RandomMove()
+    public void RandomMove()
     {
         // On MainMenu_01 the direction is never re-rolled, and the speed stays as it is.
         if (Application.loadedLevelName == "MainMenu_01") return;
@@ -64,7 +64,7 @@ public class MenuPlayer : MonoBehaviour
         if (direction == -1) PlayerSpeed = -BasieSpeed; else if (direction == 0) PlayerSpeed = BasieSpeed;
     }
 
-    public virtual void FrameSequence()
+    public void FrameSequence()
     {
         // The walking frame advances each SheetTimerRate; when the speed is zero, the slower idle
         // timer is used instead.

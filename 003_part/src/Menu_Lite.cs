@@ -4,11 +4,11 @@ public class Menu_Lite : MonoBehaviour
     /// <summary>
     /// Both methods are empty, so this component draws nothing and reacts to nothing.
     /// </summary>
-    public virtual void OnGUI()
+    public void OnGUI()
     {
     }
 
-    public virtual void Update()
+    public void Update()
     {
     }
 }

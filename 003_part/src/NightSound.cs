@@ -1,14 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Component with no behavior; Update and Main are empty.
+/// Component with no behavior; Update is empty.
 /// </summary>
 [System.Serializable]
 public class NightSound : MonoBehaviour {
 
 	// Update is called once per frame
-	public virtual void Update () {
+	public void Update () {
 	
 	}
-	public virtual void Main() {}
 }

@@ -15,34 +15,19 @@ public class Particles_PaoPao : MonoBehaviour
 		{
 			if (transform.localScale.x < 0)
 			{
-				float x = -transform.localScale.x;
-				Vector3 vector = transform.localScale;
-				float num = vector.x = x;
-				Vector3 vector2 = transform.localScale = vector;
+				transform.localScale = new Vector3(-transform.localScale.x, transform.localScale.y, transform.localScale.z);
 			}
-			float x2 = tPlayer.transform.position.x + 0.5f;
-			Vector3 vector3 = transform.position;
-			float num2 = vector3.x = x2;
-			Vector3 vector4 = transform.position = vector3;
+			transform.position = new Vector3(tPlayer.transform.position.x + 0.5f, transform.position.y, transform.position.z);
 		}
 		else
 		{
 			if (transform.localScale.x > 0)
 			{
-				float x3 = -transform.localScale.x;
-				Vector3 vector5 = transform.localScale;
-				float num3 = vector5.x = x3;
-				Vector3 vector6 = transform.localScale = vector5;
+				transform.localScale = new Vector3(-transform.localScale.x, transform.localScale.y, transform.localScale.z);
 			}
-			float x4 = tPlayer.transform.position.x - 0.5f;
-			Vector3 vector7 = transform.position;
-			float num4 = vector7.x = x4;
-			Vector3 vector8 = transform.position = vector7;
+			transform.position = new Vector3(tPlayer.transform.position.x - 0.5f, transform.position.y, transform.position.z);
 		}
-		float y = tPlayer.transform.position.y - 0.6f;
-		Vector3 vector9 = transform.position;
-		float num5 = vector9.y = y;
-		Vector3 vector10 = transform.position = vector9;
+		transform.position = new Vector3(transform.position.x, tPlayer.transform.position.y - 0.6f, transform.position.z);
 	}
 
 	public void Update()
@@ -65,39 +50,20 @@ public class Particles_PaoPao : MonoBehaviour
 		{
 			if (transform.localScale.x < 0)
 			{
-				float x = -transform.localScale.x;
-				Vector3 vector = transform.localScale;
-				float num = vector.x = x;
-				Vector3 vector2 = transform.localScale = vector;
+				transform.localScale = new Vector3(-transform.localScale.x, transform.localScale.y, transform.localScale.z);
 			}
 			// Update uses a 0.4 offset while Start uses 0.5, so the bubbles shift slightly after
 			// the first frame.
-			float x2 = tPlayer.transform.position.x + 0.4f;
-			Vector3 vector3 = transform.position;
-			float num2 = vector3.x = x2;
-			Vector3 vector4 = transform.position = vector3;
+			transform.position = new Vector3(tPlayer.transform.position.x + 0.4f, transform.position.y, transform.position.z);
 		}
 		else
 		{
 			if (transform.localScale.x > 0)
 			{
-				float x3 = -transform.localScale.x;
-				Vector3 vector5 = transform.localScale;
-				float num3 = vector5.x = x3;
-				Vector3 vector6 = transform.localScale = vector5;
+				transform.localScale = new Vector3(-transform.localScale.x, transform.localScale.y, transform.localScale.z);
 			}
-			float x4 = tPlayer.transform.position.x - 0.4f;
-			Vector3 vector7 = transform.position;
-			float num4 = vector7.x = x4;
-			Vector3 vector8 = transform.position = vector7;
+			transform.position = new Vector3(tPlayer.transform.position.x - 0.4f, transform.position.y, transform.position.z);
 		}
-		float y = tPlayer.transform.position.y - 0.6f;
-		Vector3 vector9 = transform.position;
-		float num5 = vector9.y = y;
-		Vector3 vector10 = transform.position = vector9;
-	}
-	
-	public void Main()
-	{
+		transform.position = new Vector3(transform.position.x, tPlayer.transform.position.y - 0.6f, transform.position.z);
 	}
 }

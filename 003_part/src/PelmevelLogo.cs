@@ -11,7 +11,7 @@ public class PelmevelLogo : MonoBehaviour
     {
     }
 
-    public virtual IEnumerator Start ()
+    public IEnumerator Start ()
     {
         // Shows the logo for the Inspector-set delay, then replaces this scene with the Loading
         // scene.
@@ -19,7 +19,7 @@ public class PelmevelLogo : MonoBehaviour
         Application.LoadLevel ("Loading");
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
     }
 }

@@ -117,7 +117,7 @@ public class Player : MonoBehaviour
 	private int LastSharkX = new int();
 	private int LastSharkY = new int();
 
-	public virtual void  Start ()
+	public void  Start ()
 	{
 		if(Application.isEditor)
 			Globle.Version = "PC";
@@ -225,7 +225,7 @@ public class Player : MonoBehaviour
 		Score_Rate = 11;
 	}
 
-	public virtual void  Update ()
+	public void  Update ()
 	{
 		if((LevelName == "Level_04"))
 			Shark();
@@ -853,7 +853,7 @@ public class Player : MonoBehaviour
 	/// the previous discount: item prices are rewritten from the fixed table when DiscountPos is 0
 	/// or less, and a still-locked stage gets its map price restored.
 	/// </summary>
-	public virtual void  CounterDiscount ()
+	public void  CounterDiscount ()
 	{
 		int RandomTemp;
 		// This branch resets every item price. Because a negative DiscountPos also lands here, a
@@ -1071,7 +1071,7 @@ public class Player : MonoBehaviour
 	/// Runs once when the last life is lost. It adds to play time, may roll a new discount, awards
 	/// coins from survival time, records the stage score and persists the coin total.
 	/// </summary>
-	public virtual void  DestroyShip ()
+	public void  DestroyShip ()
 	{
 		// Every death adds 10 seconds on top of the time survived, so even short runs push
 		// PlayTime past RandomDidcountRate (20) and trigger a discount roll. PlayTime then goes
@@ -1173,22 +1173,22 @@ public class Player : MonoBehaviour
 		PlayerPrefs.SetInt("Wonderful", PlayerPrefs.GetInt("Wonderful") + Globle.WonderfulCoins);
 		SendMessage("UpdateHighScore");
 	}
-	public virtual void  DestroyShadow ()
+	public void  DestroyShadow ()
 	{
 		GameObject objShadow = null;
 		objShadow = GameObject.Find("Shadow(Clone)") as GameObject;
 		if((objShadow))
 			Destroy(objShadow);
 	}
-	public virtual void  TurnOff ()
+	public void  TurnOff ()
 	{
 		audio.volume = 0;
 	}
-	public virtual void  TurnOn ()
+	public void  TurnOn ()
 	{
 		audio.volume = 1;
 	}
-	public virtual void  GetBestScore ()
+	public void  GetBestScore ()
 	{
 		if((LevelName == "Level_01"))
 			BestScore = PlayerPrefs.GetInt("Score_Mogu_01");
@@ -1203,7 +1203,7 @@ public class Player : MonoBehaviour
 		if((LevelName == "Level_06"))
 			BestScore = PlayerPrefs.GetInt("Score_Princess_01");
     }
-	public virtual void  LimitRange ()
+	public void  LimitRange ()
 	{
 		if((LevelName == "ClassicalLevel"))
 		{
@@ -1244,7 +1244,7 @@ public class Player : MonoBehaviour
 	/// Called when the player is trapped in a bubble on Level_04. Speed drops to a quarter until
 	/// the player shakes free or OutOfBox is called.
 	/// </summary>
-	public virtual void  Boxed ()
+	public void  Boxed ()
 	{
 		if((LevelName == "Level_04"))
 		{
@@ -1256,7 +1256,7 @@ public class Player : MonoBehaviour
 			SharkStart = Time.time;
 		}
 	}
-	public virtual void  OutOfBox ()
+	public void  OutOfBox ()
 	{
 		if((LevelName == "Level_04"))
 		{
@@ -1269,7 +1269,7 @@ public class Player : MonoBehaviour
 	/// first push right or up already counts. After more than 30 reversals the player breaks free
 	/// and all bubbles are released.
 	/// </summary>
-	public virtual void  Shark ()
+	public void  Shark ()
 	{
 		if((!bBoxed))
 			return;

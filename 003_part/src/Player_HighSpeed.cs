@@ -6,16 +6,13 @@ public class Player_HighSpeed
 {
 	private  float  rotateAngle;
 
-	public virtual void  Start (){
+	public void  Start (){
 		rotateAngle = 0;
 	}
 	
-	public virtual void  Update (){
+	public void  Update (){
 		// Spins at 60 degrees per second around the downward axis, independent of frame rate.
 		rotateAngle += 60 * Time.deltaTime;
 		transform.rotation = Quaternion.AngleAxis(rotateAngle, -Vector3.up);
-	}
-	
-	public virtual void  Main (){
 	}
 }

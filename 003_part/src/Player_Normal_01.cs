@@ -7,9 +7,6 @@ public class Player_Normal_01
 	/// <summary>
 	/// Empty per-frame hook; this component adds no behaviour.
 	/// </summary>
-	public virtual void  Update (){
-	}
-	
-	public virtual void  Main (){
+	public void  Update (){
 	}
 }

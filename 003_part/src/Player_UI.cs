@@ -44,7 +44,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	private float ShakeRate = 0.25f;
 	private float ShakeTimer;
 	
-	public virtual void Start()
+	public void Start()
 	{
 		CreateKey = false;
 		ShakeTimer = UnityEngine.Time.time;
@@ -77,7 +77,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// Latches two one-way flags once the referenced objects are destroyed, since Unity's == null
 	/// is true for destroyed objects. The pause button reads both flags.
 	/// </summary>
-	public virtual void  Update()
+	public void  Update()
 	{
 		if (Gracity == null && !FinishGracity)
 		{
@@ -93,7 +93,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// OnGUI runs several times per frame (layout and repaint events), so everything called from
 	/// here, including the counters and achievement sends, runs more than once per frame.
 	/// </summary>
-	public virtual void  OnGUI()
+	public void  OnGUI()
 	{
 		BuildUI();
 		CheckAchievement();
@@ -101,7 +101,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 		CheckKey();
 	}
 	
-	public virtual void  CheckKey()
+	public void  CheckKey()
 	{
 		// One level key per scene load: CreateKey is cleared only in Start, so after the first
 		// condition fires for this level, later checks never spawn a second key.
@@ -136,7 +136,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// Each reward fires at most once per device. The pref is written before the window lookup, so
 	/// if RewardWindow is absent at that moment, the callback is lost for good.
 	/// </summary>
-	public virtual void  CheckTapjoy()
+	public void  CheckTapjoy()
 	{
 		if (Player.surviveTime >= 30.0f && UnityEngine.PlayerPrefs.GetInt("Tapjoy_Survive30") <= 0)
 		{
@@ -172,7 +172,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// every other level uses survive-time windows, and the Wonderful thresholds apply on all
 	/// levels.
 	/// </summary>
-	public virtual void  CheckAchievement()
+	public void  CheckAchievement()
 	{
 		if (UnityEngine.Application.loadedLevelName != "Level_06")
 		{
@@ -265,7 +265,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 		}
 	}
 	
-	public virtual void  BuildUI()
+	public void  BuildUI()
 	{
 		float w = default(float);
 		UnityEngine.Color textColor;
@@ -833,7 +833,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// Maps the exact screen size to a device tag used for font choice. Portrait or any other
 	/// resolution matches none of the three.
 	/// </summary>
-	public virtual void  CheckVersion()
+	public void  CheckVersion()
 	{
 		SWidth = UnityEngine.Screen.width;
 		SHeight = UnityEngine.Screen.height;
@@ -855,7 +855,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// Each level keeps its own saved best-score key. Any other level name leaves BestScore
 	/// unchanged.
 	/// </summary>
-	public virtual void  GetBestScore()
+	public void  GetBestScore()
 	{
 		if (LevelName == "Level_01")
 		{
@@ -881,9 +881,5 @@ public class Player_UI : UnityEngine.MonoBehaviour
 		{
 			BestScore = UnityEngine.PlayerPrefs.GetInt("Score_Princess_01");
 		}
-	}
-	
-	public virtual void  Main()
-	{
 	}
 }

@@ -42,7 +42,7 @@ public class Player_UI_06 : MonoBehaviour
 	/// Screen size is cached here, so the rects that scale by SWidth/SHeight keep their start-up
 	/// size if the resolution changes later.
 	/// </summary>
-	public new virtual void Start()
+	public void Start()
 	{
 		SWidth = Screen.width;
 		SHeight = Screen.height;
@@ -76,7 +76,7 @@ public class Player_UI_06 : MonoBehaviour
 		}
 	}
 
-	public new virtual void Update()
+	public void Update()
 	{
 		// Only writes the debug text when a target object is assigned in the inspector.
 		if (other)
@@ -85,7 +85,7 @@ public class Player_UI_06 : MonoBehaviour
 		}
 	}
 
-	public new virtual void OnGUI()
+	public void OnGUI()
 	{
 		BuildUI();
 	}
@@ -94,7 +94,7 @@ public class Player_UI_06 : MonoBehaviour
 	/// Styles are rebuilt on every OnGUI call, so font and colour changes made in the inspector
 	/// take effect on the next frame.
 	/// </summary>
-	public new virtual void BuildUI()
+	public void BuildUI()
 	{
 		GUIStyle labelTextSetting = new GUIStyle();
 		GUIStyle GaemOver = new GUIStyle();
@@ -338,7 +338,7 @@ public class Player_UI_06 : MonoBehaviour
 	/// Only three exact resolutions are recognised. Any other size leaves Globle.iphoneVersion
 	/// unchanged.
 	/// </summary>
-	public virtual void CheckVersion()
+	public void CheckVersion()
 	{
 		SWidth = Screen.width;
 		SHeight = Screen.height;
@@ -354,9 +354,5 @@ public class Player_UI_06 : MonoBehaviour
 		{
 			Globle.iphoneVersion = "ipad";
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,11 +1,11 @@
 using System;using Boo.Lang.Runtime;using UnityEngine;[Serializable]
 public class Princess_Cube : MonoBehaviour
 {
-    public virtual void Update()
+    public void Update()
     {
     }
 
-    public virtual void OnTriggerEnter(Collider otherObject)
+    public void OnTriggerEnter(Collider otherObject)
     {
         // This only logs a message; nothing else reacts to the contact.
         if (otherObject.tag == "Cake") print("CUBE_CAKE");

@@ -20,7 +20,7 @@ public class Rainbow : MonoBehaviour
 	private Player PlayerScript;	//for the instance of the player script
 	
 	// Use this for initialization
-	public virtual void Start ()
+	public void Start ()
 	{
 		// Starts fully transparent so charging begins from zero.
 		float r = 0;
@@ -46,7 +46,7 @@ public class Rainbow : MonoBehaviour
 	}
 	
 	// Update is called once per frame
-	public virtual void  Update (){
+	public void  Update (){
 		
 		if(PlayerEnter)	//if player enter the rainbow area
 		{
@@ -80,7 +80,7 @@ public class Rainbow : MonoBehaviour
 		}
 	}
 	
-	public virtual void OnTriggerEnter (Collider otherObject){
+	public void OnTriggerEnter (Collider otherObject){
 		// Only the player charges a rainbow or hides in a dodging one.
 		if(otherObject.tag != "Player")
 			return;
@@ -107,7 +107,7 @@ public class Rainbow : MonoBehaviour
 		}
 	}
 	
-	public virtual void OnTriggerExit (Collider otherObject){
+	public void OnTriggerExit (Collider otherObject){
 		if(otherObject.tag != "Player")
 			return;
 		if(DodgingRainbow)	//if it is a dodging rainbow
@@ -118,5 +118,5 @@ public class Rainbow : MonoBehaviour
 			PlayerEnter = false;	//PlayerEnter == false
 	}
 	
-	public virtual void  DoSomething (){}
+	public void  DoSomething (){}
 }

@@ -10,10 +10,10 @@ public class RainbowParticle : MonoBehaviour
 	public bool bRender;	//to determine whether let the particle render
 	
 	// Use this for initialization
-	public virtual void Start (){bRender = false;}
+	public void Start (){bRender = false;}
 	
 	// Update is called once per frame
-	public virtual void  Update ()
+	public void  Update ()
 	{
 		if(bRender)
 		{

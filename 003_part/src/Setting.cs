@@ -23,7 +23,7 @@ public class Setting : MonoBehaviour
 
     public GameObject other;
 
-    public virtual void Start()
+    public void Start()
     {
         // Working copies of the Globle values; nothing changes globally until APPLY is pressed.
         hSliderValue = Globle.g_Sensibility;
@@ -38,11 +38,11 @@ public class Setting : MonoBehaviour
         Sensibility_Max = Globle.g_Sensibility_Max;
     }
 
-    public virtual void Update()
+    public void Update()
     {
     }
 
-    public virtual void OnGUI()
+    public void OnGUI()
     {
         GUI.Label(new Rect(0.1f * Screen.width, 0.05f * Screen.height, 250f, 250f), "Zhong Li Ling Min Du:\t\t" + hSliderValue.ToString("f2"));
         // Each slider clamps its value to the range shown, such as 0 to 3 for this one and 1 to 5

@@ -28,11 +28,11 @@ public class SkinMode : MonoBehaviour
 
 	public Texture Normal_04_Locked_texture;
 
-	public new virtual void Update()
+	public void Update()
 	{
 	}
 
-	public new virtual void OnGUI()
+	public void OnGUI()
 	{
 		GUIStyle labelTextSetting = new GUIStyle();
 		labelTextSetting.font = myFont_large;
@@ -84,9 +84,5 @@ public class SkinMode : MonoBehaviour
 		}
 		// Logs on every OnGUI call, which runs more than once per frame.
 		print("Skin_Mode   " + Globle_Skin.BestScore);
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -51,7 +51,7 @@ public class SpecialBulletEmitter
 	public  int  TraceSpecialBulletNumber ;
 
 	
-	public virtual void  Start (){
+	public void  Start (){
 		X_Min_Bullet = Globle.g_X_Min_Bullet_Normal;
 		X_Max_Bullet = Globle.g_X_Max_Bullet_Normal;
 		Y_Min_Bullet = Globle.g_Y_Min_Bullet_Normal;
@@ -72,7 +72,7 @@ public class SpecialBulletEmitter
 	/// Later checks override earlier ones, so surviveTime 45 gives Rate_03 and anything over 240
 	/// gives Rate_06.
 	/// </summary>
-	public virtual void  Update (){
+	public void  Update (){
 		Timer += Time.deltaTime;
 		if ( ((int)((Globle.surviveTime <= 20) ? 1 : 0)) == 0  )			Rate = Rate_02;
 		if ( ((int)((Globle.surviveTime <= 30) ? 1 : 0)) == 0  )			Rate = Rate_03;
@@ -85,7 +85,7 @@ public class SpecialBulletEmitter
         if (((int)((Timer <= CreateTime + Rate) ? 1 : 0)) == 0) CreateBullet();
 	}
 	
-	public virtual void  CreateBullet (){
+	public void  CreateBullet (){
 		CreateTime = Time.time;
 		float XData = 0;
 		float YData = 0;
@@ -224,8 +224,5 @@ public class SpecialBulletEmitter
 		
 		
 		
-	}
-	
-	public virtual void  Main (){
 	}
 }

@@ -10,7 +10,7 @@ public class Test : MonoBehaviour
 	/// <summary>
 	/// Prints "12". The sorted and reversed array is never read.
 	/// </summary>
-	public new virtual void Start()
+	public void Start()
 	{
 		UnityScript.Lang.Array array = new UnityScript.Lang.Array();
 		array.Push(45);
@@ -25,11 +25,7 @@ public class Test : MonoBehaviour
 		print(s);
 	}
 
-	public new virtual void Update()
-	{
-	}
-
-	public virtual void Main()
+	public void Update()
 	{
 	}
 }

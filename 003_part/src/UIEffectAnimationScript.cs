@@ -1,17 +1,17 @@
 using System;using Boo.Lang.Runtime;using UnityEngine;[Serializable]
 public class UIEffectAnimationScript : MonoBehaviour
 {
-    public virtual void Start()
+    public void Start()
     {
         // Plays once, so the animation end can trigger OnAnimationOver to remove the effect.
         animation["hitAnim"].wrapMode = WrapMode.Once;
     }
 
-    public virtual void Update()
+    public void Update()
     {
     }
 
-    public virtual void OnAnimationOver()
+    public void OnAnimationOver()
     {
         // The parent is destroyed along with this object, so the whole effect goes.
         if (transform.parent != null) GameObject.Destroy(transform.parent.gameObject);

@@ -5,19 +5,19 @@ public class UpdateHighScore_01
  : MonoBehaviour
 {
 	
-	public virtual void  Start (){
+	public void  Start (){
 		Globle.Position_Score = -1;
 		
 	}
 	
-	public virtual void  OnGUI (){
+	public void  OnGUI (){
     }
 
 	/// <summary>
 	/// Inserts Score_Mogu into the saved top list, shifting lower entries down; Position_Score ends
 	/// as its index, or -1 if it did not place.
 	/// </summary>
-	public virtual void  UpdateHighScore (){
+	public void  UpdateHighScore (){
 		var GlobleModel = (Globle) GetComponent(typeof(Globle));
 		
 		string iphone = Globle.iphoneVersion;
@@ -62,8 +62,5 @@ public class UpdateHighScore_01
 		// This flag is set whether or not the score entered the table.
 		Globle.FinishUpdateHighScore = true;
 		
-	}
-	
-	public virtual void  Main (){
 	}
 }

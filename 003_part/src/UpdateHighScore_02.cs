@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class UpdateHighScore_02 : MonoBehaviour 
 {
-	public virtual void Start ()
+	public void Start ()
 	{
 		// -1 means no new record, so no row blinks until UpdateHighScore sets it.
 		Globle.Position_Score = -1;
 	}
 	
-	public virtual void OnGUI()
+	public void OnGUI()
 	{
 	}
 	
@@ -16,7 +16,7 @@ public class UpdateHighScore_02 : MonoBehaviour
 	/// Inserts Score_Plane into the stored table if it beats the lowest entry, shifting lower
 	/// entries down and dropping the last.
 	/// </summary>
-	public virtual void UpdateHighScore()
+	public void UpdateHighScore()
 	{
 		// The array is filled for five entries, so ScoreNumber must be five or fewer.
 		int size = Globle.ScoreNumber;

@@ -1,13 +1,13 @@
 using System;using Boo.Lang.Runtime;using UnityEngine;[Serializable]
 public class UpdateHighScore_06 : MonoBehaviour
 {
-    public virtual void Start()
+    public void Start()
     {
         // Reset so the table highlights nothing unless UpdateHighScore places a new score.
         Globle.Position_Score = -1;
     }
 
-    public virtual void OnGUI()
+    public void OnGUI()
     {
     }
 
@@ -15,7 +15,7 @@ public class UpdateHighScore_06 : MonoBehaviour
     /// Inserts Score_Princess into the descending top list. Indices 0 to 4 are read and written, so
     /// ScoreNumber must not exceed 5.
     /// </summary>
-    public virtual void UpdateHighScore()
+    public void UpdateHighScore()
     {
         int scoreCount = Globle.ScoreNumber;
         Globle.Score_Princess_Array[0] = PlayerPrefs.GetInt("Score_Princess_01");

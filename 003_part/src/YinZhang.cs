@@ -11,7 +11,7 @@ public class YinZhang : MonoBehaviour
     {
     }
 
-    public virtual void  Update ()
+    public void  Update ()
     {
     }
 }

@@ -38,18 +38,18 @@ public class aa : MonoBehaviour
 	/// <summary>
 	/// Button sizes use width and height cached here, while positions read Screen live each frame.
 	/// </summary>
-	public new virtual void Start()
+	public void Start()
 	{
 		iphoneVersion = Globle.iphoneVersion;
 		SWidth = Screen.width;
 		SHeight = Screen.height;
 	}
 
-	public new virtual void Update()
+	public void Update()
 	{
 	}
 
-	public new virtual void OnGUI()
+	public void OnGUI()
 	{
 		GUIStyle labelTextSetting = new GUIStyle();
 		labelTextSetting.font = myFont_large;
@@ -93,9 +93,5 @@ public class aa : MonoBehaviour
 		{
 			Application.LoadLevel("MainMenu");
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }
