@@ -1,4 +1,4 @@
-using System;using Boo.Lang.Runtime;using UnityEngine;[Serializable]
+using System;using UnityEngine;[Serializable]
 public class Menu_Lite : MonoBehaviour
 {
     /// <summary>

@@ -1,30 +1,30 @@
 using System;
-using Boo.Lang.Runtime;
+using UnityEngine;
 
 [Serializable]
-public class Player_UI : UnityEngine.MonoBehaviour
+public class Player_UI : MonoBehaviour
 {
-	public UnityEngine.GameObject ItemEmiiter;
+	public GameObject ItemEmiiter;
 	private Player PlayerScript;
-	public UnityEngine.GameObject NinjaShadow;
+	public GameObject NinjaShadow;
 	private bool CreateKey;
-	public UnityEngine.GameObject Gracity;
-	public UnityEngine.GameObject PlayerRender;
-	public UnityEngine.AudioClip Audio_NewRecord;
-	public UnityEngine.AudioClip Audio_Button;
-	public UnityEngine.Font myFont_large;
-	public UnityEngine.Font myFont_normal;
-	public UnityEngine.Font myFont_large_ip4;
-	public UnityEngine.Font myFont_normal_ip4;
-	public UnityEngine.GameObject other;
-	public UnityEngine.Texture Pause_texture;
+	public GameObject Gracity;
+	public GameObject PlayerRender;
+	public AudioClip Audio_NewRecord;
+	public AudioClip Audio_Button;
+	public Font myFont_large;
+	public Font myFont_normal;
+	public Font myFont_large_ip4;
+	public Font myFont_normal_ip4;
+	public GameObject other;
+	public Texture Pause_texture;
 	public float R;
 	public float G;
 	public float B;
 	private int SWidth;
 	private int SHeight;
 	private string LevelName;
-	public UnityEngine.GameObject AudioResource;
+	public GameObject AudioResource;
 	private int BestScore;
 	private bool Played;
 	private int Duration;
@@ -34,7 +34,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	private bool Broken;
 	private float Wonderful_Positon;
 	private float Item_Positon;
-	private UnityEngine.GameObject GameCenter;
+	private GameObject GameCenter;
 	private bool bWonderful3;
 	private bool bWonderful6;
 	private bool bWonderful12;
@@ -47,9 +47,9 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	public void Start()
 	{
 		CreateKey = false;
-		ShakeTimer = UnityEngine.Time.time;
-		SWidth = UnityEngine.Screen.width;
-		SHeight = UnityEngine.Screen.height;
+		ShakeTimer = Time.time;
+		SWidth = Screen.width;
+		SHeight = Screen.height;
 		CheckVersion();
 		Played = false;
 		Duration = 60;
@@ -62,8 +62,8 @@ public class Player_UI : UnityEngine.MonoBehaviour
 		// they slide up.
 		Wonderful_Positon = 0.8f + 0.3f;
 		Item_Positon = 0.8f + 0.3f;
-		LevelName = UnityEngine.Application.loadedLevelName;
-		GameCenter = (UnityEngine.GameObject) UnityEngine.GameObject.Find("GameCenterPost");
+		LevelName = Application.loadedLevelName;
+		GameCenter = GameObject.Find("GameCenterPost");
 		bWonderful3 = false;
 		bWonderful6 = false;
 		bWonderful12 = false;
@@ -105,27 +105,27 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	{
 		// One level key per scene load: CreateKey is cleared only in Start, so after the first
 		// condition fires for this level, later checks never spawn a second key.
-		if (UnityEngine.Application.loadedLevelName == "Level_01" && Player.surviveTime >= 100.0f && !CreateKey)
+		if (Application.loadedLevelName == "Level_01" && Player.surviveTime >= 100.0f && !CreateKey)
 		{
 			ItemEmiiter.SendMessage("CreateKey");
 			CreateKey = true;
 		}
-		if (UnityEngine.Application.loadedLevelName == "Level_02" && Globle.Wonderful >= 9 && !CreateKey)
+		if (Application.loadedLevelName == "Level_02" && Globle.Wonderful >= 9 && !CreateKey)
 		{
 			ItemEmiiter.SendMessage("CreateKey");
 			CreateKey = true;
 		}
-		if (UnityEngine.Application.loadedLevelName == "Level_03" && Globle.getItem >= 6 && !CreateKey)
+		if (Application.loadedLevelName == "Level_03" && Globle.getItem >= 6 && !CreateKey)
 		{
 			ItemEmiiter.SendMessage("CreateKey");
 			CreateKey = true;
 		}
-		if (UnityEngine.Application.loadedLevelName == "Level_04" && Player.surviveTime >= 100.0f && Globle.Wonderful >= 9 && !CreateKey)
+		if (Application.loadedLevelName == "Level_04" && Player.surviveTime >= 100.0f && Globle.Wonderful >= 9 && !CreateKey)
 		{
 			ItemEmiiter.SendMessage("CreateKey");
 			CreateKey = true;
 		}
-		if (UnityEngine.Application.loadedLevelName == "Level_05" && Player.surviveTime >= 60.0f && !CreateKey)
+		if (Application.loadedLevelName == "Level_05" && Player.surviveTime >= 60.0f && !CreateKey)
 		{
 			ItemEmiiter.SendMessage("CreateKey");
 			CreateKey = true;
@@ -138,28 +138,28 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// </summary>
 	public void  CheckTapjoy()
 	{
-		if (Player.surviveTime >= 30.0f && UnityEngine.PlayerPrefs.GetInt("Tapjoy_Survive30") <= 0)
+		if (Player.surviveTime >= 30.0f && PlayerPrefs.GetInt("Tapjoy_Survive30") <= 0)
 		{
-			UnityEngine.PlayerPrefs.SetInt("Tapjoy_Survive30", 1);
-			UnityEngine.GameObject gameobj = (UnityEngine.GameObject) UnityEngine.GameObject.Find("RewardWindow");
+			PlayerPrefs.SetInt("Tapjoy_Survive30", 1);
+			GameObject gameobj = GameObject.Find("RewardWindow");
 			if (gameobj != null)
 			{
 				gameobj.SendMessage("ShowTapjoyAchievementCallBack", "survive 30");
 			}
 		}
-		if (Globle.Wonderful >= 3 && UnityEngine.PlayerPrefs.GetInt("Tapjoy_Wonderfu3") <= 0)
+		if (Globle.Wonderful >= 3 && PlayerPrefs.GetInt("Tapjoy_Wonderfu3") <= 0)
 		{
-			UnityEngine.PlayerPrefs.SetInt("Tapjoy_Wonderfu3", 1);
-			UnityEngine.GameObject gameobj = (UnityEngine.GameObject) UnityEngine.GameObject.Find("RewardWindow");
+			PlayerPrefs.SetInt("Tapjoy_Wonderfu3", 1);
+			GameObject gameobj = GameObject.Find("RewardWindow");
 			if (gameobj != null)
 			{
 				gameobj.SendMessage("ShowTapjoyAchievementCallBack", "Wonderfu 3");
 			}
 		}
-		if (Globle.getItem >= 3 && UnityEngine.PlayerPrefs.GetInt("Tapjoy_EatCakeNumber3") <= 0)
+		if (Globle.getItem >= 3 && PlayerPrefs.GetInt("Tapjoy_EatCakeNumber3") <= 0)
 		{
-			UnityEngine.PlayerPrefs.SetInt("Tapjoy_EatCakeNumber3", 1);
-			UnityEngine.GameObject gameobj = (UnityEngine.GameObject) UnityEngine.GameObject.Find("RewardWindow");
+			PlayerPrefs.SetInt("Tapjoy_EatCakeNumber3", 1);
+			GameObject gameobj = GameObject.Find("RewardWindow");
 			if (gameobj != null)
 			{
 				gameobj.SendMessage("ShowTapjoyAchievementCallBack", "3 Items");
@@ -174,34 +174,34 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// </summary>
 	public void  CheckAchievement()
 	{
-		if (UnityEngine.Application.loadedLevelName != "Level_06")
+		if (Application.loadedLevelName != "Level_06")
 		{
 			// The survive checks have no local flag. The post is sent on every OnGUI call during
 			// the half-second window while the saved flag is still 0. OnGUI runs several times per
 			// frame, so this can be many sends. Only a later write of the pref (not done here)
 			// stops it.
-			if (Player.surviveTime >= 20.0f && Player.surviveTime < 20.5f && UnityEngine.PlayerPrefs.GetInt("Achievement_Survive_20_Normal") == 0)
+			if (Player.surviveTime >= 20.0f && Player.surviveTime < 20.5f && PlayerPrefs.GetInt("Achievement_Survive_20_Normal") == 0)
 			{
 				if (GameCenter != null)
 				{
 					GameCenter.SendMessage("GameCenterPost_Survive_20_Normal");
 				}
 			}
-			if (Player.surviveTime >= 60.0f && Player.surviveTime < 60.5f && UnityEngine.PlayerPrefs.GetInt("Achievement_Survive_60_Normal") == 0)
+			if (Player.surviveTime >= 60.0f && Player.surviveTime < 60.5f && PlayerPrefs.GetInt("Achievement_Survive_60_Normal") == 0)
 			{
 				if (GameCenter != null)
 				{
 					GameCenter.SendMessage("GameCenterPost_Survive_60_Normal");
 				}
 			}
-			if (Player.surviveTime >= 120.0f && Player.surviveTime < 120.5f && UnityEngine.PlayerPrefs.GetInt("Achievement_Survive_120_Normal") == 0)
+			if (Player.surviveTime >= 120.0f && Player.surviveTime < 120.5f && PlayerPrefs.GetInt("Achievement_Survive_120_Normal") == 0)
 			{
 				if (GameCenter != null)
 				{
 					GameCenter.SendMessage("GameCenterPost_Survive_120_Normal");
 				}
 			}
-			if (Player.surviveTime >= 180.0f && Player.surviveTime < 180.5f && UnityEngine.PlayerPrefs.GetInt("Achievement_Survive_180_Normal") == 0)
+			if (Player.surviveTime >= 180.0f && Player.surviveTime < 180.5f && PlayerPrefs.GetInt("Achievement_Survive_180_Normal") == 0)
 			{
 				if (GameCenter != null)
 				{
@@ -214,7 +214,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 			// The local flag is set only after a send, so with no GameCenterPost object the check
 			// repeats on every call and never latches. GameCenter is looked up only once, in
 			// Start.
-			if (Globle.Score >= 2000 && !bScore2000 && UnityEngine.PlayerPrefs.GetInt("Achievement_FatPrincess_2000") == 0)
+			if (Globle.Score >= 2000 && !bScore2000 && PlayerPrefs.GetInt("Achievement_FatPrincess_2000") == 0)
 			{
 				if (GameCenter != null)
 				{
@@ -222,7 +222,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					bScore2000 = true;
 				}
 			}
-			if (Globle.Score >= 4000 && !bScore4000 && UnityEngine.PlayerPrefs.GetInt("Achievement_FatPrincess_4000") == 0)
+			if (Globle.Score >= 4000 && !bScore4000 && PlayerPrefs.GetInt("Achievement_FatPrincess_4000") == 0)
 			{
 				if (GameCenter != null)
 				{
@@ -230,7 +230,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					bScore4000 = true;
 				}
 			}
-			if (Globle.Score >= 6000 && !bScore6000 && UnityEngine.PlayerPrefs.GetInt("Achievement_FatPrincess_6000") == 0)
+			if (Globle.Score >= 6000 && !bScore6000 && PlayerPrefs.GetInt("Achievement_FatPrincess_6000") == 0)
 			{
 				if (GameCenter != null)
 				{
@@ -239,7 +239,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		if (Globle.Wonderful >= 3 && !bWonderful3 && UnityEngine.PlayerPrefs.GetInt("Achievement_Wonderful_3_Normal") == 0)
+		if (Globle.Wonderful >= 3 && !bWonderful3 && PlayerPrefs.GetInt("Achievement_Wonderful_3_Normal") == 0)
 		{
 			if (GameCenter != null)
 			{
@@ -247,7 +247,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 				bWonderful3 = true;
 			}
 		}
-		if (Globle.Wonderful >= 6 && !bWonderful6 && UnityEngine.PlayerPrefs.GetInt("Achievement_Wonderful_6_Normal") == 0)
+		if (Globle.Wonderful >= 6 && !bWonderful6 && PlayerPrefs.GetInt("Achievement_Wonderful_6_Normal") == 0)
 		{
 			if (GameCenter != null)
 			{
@@ -255,7 +255,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 				bWonderful6 = true;
 			}
 		}
-		if (Globle.Wonderful >= 12 && !bWonderful12 && UnityEngine.PlayerPrefs.GetInt("Achievement_Wonderful_12_Normal") == 0)
+		if (Globle.Wonderful >= 12 && !bWonderful12 && PlayerPrefs.GetInt("Achievement_Wonderful_12_Normal") == 0)
 		{
 			if (GameCenter != null)
 			{
@@ -268,18 +268,18 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	public void  BuildUI()
 	{
 		float w = default(float);
-		UnityEngine.Color textColor;
-		UnityEngine.GUIStyle guiStyle = new UnityEngine.GUIStyle();
-		UnityEngine.GUIStyle guiStyle_normal = new UnityEngine.GUIStyle();
-		UnityEngine.GUIStyle bestScoreStyle = new UnityEngine.GUIStyle();
-		UnityEngine.GUIStyle guiStyle_S = new UnityEngine.GUIStyle();
-		UnityEngine.GUIStyle ButtonStyle = new UnityEngine.GUIStyle();
+		Color textColor;
+		GUIStyle guiStyle = new GUIStyle();
+		GUIStyle guiStyle_normal = new GUIStyle();
+		GUIStyle bestScoreStyle = new GUIStyle();
+		GUIStyle guiStyle_S = new GUIStyle();
+		GUIStyle ButtonStyle = new GUIStyle();
 		bestScoreStyle.font = myFont_large_ip4;
-		bestScoreStyle.normal.textColor = UnityEngine.Color.white;
+		bestScoreStyle.normal.textColor = Color.white;
 		guiStyle.font = myFont_large_ip4;
-		guiStyle.normal.textColor = UnityEngine.Color.white;
+		guiStyle.normal.textColor = Color.white;
 		guiStyle_normal.font = myFont_normal_ip4;
-		guiStyle_normal.normal.textColor = UnityEngine.Color.white;
+		guiStyle_normal.normal.textColor = Color.white;
 		// The styles were just created with new, so this guard never returns.
 		if ((object) guiStyle == null || (object) guiStyle_normal == null || (object) guiStyle_S == null || (object) ButtonStyle == null)
 		{
@@ -355,7 +355,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 			}
 			if (Globle.bPositionSetting == false && Globle.bPause == false)
 			{
-				if (UnityEngine.Application.loadedLevelName != "Level_05")
+				if (Application.loadedLevelName != "Level_05")
 				{
 					w = 0.85f;
 				}
@@ -363,85 +363,85 @@ public class Player_UI : UnityEngine.MonoBehaviour
 				{
 					w = 0.83f;
 				}
-				if (UnityEngine.Application.loadedLevelName == "Level_04")
+				if (Application.loadedLevelName == "Level_04")
 				{
 					// Blinks "Shake" while boxed. The label is drawn once ShakeTimer + 0.25 s has
 					// passed, and the timer is reset after 0.5 s. That gives about 0.25 s hidden
 					// and 0.25 s shown. Scaled time is used, so the blink stops while timeScale is
 					// 0.
-					if ((bool) PlayerScript && PlayerScript.bBoxed == true && UnityEngine.Time.time > ShakeTimer + ShakeRate)
+					if ((bool) PlayerScript && PlayerScript.bBoxed == true && Time.time > ShakeTimer + ShakeRate)
 					{
-						if (UnityEngine.Time.time > ShakeTimer + ShakeRate * 2)
+						if (Time.time > ShakeTimer + ShakeRate * 2)
 						{
-							ShakeTimer = UnityEngine.Time.time;
+							ShakeTimer = Time.time;
 						}
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, 0.7f * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), "Shake", bestScoreStyle);
+						GUI.Label(new Rect(0.4f * Screen.width, 0.7f * Screen.height, 0.3f * SWidth, 0.3f * SHeight), "Shake", bestScoreStyle);
 					}
 				}
-				if (UnityEngine.Application.loadedLevelName != "Level_05")
+				if (Application.loadedLevelName != "Level_05")
 				{
 					// Moves the score left as digits are added so it stays right-aligned. For
 					// example, 5 is drawn at 0.9 width and 12345 at 0.82. Six or more digits all
 					// use 0.75.
 					if (Globle.Score < 10)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.9f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.9f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else if (Globle.Score < 100)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.88f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.88f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else if (Globle.Score < 1000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.86f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.86f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else if (Globle.Score < 10000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.84f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.84f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else if (Globle.Score < 100000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.82f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.82f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.75f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.75f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 				}
 				else
 				{
 					if (Globle.Score < 10)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.9f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.9f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else if (Globle.Score < 100)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.88f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.88f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else if (Globle.Score < 1000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.86f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.86f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else if (Globle.Score < 10000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.84f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.84f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else if (Globle.Score < 100000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.82f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.82f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.75f * UnityEngine.Screen.width, w * UnityEngine.Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.75f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 				}
 			}
 		}
 		else //show score
 		{
-			if (UnityEngine.Application.loadedLevelName == "Level_05")
+			if (Application.loadedLevelName == "Level_05")
 			{
 				if (Globle.GameOverUI == true)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.82f * UnityEngine.Screen.width, 0 * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), UnityEngine.PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
+					GUI.Label(new Rect(0.82f * Screen.width, 0 * Screen.height, 0.7f * SWidth, 0.3f * SHeight), PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
 					if (Globle.GameCenter_Submit == true)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Submitted", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Submitted", guiStyle_normal);
 				}
 				if (Globle.WonderfulCoins > 0)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.68f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulCoins), guiStyle_normal);
+					GUI.Label(new Rect(0.68f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "+" + Globle.WonderfulCoins, guiStyle_normal);
 				}
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.3f * UnityEngine.Screen.width, 0.1f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "GAME OVER", guiStyle);			
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.42f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Score:", guiStyle_normal);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.55f * UnityEngine.Screen.width, 0.43f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);	
+				GUI.Label(new Rect(0.3f * Screen.width, 0.1f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "GAME OVER", guiStyle);			
+				GUI.Label(new Rect(0.2f * Screen.width, 0.42f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Score:", guiStyle_normal);
+				GUI.Label(new Rect(0.55f * Screen.width, 0.43f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);	
 					
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.53f* UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Wonderful:", guiStyle_normal);
+				GUI.Label(new Rect(0.2f * Screen.width, 0.53f* Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Wonderful:", guiStyle_normal);
 				// Wonderful values outside 0..999 draw no number at all.
 				if (Globle.Wonderful >= 0 && Globle.Wonderful <= 9)
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.55f * UnityEngine.Screen.width, 0.54f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle_normal);	
+					GUI.Label(new Rect(0.55f * Screen.width, 0.54f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle_normal);	
 				if (Globle.Wonderful > 9 && Globle.Wonderful <= 99)
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.52f * UnityEngine.Screen.width, 0.54f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle_normal);
+					GUI.Label(new Rect(0.52f * Screen.width, 0.54f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle_normal);
 				if (Globle.Wonderful > 99 && Globle.Wonderful <= 999)
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.49f * UnityEngine.Screen.width, 0.54f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle_normal);	
+					GUI.Label(new Rect(0.49f * Screen.width, 0.54f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle_normal);	
 				
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.65f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Survive:", guiStyle_normal);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.55f * UnityEngine.Screen.width, 0.66f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition(Player.surviveTime.ToString("f2"), "s"), guiStyle_normal);
+				GUI.Label(new Rect(0.2f * Screen.width, 0.65f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Survive:", guiStyle_normal);
+				GUI.Label(new Rect(0.55f * Screen.width, 0.66f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Player.surviveTime.ToString("f2") + "s", guiStyle_normal);
 				
 				//Best Score
 				if (Globle.GameOverUI == true && Globle.Score > Player.BestScore)
@@ -460,7 +460,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					}
 					else
 					{	
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.35f * UnityEngine.Screen.width, 0.01f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "NEW RECORD", guiStyle_normal);
+						GUI.Label(new Rect(0.35f * Screen.width, 0.01f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "NEW RECORD", guiStyle_normal);
 						BlingTime++;
 					}
 					// Played makes the record sound start only once per scene load, even though
@@ -468,67 +468,66 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					if (Played == false)
 					{
 						// Requires an AudioSource on this object, as with the pause button.
-						UnityEngine.AudioSource component = audio as UnityEngine.AudioSource;
-						component.clip = Audio_NewRecord;
-						component.Play();
+						audio.clip = Audio_NewRecord;
+						audio.Play();
 						Played = true;
 					}
 				}
 			}
-			if (UnityEngine.Application.loadedLevelName == "Level_04" || UnityEngine.Application.loadedLevelName == "Level_01" || UnityEngine.Application.loadedLevelName == "Level_02" || UnityEngine.Application.loadedLevelName == "Level_03" || UnityEngine.Application.loadedLevelName == "Level_06")
+			if (Application.loadedLevelName == "Level_04" || Application.loadedLevelName == "Level_01" || Application.loadedLevelName == "Level_02" || Application.loadedLevelName == "Level_03" || Application.loadedLevelName == "Level_06")
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.3f * UnityEngine.Screen.width, 0.15f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "GAME OVER", guiStyle);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.15f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "GAME OVER", guiStyle);
 				if (Globle.GameOverUI == true)
 				{
 					// Right-aligns the saved Wonderful total by digit count, using the same idea
 					// as the in-game score.
-					if (UnityEngine.PlayerPrefs.GetInt("Wonderful") < 100)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.9f * UnityEngine.Screen.width, 0.03f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), UnityEngine.PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
-					if (UnityEngine.PlayerPrefs.GetInt("Wonderful") >= 100 && UnityEngine.PlayerPrefs.GetInt("Wonderful") < 1000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.87f * UnityEngine.Screen.width, 0.03f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), UnityEngine.PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
-					if (UnityEngine.PlayerPrefs.GetInt("Wonderful") >= 1000 && UnityEngine.PlayerPrefs.GetInt("Wonderful") < 10000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.85f * UnityEngine.Screen.width, 0.03f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), UnityEngine.PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
-					if (UnityEngine.PlayerPrefs.GetInt("Wonderful") >= 10000)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.83f * UnityEngine.Screen.width, 0.03f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), UnityEngine.PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
+					if (PlayerPrefs.GetInt("Wonderful") < 100)
+						GUI.Label(new Rect(0.9f * Screen.width, 0.03f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
+					if (PlayerPrefs.GetInt("Wonderful") >= 100 && PlayerPrefs.GetInt("Wonderful") < 1000)
+						GUI.Label(new Rect(0.87f * Screen.width, 0.03f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
+					if (PlayerPrefs.GetInt("Wonderful") >= 1000 && PlayerPrefs.GetInt("Wonderful") < 10000)
+						GUI.Label(new Rect(0.85f * Screen.width, 0.03f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
+					if (PlayerPrefs.GetInt("Wonderful") >= 10000)
+						GUI.Label(new Rect(0.83f * Screen.width, 0.03f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), PlayerPrefs.GetInt("Wonderful").ToString(), guiStyle_normal);
 					if (Globle.WonderfulCoins > 0)
 					{
-						if (UnityEngine.Application.loadedLevelName == "Level_06")
-							UnityEngine.GUI.Label(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width, 0.632f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulCoins), guiStyle);
+						if (Application.loadedLevelName == "Level_06")
+							GUI.Label(new Rect(0.5f * Screen.width, 0.632f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "+" + Globle.WonderfulCoins, guiStyle);
 						else
-							UnityEngine.GUI.Label(new UnityEngine.Rect(0.65f * UnityEngine.Screen.width, 0.52f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", Globle.WonderfulCoins), guiStyle);
+							GUI.Label(new Rect(0.65f * Screen.width, 0.52f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "+" + Globle.WonderfulCoins, guiStyle);
 					}
 					//Submitted
 					if (Globle.GameCenter_Submit == true)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.75f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Submitted", guiStyle_normal);
+						GUI.Label(new Rect(0.75f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Submitted", guiStyle_normal);
 				}
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.42f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "score:", guiStyle_normal);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width, 0.4f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+				GUI.Label(new Rect(0.2f * Screen.width, 0.42f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "score:", guiStyle_normal);
+				GUI.Label(new Rect(0.5f * Screen.width, 0.4f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 				//+Wonderful
 				if (Globle_Menu.isQuickPlay == true && Globle.addWonderful > 0)
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.55f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition(" +", Globle.addWonderful), guiStyle_normal);//add Wonderful
+					GUI.Label(new Rect(0.55f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), " +" + Globle.addWonderful, guiStyle_normal);//add Wonderful
 				}
 				int bestscore = default(int);
 				// Level_06 reads best score and survive time from FunModePlayer. The other levels
 				// use Player.
-				if (UnityEngine.Application.loadedLevelName == "Level_06")
+				if (Application.loadedLevelName == "Level_06")
 				{
 					bestscore = FunModePlayer.BestScore;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width, 0.53f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition(FunModePlayer.surviveTime.ToString("f2"), " s"), guiStyle);
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "survive:", guiStyle_normal);
+					GUI.Label(new Rect(0.5f * Screen.width, 0.53f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), FunModePlayer.surviveTime.ToString("f2") + " s", guiStyle);
+					GUI.Label(new Rect(0.2f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "survive:", guiStyle_normal);
 				}
 				else
 				{
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width, 0.63f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition(Player.surviveTime.ToString("f2"), " s"), guiStyle);
+					GUI.Label(new Rect(0.5f * Screen.width, 0.63f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Player.surviveTime.ToString("f2") + " s", guiStyle);
 					bestscore = Player.BestScore;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.55f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "wonderful:", guiStyle_normal);
+					GUI.Label(new Rect(0.2f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "wonderful:", guiStyle_normal);
 					if (Globle.Wonderful >= 0 && Globle.Wonderful <= 9)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.5f * UnityEngine.Screen.width, 0.52f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle);
+						GUI.Label(new Rect(0.5f * Screen.width, 0.52f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle);
 					if (Globle.Wonderful > 9 && Globle.Wonderful <= 99)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.47f * UnityEngine.Screen.width, 0.52f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle);
+						GUI.Label(new Rect(0.47f * Screen.width, 0.52f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle);
 					if (Globle.Wonderful > 99 && Globle.Wonderful <= 999)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.44f * UnityEngine.Screen.width, 0.52f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle);
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.2f * UnityEngine.Screen.width, 0.65f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "survive:", guiStyle_normal);
+						GUI.Label(new Rect(0.44f * Screen.width, 0.52f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), guiStyle);
+					GUI.Label(new Rect(0.2f * Screen.width, 0.65f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "survive:", guiStyle_normal);
 				}
 				//Best Score
 				if (Globle.GameOverUI == true && Globle.Score > bestscore)
@@ -545,14 +544,13 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					}
 					else
 					{
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.35f * UnityEngine.Screen.width, 0.05f * UnityEngine.Screen.height, 0.7f * SWidth, 0.3f * SHeight), "NEW RECORD", guiStyle_normal);
+						GUI.Label(new Rect(0.35f * Screen.width, 0.05f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "NEW RECORD", guiStyle_normal);
 						BlingTime++;
 					}
 					if (Played == false)
 					{
-						UnityEngine.AudioSource component = audio as UnityEngine.AudioSource;
-						component.clip = Audio_NewRecord;
-						component.Play();
+						audio.clip = Audio_NewRecord;
+						audio.Play();
 						Played = true;
 					}
 				}
@@ -560,14 +558,14 @@ public class Player_UI : UnityEngine.MonoBehaviour
 		}
 		// Keyboard shortcuts that bump Wonderful and restart the Wonderful or item popups, giving
 		// a 2 s display window each.
-		if (UnityEngine.Input.GetKeyDown("u"))
+		if (Input.GetKeyDown("u"))
 		{
 			Globle.Wonderful++;
-			Globle.WonderfulShowTime = UnityEngine.Time.time + 2.0f;
+			Globle.WonderfulShowTime = Time.time + 2.0f;
 		}
-		if (UnityEngine.Input.GetKeyDown("p"))
+		if (Input.GetKeyDown("p"))
 		{
-			Globle.ItemShowTime = UnityEngine.Time.time + 2.0f;
+			Globle.ItemShowTime = Time.time + 2.0f;
 		}
 		// Fever Wonderful
 		if (Globle.FeverWonderful == 1)
@@ -583,16 +581,16 @@ public class Player_UI : UnityEngine.MonoBehaviour
 			Globle.FeverMultiplier = 2;
 		}
 		// WONDERFUL
-		if (Player.Lives > 0 && Globle.Wonderful > 0 && !(UnityEngine.Time.time >= Globle.WonderfulShowTime))
+		if (Player.Lives > 0 && Globle.Wonderful > 0 && !(Time.time >= Globle.WonderfulShowTime))
 		{
 			textColor = guiStyle.normal.textColor;
 			textColor.r = 1;
 			textColor.g = 1;
 			textColor.b = 1;
 			guiStyle.normal.textColor = textColor;
-			if (UnityEngine.Application.loadedLevelName != "Level_05")
+			if (Application.loadedLevelName != "Level_05")
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.35f * UnityEngine.Screen.width, 0.02f * SHeight, 0.7f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("Wonderful:      ", Globle.Wonderful), guiStyle_normal);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.7f * SWidth, 0.3f * SHeight), "Wonderful:      " + Globle.Wonderful, guiStyle_normal);
 				// When an item popup is newer than the Wonderful one, this popup slides down so
 				// the two do not overlap.
 				if (Globle.WonderfulShowTime > Globle.ItemShowTime)
@@ -600,7 +598,7 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					// Moves 0.005 of screen height per call, from 1.1 up to 0.9: about 40 steps.
 					if (Wonderful_Positon > 0.9f)
 					Wonderful_Positon -= 0.005f;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle);
+					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 				}
 				else
 				{
@@ -611,28 +609,28 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					guiStyle.normal.textColor = textColor;
 					// This compares against double the absolute show time, not the window length,
 					// so for most of a session it stays true and the popup keeps sinking.
-					if (!(UnityEngine.Time.time >= Globle.WonderfulShowTime * 2))
+					if (!(Time.time >= Globle.WonderfulShowTime * 2))
 					{
 						if (Wonderful_Positon < 0.8f + 0.3f)
 							Wonderful_Positon += 0.01f;
 					}
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle);
+					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 				}
 			}
 			else
 			{
 				// If a Block popup is also showing and started earlier, the Wonderful line drops
 				// to the second row at 0.12.
-				if (UnityEngine.Time.time < Globle.BlockShowTime && Globle.BlockShowTime < Globle.WonderfulShowTime)
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.35f * UnityEngine.Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("Wonderful:\t   ", Globle.Wonderful), guiStyle_normal);
+				if (Time.time < Globle.BlockShowTime && Globle.BlockShowTime < Globle.WonderfulShowTime)
+					GUI.Label(new Rect(0.35f * Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Wonderful:\t   " + Globle.Wonderful, guiStyle_normal);
 				else
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.35f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("Wonderful:\t   ", Globle.Wonderful), guiStyle_normal);
+					GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Wonderful:\t   " + Globle.Wonderful, guiStyle_normal);
 				
 				if (Globle.WonderfulShowTime > Globle.ItemShowTime)
 				{
 					if (Wonderful_Positon > 0.83f)
 					Wonderful_Positon -= 0.005f;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle_normal);
+					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 				}
 				else
 				{
@@ -641,12 +639,12 @@ public class Player_UI : UnityEngine.MonoBehaviour
 					textColor.g = 1;
 					textColor.b = 1;
 					guiStyle.normal.textColor = textColor;
-					if (!(UnityEngine.Time.time >= Globle.WonderfulShowTime * 2))
+					if (!(Time.time >= Globle.WonderfulShowTime * 2))
 					{
 						if (Wonderful_Positon < 0.8f + 0.3f)
 							Wonderful_Positon += 0.01f;
 					}
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle_normal);
+					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 				}
 			}
 		}
@@ -659,56 +657,56 @@ public class Player_UI : UnityEngine.MonoBehaviour
 			guiStyle.normal.textColor = textColor;
 			// This step is half the 0.01 rate used inside the window, so the popup falls back more
 			// slowly here.
-			if (!(UnityEngine.Time.time >= Globle.WonderfulShowTime * 2) && Wonderful_Positon < 0.8f + 0.3f)
+			if (!(Time.time >= Globle.WonderfulShowTime * 2) && Wonderful_Positon < 0.8f + 0.3f)
 			{
 				Wonderful_Positon += 0.005f;
 			}
-			if (UnityEngine.Application.loadedLevelName != "Level_05")
+			if (Application.loadedLevelName != "Level_05")
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle);
+				GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 			}
 			else
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle_normal);
+				GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 			}
 		}
 		//BLOCK
-		if (Player.Lives > 0 && Globle.Block > 0 && !(UnityEngine.Time.time >= Globle.BlockShowTime))
+		if (Player.Lives > 0 && Globle.Block > 0 && !(Time.time >= Globle.BlockShowTime))
 		{
 			// Mirrors the Wonderful row choice: whichever popup started later takes the lower row.
-			if (UnityEngine.Time.time < Globle.WonderfulShowTime && Globle.BlockShowTime > Globle.WonderfulShowTime)
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.35f * UnityEngine.Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("Block:\t   ", Globle.Block), guiStyle_normal);
+			if (Time.time < Globle.WonderfulShowTime && Globle.BlockShowTime > Globle.WonderfulShowTime)
+				GUI.Label(new Rect(0.35f * Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Block:\t   " + Globle.Block, guiStyle_normal);
 			else
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.35f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("Block:\t   ", Globle.Block), guiStyle_normal);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Block:\t   " + Globle.Block, guiStyle_normal);
 		}
 		// The item popup is worth 50 points against 100 for Wonderful, scaled by the same
 		// multipliers.
-		if (Player.Lives > 0 && UnityEngine.Time.time < Globle.ItemShowTime)
+		if (Player.Lives > 0 && Time.time < Globle.ItemShowTime)
 		{
 			if (Globle.WonderfulShowTime < Globle.ItemShowTime)
 			{
-				if (UnityEngine.Application.loadedLevelName != "Level_05")
+				if (Application.loadedLevelName != "Level_05")
 				{
 					// Always true inside this branch, since Time.time is already below
 					// ItemShowTime, so only the position limit applies.
-					if (UnityEngine.Time.time < Globle.ItemShowTime + 4.0f && Item_Positon > 0.9f)
+					if (Time.time < Globle.ItemShowTime + 4.0f && Item_Positon > 0.9f)
 						Item_Positon -= 0.005f;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle);
+					GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 				}
 				else
 				{
-					if (UnityEngine.Time.time < Globle.ItemShowTime + 4.0f && Item_Positon > 0.85f)
+					if (Time.time < Globle.ItemShowTime + 4.0f && Item_Positon > 0.85f)
 						Item_Positon -= 0.005f;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle_normal);
+					GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 				}
 			}
 			else
 			{
-				if (UnityEngine.Time.time < Globle.ItemShowTime + 4.0f && Item_Positon < 0.8f + 0.3f)
+				if (Time.time < Globle.ItemShowTime + 4.0f && Item_Positon < 0.8f + 0.3f)
 				{
 					Item_Positon += 0.01f;
 				}
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle);
+				GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 			}
 		}
 		else
@@ -719,10 +717,10 @@ public class Player_UI : UnityEngine.MonoBehaviour
 			{
 				Item_Positon += 0.01f;
 			}
-			if (UnityEngine.Application.loadedLevelName != "Level_05")
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle);
+			if (Application.loadedLevelName != "Level_05")
+				GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 			else
-				UnityEngine.GUI.Label(new UnityEngine.Rect(0.4f * UnityEngine.Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), Boo.Lang.Runtime.RuntimeServices.op_Addition("+", (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString()), guiStyle_normal);
+				GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 		}
 		// These power-up labels share the top-left and top-right slots. When several are active,
 		// they are drawn on top of each other.
@@ -733,97 +731,96 @@ public class Player_UI : UnityEngine.MonoBehaviour
 				if (LevelName == "Level_05")
 				{
 					if (Player.Get_ItemInvincibilityTime)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.05f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVISIBILITY", guiStyle_normal);
+						GUI.Label(new Rect(0.05f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVISIBILITY", guiStyle_normal);
 					if (Player.Item_Player_HighSpeed)
 					{
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.05f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SPEED UP", guiStyle_normal);
+						GUI.Label(new Rect(0.05f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SPEED UP", guiStyle_normal);
 					}
 					if (Globle.bulletType == "HighSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.72f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.72f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
 					if (Globle.bulletType == "SlowSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.72f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.72f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
 					if (Globle.bulletType == "Trace")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.8f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
+						GUI.Label(new Rect(0.8f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
 				}
 				if (LevelName == "Level_04")
 				{
 					if (Player.Get_ItemInvincibilityTime)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.02f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVINCIBILITY", guiStyle_normal);
+						GUI.Label(new Rect(0.02f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVINCIBILITY", guiStyle_normal);
 					if (Globle.bulletType == "HighSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
 					if (Globle.bulletType == "SlowSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
 					if (Globle.bulletType == "Trace")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.85f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
+						GUI.Label(new Rect(0.85f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
 				}
 				if (LevelName == "Level_01")
 				{
 					if (Player.Item_Player_HighSpeed)
 					{
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.02f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SPEED UP", guiStyle_normal);
+						GUI.Label(new Rect(0.02f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SPEED UP", guiStyle_normal);
 					}
 					if (Player.Get_ItemInvincibilityTime)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.02f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVINCIBILITY", guiStyle_normal);
+						GUI.Label(new Rect(0.02f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVINCIBILITY", guiStyle_normal);
 					if (Globle.bulletType == "HighSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
 					if (Globle.bulletType == "SlowSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
 					if (Globle.bulletType == "Trace")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.85f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
+						GUI.Label(new Rect(0.85f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
 					if (Globle.bulletType == "HighSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
 					if (Globle.bulletType == "SlowSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
 					if (Globle.bulletType == "Trace")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.85f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
+						GUI.Label(new Rect(0.85f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
 				}
 				if (LevelName == "Level_02")
 				{
 					if (Player.Item_Player_HighSpeed)
 					{
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.02f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SPEED UP", guiStyle_normal);
+						GUI.Label(new Rect(0.02f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SPEED UP", guiStyle_normal);
 					}
 					if (Player.Get_ItemInvincibilityTime)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.02f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVISIBILITY", guiStyle_normal);
+						GUI.Label(new Rect(0.02f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVISIBILITY", guiStyle_normal);
 					if (Globle.bulletType == "HighSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
 					if (Globle.bulletType == "SlowSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
 					if (Globle.bulletType == "Trace")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.85f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
+						GUI.Label(new Rect(0.85f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
 				}
 				if (LevelName == "Level_03")
 				{
 					if (Player.Item_Metal)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.02f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "METAL PAIL", guiStyle_normal);
+						GUI.Label(new Rect(0.02f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "METAL PAIL", guiStyle_normal);
 					if (Player.Get_ItemInvincibilityTime)
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.02f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVINCIBILITY", guiStyle_normal);
+						GUI.Label(new Rect(0.02f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVINCIBILITY", guiStyle_normal);
 					if (Globle.bulletType == "HighSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", guiStyle_normal);
 					if (Globle.bulletType == "SlowSpeed")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.78f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
+						GUI.Label(new Rect(0.78f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", guiStyle_normal);
 					if (Globle.bulletType == "Trace")
-						UnityEngine.GUI.Label(new UnityEngine.Rect(0.85f * UnityEngine.Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
+						GUI.Label(new Rect(0.85f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", guiStyle_normal);
 				}
 				// The full-screen button is evaluated before the FinishGracity/Broken checks, so a
 				// tap is consumed by it even when pausing is not yet allowed. Pausing needs the
 				// Gracity object gone and PlayerRender still alive.
-				if (Globle.bPause == false && (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), Pause_texture, guiStyle_normal) && FinishGracity == true && Broken == false))
+				if (Globle.bPause == false && (GUI.Button(new Rect(0, 0, Screen.width, Screen.height), Pause_texture, guiStyle_normal) && FinishGracity == true && Broken == false))
 				{
 					if ((bool) AudioResource)
 					{
 						AudioResource.SendMessage("bPause");
 					}
-					// Assumes an AudioSource on this object. Without one, component is null and
-					// the Play call throws.
-					UnityEngine.AudioSource component = audio as UnityEngine.AudioSource;
-					component.clip = Audio_Button;
-					component.Play();
+					// Assumes an AudioSource on this object. Without one, audio is null and this
+					// throws.
+					audio.clip = Audio_Button;
+					audio.Play();
 					Globle.bPause = true;
 					Globle.BlingTime = 0;
 					// Setting timeScale to 0 freezes Time.time-based HUD timers as well. The
 					// resume code must restore timeScale.
-					UnityEngine.Time.timeScale = 0;
+					Time.timeScale = 0;
 				}
 			}
 		}
@@ -835,8 +832,8 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	/// </summary>
 	public void  CheckVersion()
 	{
-		SWidth = UnityEngine.Screen.width;
-		SHeight = UnityEngine.Screen.height;
+		SWidth = Screen.width;
+		SHeight = Screen.height;
 		if (SWidth == 480 && SHeight == 320)
 		{
 			Globle.iphoneVersion = "iphone3";
@@ -859,27 +856,27 @@ public class Player_UI : UnityEngine.MonoBehaviour
 	{
 		if (LevelName == "Level_01")
 		{
-			BestScore = UnityEngine.PlayerPrefs.GetInt("Score_Mogu_01");
+			BestScore = PlayerPrefs.GetInt("Score_Mogu_01");
 		}
 		if (LevelName == "Level_02")
 		{
-			BestScore = UnityEngine.PlayerPrefs.GetInt("Score_Plane_01");
+			BestScore = PlayerPrefs.GetInt("Score_Plane_01");
 		}
 		if (LevelName == "Level_03")
 		{
-			BestScore = UnityEngine.PlayerPrefs.GetInt("Score_Zombie_01");
+			BestScore = PlayerPrefs.GetInt("Score_Zombie_01");
 		}
 		if (LevelName == "Level_04")
 		{
-			BestScore = UnityEngine.PlayerPrefs.GetInt("Score_Fish_01");
+			BestScore = PlayerPrefs.GetInt("Score_Fish_01");
 		}
 		if (LevelName == "Level_05")
 		{
-			BestScore = UnityEngine.PlayerPrefs.GetInt("Score_Ninja_01");
+			BestScore = PlayerPrefs.GetInt("Score_Ninja_01");
 		}
 		if (LevelName == "Level_06")
 		{
-			BestScore = UnityEngine.PlayerPrefs.GetInt("Score_Princess_01");
+			BestScore = PlayerPrefs.GetInt("Score_Princess_01");
 		}
 	}
 }

@@ -1,17 +1,6 @@
-// Stand-in for the UnityScript runtime that the decompiled scripts call (not its code): the
-// dynamic "+" of Boo and UnityScript's growable Array.
+// Stand-in for the UnityScript runtime that the decompiled scripts call (not its code):
+// UnityScript's growable Array.
 using System.Collections.Generic;
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        /// <summary>UnityScript's "+" with text on the left: joins the two as text.</summary>
-        public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
-    }
-}
-
-namespace Boo.Lang { }
 
 namespace UnityScript.Lang
 {
