@@ -102,15 +102,14 @@ public class BulletEmitter_06 : MonoBehaviour
 		}
 		if (bulletType == "cake01" && FinishCreate)
 		{
-			if (!(UnityEngine.Time.time <= ChangeBulletTypeTime))
+			if (Time.time > ChangeBulletTypeTime)
 			{
-				int num = default(int);
 				// Type 10..99 maps by tens to cake02..cake05; these special cakes are not counted
 				// toward the cap.
-				num = UnityEngine.Random.Range(10, 100);
+				int type = UnityEngine.Random.Range(10, 100);
 				for (int i = 0; i < MaxBulletCount / 2; i++)
 				{
-					CreateBullet(num);
+					CreateBullet(type);
 				}
 				RandomTime();
 				// CreateBullet has changed bulletType to the special kind, so the next expiry
@@ -118,16 +117,16 @@ public class BulletEmitter_06 : MonoBehaviour
 				Globle.bulletType = bulletType;
 			}
 		}
-		else if (!(UnityEngine.Time.time <= ChangeBulletTypeTime))
+		else if (Time.time > ChangeBulletTypeTime)
 		{
 			bulletType = "cake01";
 			Globle.bulletType = bulletType;
 			RandomTime();
 		}
 		// The cap grows by one every AddBulletRate seconds, up to 20.
-		if (!(UnityEngine.Time.time <= nextAdd) && FinishCreate && MaxBulletCount < 20)
+		if (Time.time > nextAdd && FinishCreate && MaxBulletCount < 20)
 		{
-			nextAdd = UnityEngine.Time.time + AddBulletRate;
+			nextAdd = Time.time + AddBulletRate;
 			MaxBulletCount++;
 		}
 	}
@@ -137,68 +136,68 @@ public class BulletEmitter_06 : MonoBehaviour
 		float x = 10f;
 		float y = 10f;
 		float z = 0;
-		GameObject gameObject = null;
+		GameObject cake = null;
 		// Type/10 selects the prefab, e.g. 57 gives 5, which is Cake_04. Type 0..9 gives Cake_01.
-		int num = Type / 10;
-		if (num == 0)
+		int kind = Type / 10;
+		if (kind == 0)
 		{
 			// Cakes are created at (10, 10); the prefab's own script is expected to reposition
 			// them. A normal cake leaves the current kind as it is, so a refill does not end a
 			// special kind early.
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_01, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_01, new Vector3(x, y, z), transform.rotation);
 		}
-		else if (num == 1)
+		else if (kind == 1)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_02, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_02, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake02";
 		}
-		else if (num == 2)
+		else if (kind == 2)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_03, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_03, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake03";
 		}
-		else if (num == 3)
+		else if (kind == 3)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_03, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_03, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake03";
 		}
-		else if (num == 4)
+		else if (kind == 4)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_02, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_02, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake02";
 		}
-		else if (num == 5)
+		else if (kind == 5)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake04";
 		}
-		else if (num == 6)
+		else if (kind == 6)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake04";
 		}
-		else if (num == 7)
+		else if (kind == 7)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_04, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake04";
 		}
-		else if (num == 8)
+		else if (kind == 8)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake05";
 		}
-		else if (num == 9)
+		else if (kind == 9)
 		{
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake05";
 		}
 		else
 		{
-			if (num != 10)
+			if (kind != 10)
 			{
 				return;
 			}
-			gameObject = (GameObject)UnityEngine.Object.Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
+			cake = (GameObject)Instantiate(Cake_05, new Vector3(x, y, z), transform.rotation);
 			bulletType = "cake05";
 		}
 		if (Type == 0)
@@ -212,6 +211,6 @@ public class BulletEmitter_06 : MonoBehaviour
 	{
 		// The next type switch falls 2..Duration seconds from now. If Duration is below 2, Unity's
 		// float Range still returns a value between the two bounds.
-		ChangeBulletTypeTime = UnityEngine.Random.Range(2f, Duration) + UnityEngine.Time.time;
+		ChangeBulletTypeTime = UnityEngine.Random.Range(2f, Duration) + Time.time;
 	}
 }

@@ -42,7 +42,7 @@ public class Bullet_Accurate : MonoBehaviour
         // Subtracts 90 degrees so the bullet's head points along its travel; when the rotation
         // axis points downward, another 180 flips it to face the right way.
         CurrentEulerRotation.z -= 90;
-        if (!(vector.y >= 0))
+        if (vector.y < 0)
             CurrentEulerRotation.z += 180;
         transform.eulerAngles = CurrentEulerRotation;
     }
@@ -58,7 +58,7 @@ public class Bullet_Accurate : MonoBehaviour
         if (transform.position.y < Y_Min_Bullet
             || transform.position.y > Y_Max_Bullet
             || transform.position.x > X_Max_Bullet
-            || !(transform.position.x >= X_Min_Bullet)) {
+            || transform.position.x < X_Min_Bullet) {
             Destroy (gameObject);
             // Each bullet that leaves the area lowers the shared count that the emitter reads to
             // decide when to spawn more.

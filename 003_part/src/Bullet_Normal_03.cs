@@ -126,7 +126,7 @@ public class Bullet_Normal_03 : MonoBehaviour
 			GameObject playerObject = GameObject.Find("Player");
 			// Steering adds the trace parameter per axis toward the player; with the parameter at
 			// 0 the bullet flies straight.
-			if (!(transform.position.x >= playerObject.transform.position.x))
+			if (transform.position.x < playerObject.transform.position.x)
 			{
 				DirectionVector.x = DirectionVector.x + CurrentTraceParameter;
 			}
@@ -134,7 +134,7 @@ public class Bullet_Normal_03 : MonoBehaviour
 			{
 				DirectionVector.x = DirectionVector.x - CurrentTraceParameter;
 			}
-			if (!(transform.position.y >= playerObject.transform.position.y))
+			if (transform.position.y < playerObject.transform.position.y)
 			{
 				DirectionVector.y = DirectionVector.y + CurrentTraceParameter;
 			}

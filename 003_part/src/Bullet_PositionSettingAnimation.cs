@@ -80,19 +80,19 @@ public class Bullet_PositionSettingAnimation : MonoBehaviour
         if (Globle.Version == "iphone") if (Input.deviceOrientation == DeviceOrientation.FaceDown) {
             horizontal = (Input.acceleration.y - AccelerationBaseY) * 5f;
             vertical = (-(Input.acceleration.x - AccelerationBaseX)) * 5f;
-        }else if (!(Input.acceleration.z <= 0)) {
+        }else if (Input.acceleration.z > 0) {
             horizontal = (-(Input.acceleration.y - AccelerationBaseY)) * 5f;
             vertical = (-(2 + Input.acceleration.x + AccelerationBaseX)) * 5f;
         }else {
             horizontal = (-(Input.acceleration.y - AccelerationBaseY)) * 5f;
             vertical = (Input.acceleration.x - AccelerationBaseX) * 5f;
         }
-        if (!(horizontal <= 0)) Direction_right = true;
+        if (horizontal > 0) Direction_right = true;
         // When horizontal is exactly zero, neither branch runs and the previous facing is kept.
-        if (!(horizontal >= 0)) Direction_right = false;
+        if (horizontal < 0) Direction_right = false;
         // Outside the bounds the bullet is destroyed, together with its parent when it has one,
         // and the live count drops only for objects named Bullet_Normal(Clone).
-        if (transform.position.y < Y_Min_Bullet || (transform.position.y > Y_Max_Bullet || (transform.position.x > X_Max_Bullet || !(transform.position.x >= X_Min_Bullet)))) if (transform.parent) {
+        if (transform.position.y < Y_Min_Bullet || (transform.position.y > Y_Max_Bullet || (transform.position.x > X_Max_Bullet || transform.position.x < X_Min_Bullet))) if (transform.parent) {
             if (transform.parent.gameObject) {
                 if (transform.parent.gameObject.name == "Bullet_Normal(Clone)") Globle.CurrentBulletCount--;
                 GameObject.Destroy(transform.parent.gameObject);
@@ -105,12 +105,12 @@ public class Bullet_PositionSettingAnimation : MonoBehaviour
         // Sprite frames are animated only on these two levels, and elsewhere the texture is
         // untouched.
         if (Application.loadedLevelName == "Level_04" || Application.loadedLevelName == "Level_06") {
-            if (!(SheetCount <= SheetTime + SheetTimerRate)) {
+            if (SheetCount > SheetTime + SheetTimerRate) {
                 spriteSheetCount += 1;
                 SheetTime = SheetCount;
             }
             // Frames count up from 1 to spriteSheetTotalRow and then wrap to 1.
-            if (!(spriteSheetCount <= spriteSheetTotalRow)) spriteSheetCount = 1;
+            if (spriteSheetCount > spriteSheetTotalRow) spriteSheetCount = 1;
             offset = new Vector2((-spriteSheetCount) / spriteSheetTotalRow, 1f);
             if (Direction_right) {
                 renderer.material.SetTextureScale("_MainTex", new Vector2((1) / spriteSheetTotalRow, 1f));

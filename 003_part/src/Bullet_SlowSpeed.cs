@@ -42,7 +42,7 @@ public class Bullet_SlowSpeed : MonoBehaviour
         // Turns the head to face the player; when the rotation axis has a negative y, an extra 180
         // degrees is added.
         CurrentEulerRotation.z -= 90;
-        if (!(vector.y >= 0))
+        if (vector.y < 0)
             CurrentEulerRotation.z += 180;
         transform.eulerAngles = CurrentEulerRotation;
     }
@@ -57,7 +57,7 @@ public class Bullet_SlowSpeed : MonoBehaviour
         if (transform.position.y < Y_Min_Bullet
             || transform.position.y > Y_Max_Bullet
             || transform.position.x > X_Max_Bullet
-            || !(transform.position.x >= X_Min_Bullet)) {
+            || transform.position.x < X_Min_Bullet) {
             Destroy (gameObject);
             // Lowers the shared count so the emitter can refill it.
             Globle.CurrentBulletCount--;

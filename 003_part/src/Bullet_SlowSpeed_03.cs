@@ -13,7 +13,7 @@ public class Bullet_SlowSpeed_03 : MonoBehaviour
 
 	public int MinimumSpeed;
 
-	private int temp;
+	private int spinSpeed;
 
 	public IEnumerator Start()
 	{
@@ -21,7 +21,7 @@ public class Bullet_SlowSpeed_03 : MonoBehaviour
 		// The short wait lets the spawner place the object before its side of the screen is read.
 		yield return new WaitForSeconds(0.1f);
 		// Objects left of x = -0.44 spin clockwise, others counter-clockwise.
-		if (!(transform.position.x >= -0.44f))
+		if (transform.position.x < -0.44f)
 		{
 			Direction_right = true;
 		}
@@ -31,20 +31,19 @@ public class Bullet_SlowSpeed_03 : MonoBehaviour
 		}
 		// Integer Range excludes MaximumSpeed, so the spin rate is MinimumSpeed..MaximumSpeed-1
 		// degrees per second.
-		temp = UnityEngine.Random.Range(MinimumSpeed, MaximumSpeed);
+		spinSpeed = UnityEngine.Random.Range(MinimumSpeed, MaximumSpeed);
 	}
 
 	public void Update()
 	{
-		Vector3 vector = default(Vector3);
-		rotateAngle += (float)temp * UnityEngine.Time.deltaTime;
+		rotateAngle += spinSpeed * Time.deltaTime;
 		if (Direction_right)
 		{
-			transform.rotation = UnityEngine.Quaternion.AngleAxis(rotateAngle, -Vector3.forward);
+			transform.rotation = Quaternion.AngleAxis(rotateAngle, -Vector3.forward);
 		}
 		else
 		{
-			transform.rotation = UnityEngine.Quaternion.AngleAxis(rotateAngle, Vector3.forward);
+			transform.rotation = Quaternion.AngleAxis(rotateAngle, Vector3.forward);
 		}
 	}
 }

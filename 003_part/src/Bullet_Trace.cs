@@ -58,7 +58,7 @@ public class Bullet_Trace : MonoBehaviour
         if (transform.position.y < Y_Min_Bullet
             || transform.position.y > Y_Max_Bullet
             || transform.position.x > X_Max_Bullet
-            || !(transform.position.x >= X_Min_Bullet)) {
+            || transform.position.x < X_Min_Bullet) {
             Destroy (gameObject);
             // Lowers the shared count that the emitter reads.
             Globle.CurrentBulletCount--;

@@ -37,7 +37,7 @@ public class Bullet_VeryFast : MonoBehaviour
         rot.ToAngleAxis (out dir, out vector);
         // Rotates the head toward the player, adding 180 degrees when the axis y is negative.
         CurrentEulerRotation.z -= 90;
-        if (!(vector.y >= 0))
+        if (vector.y < 0)
             CurrentEulerRotation.z += 180;
         transform.eulerAngles = CurrentEulerRotation;
     }
@@ -51,7 +51,7 @@ public class Bullet_VeryFast : MonoBehaviour
         if (transform.position.y < Y_Min_Bullet
             || transform.position.y > Y_Max_Bullet
             || transform.position.x > X_Max_Bullet
-            || !(transform.position.x >= X_Min_Bullet)) {
+            || transform.position.x < X_Min_Bullet) {
             Destroy (gameObject);
             // Lowers the shared count so the emitter can spawn a replacement.
             Globle.CurrentBulletCount--;

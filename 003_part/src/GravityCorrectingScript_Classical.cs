@@ -14,7 +14,7 @@ public class GravityCorrectingScript_Classical : MonoBehaviour
 	{
 		// The size scales with screen resolution instead of device strings, e.g. 96x72 pixels on a
 		// 960x480 screen.
-		guiTexture.pixelInset = new Rect(0f, 0f, 0.1f * (float)Screen.width, 0.15f * (float)Screen.height);
+		guiTexture.pixelInset = new Rect(0f, 0f, 0.1f * Screen.width, 0.15f * Screen.height);
 		transform.position = new Vector3(0.45f, 0.6f);
 	}
 
@@ -25,7 +25,7 @@ public class GravityCorrectingScript_Classical : MonoBehaviour
 	public void ChangeToGo()
 	{
 		guiTexture.texture = GoTexture;
-		guiTexture.pixelInset = new Rect(0f, 0f, 0.2f * (float)Screen.width, 0.13f * (float)Screen.height);
+		guiTexture.pixelInset = new Rect(0f, 0f, 0.2f * Screen.width, 0.13f * Screen.height);
 		transform.position = new Vector3(0.4f, 0.6f);
 	}
 

@@ -44,12 +44,12 @@ public class MenuPlayer : MonoBehaviour
     {
         // A new random direction is chosen only after the duration has passed and the character is
         // strictly inside the X range.
-        if (!(Time.time <= RandomMoveTime + RandomMoveTimeDuration)) if (!(transform.position.x <= X_min)) if (!(transform.position.x >= X_Max)) RandomMove();
+        if (Time.time > RandomMoveTime + RandomMoveTimeDuration) if (transform.position.x > X_min) if (transform.position.x < X_Max) RandomMove();
         float distance = PlayerSpeed * Time.deltaTime;
         transform.Translate(Vector3.right * distance);
         // Past either edge, the speed is forced back inward so the character cannot drift off.
-        if (!(transform.position.x <= X_Max)) PlayerSpeed = -BasieSpeed;
-        if (!(transform.position.x >= X_min)) PlayerSpeed = BasieSpeed;
+        if (transform.position.x > X_Max) PlayerSpeed = -BasieSpeed;
+        if (transform.position.x < X_min) PlayerSpeed = BasieSpeed;
         FrameSequence();
     }
 
@@ -68,7 +68,7 @@ public class MenuPlayer : MonoBehaviour
     {
         // The walking frame advances each SheetTimerRate; when the speed is zero, the slower idle
         // timer is used instead.
-        if (!(Time.time <= SheetTime + SheetTimerRate)) if (PlayerSpeed == 0) {
+        if (Time.time > SheetTime + SheetTimerRate) if (PlayerSpeed == 0) {
             if (Time.time > SheetTime_Idle + SheetTimerRate_Idle) {
                 spriteSheetCount -= 1;
                 SheetTime_Idle = Time.time;
@@ -77,16 +77,16 @@ public class MenuPlayer : MonoBehaviour
             spriteSheetCount -= 1;
             SheetTime = Time.time;
         }
-        if (!(spriteSheetCount <= spriteSheetTotalRow)) spriteSheetCount = 1;
+        if (spriteSheetCount > spriteSheetTotalRow) spriteSheetCount = 1;
         // Frames count down and wrap from 0 back to spriteSheetTotalRow. With 4 rows the order is
         // 4, 3, 2, 1, 4.
         if (spriteSheetCount == 0) spriteSheetCount = spriteSheetTotalRow;
         Vector2 offset = new Vector2((-spriteSheetCount) / spriteSheetTotalRow, 1f);
-        if (!(PlayerSpeed <= 0)) {
+        if (PlayerSpeed > 0) {
             renderer.material.SetTextureScale("_MainTex", new Vector2((1) / spriteSheetTotalRow, 1f));
             renderer.material.SetTextureOffset("_MainTex", offset);
         }
-        if (!(PlayerSpeed >= 0)) {
+        if (PlayerSpeed < 0) {
             // A negative X scale mirrors the frame, so leftward movement shows the sprite facing
             // left.
             renderer.material.SetTextureScale("_MainTex", new Vector2((-1) / spriteSheetTotalRow, 1f));

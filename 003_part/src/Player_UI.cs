@@ -369,7 +369,7 @@ public class Player_UI : MonoBehaviour
 					// passed, and the timer is reset after 0.5 s. That gives about 0.25 s hidden
 					// and 0.25 s shown. Scaled time is used, so the blink stops while timeScale is
 					// 0.
-					if ((bool) PlayerScript && PlayerScript.bBoxed == true && Time.time > ShakeTimer + ShakeRate)
+					if (PlayerScript && PlayerScript.bBoxed == true && Time.time > ShakeTimer + ShakeRate)
 					{
 						if (Time.time > ShakeTimer + ShakeRate * 2)
 						{
@@ -581,7 +581,7 @@ public class Player_UI : MonoBehaviour
 			Globle.FeverMultiplier = 2;
 		}
 		// WONDERFUL
-		if (Player.Lives > 0 && Globle.Wonderful > 0 && !(Time.time >= Globle.WonderfulShowTime))
+		if (Player.Lives > 0 && Globle.Wonderful > 0 && Time.time < Globle.WonderfulShowTime)
 		{
 			textColor = guiStyle.normal.textColor;
 			textColor.r = 1;
@@ -609,7 +609,7 @@ public class Player_UI : MonoBehaviour
 					guiStyle.normal.textColor = textColor;
 					// This compares against double the absolute show time, not the window length,
 					// so for most of a session it stays true and the popup keeps sinking.
-					if (!(Time.time >= Globle.WonderfulShowTime * 2))
+					if (Time.time < Globle.WonderfulShowTime * 2)
 					{
 						if (Wonderful_Positon < 0.8f + 0.3f)
 							Wonderful_Positon += 0.01f;
@@ -639,7 +639,7 @@ public class Player_UI : MonoBehaviour
 					textColor.g = 1;
 					textColor.b = 1;
 					guiStyle.normal.textColor = textColor;
-					if (!(Time.time >= Globle.WonderfulShowTime * 2))
+					if (Time.time < Globle.WonderfulShowTime * 2)
 					{
 						if (Wonderful_Positon < 0.8f + 0.3f)
 							Wonderful_Positon += 0.01f;
@@ -657,7 +657,7 @@ public class Player_UI : MonoBehaviour
 			guiStyle.normal.textColor = textColor;
 			// This step is half the 0.01 rate used inside the window, so the popup falls back more
 			// slowly here.
-			if (!(Time.time >= Globle.WonderfulShowTime * 2) && Wonderful_Positon < 0.8f + 0.3f)
+			if (Time.time < Globle.WonderfulShowTime * 2 && Wonderful_Positon < 0.8f + 0.3f)
 			{
 				Wonderful_Positon += 0.005f;
 			}
@@ -671,7 +671,7 @@ public class Player_UI : MonoBehaviour
 			}
 		}
 		//BLOCK
-		if (Player.Lives > 0 && Globle.Block > 0 && !(Time.time >= Globle.BlockShowTime))
+		if (Player.Lives > 0 && Globle.Block > 0 && Time.time < Globle.BlockShowTime)
 		{
 			// Mirrors the Wonderful row choice: whichever popup started later takes the lower row.
 			if (Time.time < Globle.WonderfulShowTime && Globle.BlockShowTime > Globle.WonderfulShowTime)
@@ -808,7 +808,7 @@ public class Player_UI : MonoBehaviour
 				// Gracity object gone and PlayerRender still alive.
 				if (Globle.bPause == false && (GUI.Button(new Rect(0, 0, Screen.width, Screen.height), Pause_texture, guiStyle_normal) && FinishGracity == true && Broken == false))
 				{
-					if ((bool) AudioResource)
+					if (AudioResource)
 					{
 						AudioResource.SendMessage("bPause");
 					}

@@ -96,16 +96,16 @@ public class Player_UI_06 : MonoBehaviour
 	public void BuildUI()
 	{
 		GUIStyle labelTextSetting = new GUIStyle();
-		GUIStyle GaemOver = new GUIStyle();
+		GUIStyle normalTextSetting = new GUIStyle();
 		GUIStyle Pause = new GUIStyle();
 		GUIStyle battle_energy = new GUIStyle();
 		labelTextSetting.font = myFont_large_ip4;
 		labelTextSetting.normal.textColor = Color.white;
-		GaemOver.font = myFont_normal_ip4;
-		GaemOver.normal.textColor = Color.white;
+		normalTextSetting.font = myFont_normal_ip4;
+		normalTextSetting.normal.textColor = Color.white;
 		// These styles were all just constructed, so this early return never fires in the shown
 		// code.
-		if (labelTextSetting == null || GaemOver == null || Pause == null || battle_energy == null)
+		if (labelTextSetting == null || normalTextSetting == null || Pause == null || battle_energy == null)
 		{
 			return;
 		}
@@ -114,17 +114,17 @@ public class Player_UI_06 : MonoBehaviour
 		if (Globle.iphoneVersion == "iphone3")
 		{
 			labelTextSetting.font = myFont_large;
-			GaemOver.font = myFont_normal;
+			normalTextSetting.font = myFont_normal;
 		}
 		if (Globle.iphoneVersion == "iphone4")
 		{
 			labelTextSetting.font = myFont_large_ip4;
-			GaemOver.font = myFont_normal_ip4;
+			normalTextSetting.font = myFont_normal_ip4;
 		}
 		if (Globle.iphoneVersion == "ipad")
 		{
 			labelTextSetting.font = myFont_large_ip4;
-			GaemOver.font = myFont_normal_ip4;
+			normalTextSetting.font = myFont_normal_ip4;
 		}
 		// Only RGB is replaced, so the alpha of Color.white (1) is kept and the labels stay
 		// opaque.
@@ -133,74 +133,74 @@ public class Player_UI_06 : MonoBehaviour
 		labelColor.g = G;
 		labelColor.b = B;
 		labelTextSetting.normal.textColor = labelColor;
-		Color gameOverColor = GaemOver.normal.textColor;
+		Color gameOverColor = normalTextSetting.normal.textColor;
 		gameOverColor.r = R;
 		gameOverColor.g = G;
 		gameOverColor.b = B;
-		GaemOver.normal.textColor = gameOverColor;
+		normalTextSetting.normal.textColor = gameOverColor;
 		if (Globle.showScore)
 		{
 			// Level_05 uses capitalised captions and puts GAME OVER at 0.3 of the width. The other
 			// levels use 0.25 and lowercase captions.
 			if (Application.loadedLevelName == "Level_05")
 			{
-				GUI.Label(new Rect(0.3f * (float)Screen.width, 0.2f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "GAME OVER", labelTextSetting);
-				GUI.Label(new Rect(0.3f * (float)Screen.width, 0.45f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "Score:", GaemOver);
-				GUI.Label(new Rect(0.65f * (float)Screen.width, 0.45f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), Globle.Score.ToString(), GaemOver);
-				GUI.Label(new Rect(0.3f * (float)Screen.width, 0.55f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "Wonderful:", GaemOver);
-				GUI.Label(new Rect(0.65f * (float)Screen.width, 0.55f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), Globle.Wonderful.ToString(), GaemOver);
-				GUI.Label(new Rect(0.3f * (float)Screen.width, 0.65f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "Survive:", GaemOver);
-				GUI.Label(new Rect(0.65f * (float)Screen.width, 0.65f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), Player.surviveTime.ToString("f2"), GaemOver);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.2f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "GAME OVER", labelTextSetting);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.45f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Score:", normalTextSetting);
+				GUI.Label(new Rect(0.65f * Screen.width, 0.45f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Wonderful:", normalTextSetting);
+				GUI.Label(new Rect(0.65f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.65f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "Survive:", normalTextSetting);
+				GUI.Label(new Rect(0.65f * Screen.width, 0.65f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Player.surviveTime.ToString("f2"), normalTextSetting);
 				// NEW RECORD compares against the best score read in Start, so it keeps showing
 				// even after the score is saved this session.
 				if (Globle.GameOverUI && Globle.Score > BestScore)
 				{
-					GUI.Label(new Rect(0.35f * (float)Screen.width, 0.1f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "NEW RECORD", GaemOver);
+					GUI.Label(new Rect(0.35f * Screen.width, 0.1f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "NEW RECORD", normalTextSetting);
 				}
 			}
 			if (Application.loadedLevelName == "Level_04" || Application.loadedLevelName == "Level_01" || Application.loadedLevelName == "Level_02" || Application.loadedLevelName == "Level_03" || Application.loadedLevelName == "Level_06")
 			{
-				GUI.Label(new Rect(0.25f * (float)Screen.width, 0.2f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "GAME OVER", labelTextSetting);
-				GUI.Label(new Rect(0.3f * (float)Screen.width, 0.45f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "score:", GaemOver);
-				GUI.Label(new Rect(0.65f * (float)Screen.width, 0.45f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), Globle.Score.ToString(), GaemOver);
-				GUI.Label(new Rect(0.3f * (float)Screen.width, 0.55f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "wonderful:", GaemOver);
-				GUI.Label(new Rect(0.65f * (float)Screen.width, 0.55f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), Globle.Wonderful.ToString(), GaemOver);
-				GUI.Label(new Rect(0.3f * (float)Screen.width, 0.65f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "survive:", GaemOver);
-				GUI.Label(new Rect(0.65f * (float)Screen.width, 0.65f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), Player.surviveTime.ToString("f2"), GaemOver);
+				GUI.Label(new Rect(0.25f * Screen.width, 0.2f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "GAME OVER", labelTextSetting);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.45f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "score:", normalTextSetting);
+				GUI.Label(new Rect(0.65f * Screen.width, 0.45f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "wonderful:", normalTextSetting);
+				GUI.Label(new Rect(0.65f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Globle.Wonderful.ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.65f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "survive:", normalTextSetting);
+				GUI.Label(new Rect(0.65f * Screen.width, 0.65f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), Player.surviveTime.ToString("f2"), normalTextSetting);
 				if (Globle.GameOverUI && Globle.Score > BestScore)
 				{
-					GUI.Label(new Rect(0.35f * (float)Screen.width, 0.1f * (float)Screen.height, 0.7f * (float)SWidth, 0.3f * (float)SHeight), "NEW RECORD", GaemOver);
+					GUI.Label(new Rect(0.35f * Screen.width, 0.1f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), "NEW RECORD", normalTextSetting);
 				}
 			}
 		}
 		// Wonderful shows until WonderfulShowTime, which Wonderful.OnTriggerExit sets to now + 2
 		// s.
-		if (Player.Lives > 0 && Globle.Wonderful > 0 && !(Time.time >= Globle.WonderfulShowTime))
+		if (Player.Lives > 0 && Globle.Wonderful > 0 && Time.time < Globle.WonderfulShowTime)
 		{
 			if (Application.loadedLevelName != "Level_05")
 			{
-				GUI.Label(new Rect(0.3f * (float)Screen.width, 0.02f * (float)SHeight, 0.7f * (float)SWidth, 0.3f * (float)SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), GaemOver);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.02f * SHeight, 0.7f * SWidth, 0.3f * SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), normalTextSetting);
 			}
-			else if (!(Time.time >= Globle.BlockShowTime) && !(Globle.BlockShowTime >= Globle.WonderfulShowTime))
+			else if (Time.time < Globle.BlockShowTime && Globle.BlockShowTime < Globle.WonderfulShowTime)
 			{
-				GUI.Label(new Rect(0.35f * (float)Screen.width, 0.12f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), GaemOver);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), normalTextSetting);
 			}
 			else
 			{
-				GUI.Label(new Rect(0.35f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), GaemOver);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), normalTextSetting);
 			}
 		}
-		if (Player.Lives > 0 && Globle.Block > 0 && !(Time.time >= Globle.BlockShowTime))
+		if (Player.Lives > 0 && Globle.Block > 0 && Time.time < Globle.BlockShowTime)
 		{
 			// Mirror of the rule above: Block takes the second row when a Wonderful label is live
 			// and outlasts it. With equal expiry times Block stays on the top row.
-			if (!(Time.time >= Globle.WonderfulShowTime) && !(Globle.BlockShowTime <= Globle.WonderfulShowTime))
+			if (Time.time < Globle.WonderfulShowTime && Globle.BlockShowTime > Globle.WonderfulShowTime)
 			{
-				GUI.Label(new Rect(0.35f * (float)Screen.width, 0.12f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), new StringBuilder("Block:\t   ").Append(Globle.Block).ToString(), GaemOver);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), new StringBuilder("Block:\t   ").Append(Globle.Block).ToString(), normalTextSetting);
 			}
 			else
 			{
-				GUI.Label(new Rect(0.35f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), new StringBuilder("Block:\t   ").Append(Globle.Block).ToString(), GaemOver);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), new StringBuilder("Block:\t   ").Append(Globle.Block).ToString(), normalTextSetting);
 			}
 		}
 		// Power-up labels share one top-left slot per level, so when two are active the one drawn
@@ -211,117 +211,117 @@ public class Player_UI_06 : MonoBehaviour
 			{
 				if (Player.Get_ItemInvincibilityTime)
 				{
-					GUI.Label(new Rect(0.05f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "Invincibility", GaemOver);
+					GUI.Label(new Rect(0.05f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Invincibility", normalTextSetting);
 				}
 				if (Player.Item_Player_HighSpeed)
 				{
-					GUI.Label(new Rect(0.05f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "SpeedUp", GaemOver);
+					GUI.Label(new Rect(0.05f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SpeedUp", normalTextSetting);
 				}
 				if (Globle.bulletType == "HighSpeed")
 				{
-					GUI.Label(new Rect(0.77f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "HighSpeed", GaemOver);
+					GUI.Label(new Rect(0.77f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HighSpeed", normalTextSetting);
 				}
 				if (Globle.bulletType == "SlowSpeed")
 				{
-					GUI.Label(new Rect(0.77f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "SlowSpeed", GaemOver);
+					GUI.Label(new Rect(0.77f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SlowSpeed", normalTextSetting);
 				}
 				if (Globle.bulletType == "Trace")
 				{
-					GUI.Label(new Rect(0.83f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "Trace", GaemOver);
+					GUI.Label(new Rect(0.83f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Trace", normalTextSetting);
 				}
 			}
 			if (LevelName == "Level_04")
 			{
 				if (Player.Get_ItemInvincibilityTime)
 				{
-					GUI.Label(new Rect((float)0 * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "invincibility", GaemOver);
+					GUI.Label(new Rect(0f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "invincibility", normalTextSetting);
 				}
 				if (Globle.bulletType == "HighSpeed")
 				{
-					GUI.Label(new Rect(0.7f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "high speed", GaemOver);
+					GUI.Label(new Rect(0.7f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "high speed", normalTextSetting);
 				}
 				if (Globle.bulletType == "SlowSpeed")
 				{
-					GUI.Label(new Rect(0.7f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "slow speed", GaemOver);
+					GUI.Label(new Rect(0.7f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "slow speed", normalTextSetting);
 				}
 				if (Globle.bulletType == "Trace")
 				{
-					GUI.Label(new Rect(0.83f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "trace", GaemOver);
+					GUI.Label(new Rect(0.83f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "trace", normalTextSetting);
 				}
 			}
 			if (LevelName == "Level_01")
 			{
 				if (Player.Item_Player_HighSpeed)
 				{
-					GUI.Label(new Rect((float)0 * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "speedup", GaemOver);
+					GUI.Label(new Rect(0f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "speedup", normalTextSetting);
 				}
 				if (Player.Get_ItemInvincibilityTime)
 				{
-					GUI.Label(new Rect((float)0 * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "invincibility", GaemOver);
+					GUI.Label(new Rect(0f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "invincibility", normalTextSetting);
 				}
 				if (Globle.bulletType == "HighSpeed")
 				{
-					GUI.Label(new Rect(0.7f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "high speed", GaemOver);
+					GUI.Label(new Rect(0.7f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "high speed", normalTextSetting);
 				}
 				if (Globle.bulletType == "SlowSpeed")
 				{
-					GUI.Label(new Rect(0.7f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "slow speed", GaemOver);
+					GUI.Label(new Rect(0.7f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "slow speed", normalTextSetting);
 				}
 				if (Globle.bulletType == "Trace")
 				{
-					GUI.Label(new Rect(0.83f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "trace", GaemOver);
+					GUI.Label(new Rect(0.83f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "trace", normalTextSetting);
 				}
 			}
 			if (LevelName == "Level_02")
 			{
 				if (Player.Item_Player_HighSpeed)
 				{
-					GUI.Label(new Rect((float)0 * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "SPEED UP", GaemOver);
+					GUI.Label(new Rect(0f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SPEED UP", normalTextSetting);
 				}
 				if (Player.Get_ItemInvincibilityTime)
 				{
-					GUI.Label(new Rect((float)0 * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "INVINCIBILITY", GaemOver);
+					GUI.Label(new Rect(0f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVINCIBILITY", normalTextSetting);
 				}
 				if (Globle.bulletType == "HighSpeed")
 				{
-					GUI.Label(new Rect(0.7f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "HIGH SPEED", GaemOver);
+					GUI.Label(new Rect(0.7f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", normalTextSetting);
 				}
 				if (Globle.bulletType == "SlowSpeed")
 				{
-					GUI.Label(new Rect(0.7f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "SLOW SPEED", GaemOver);
+					GUI.Label(new Rect(0.7f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", normalTextSetting);
 				}
 				if (Globle.bulletType == "Trace")
 				{
-					GUI.Label(new Rect(0.83f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "TRACE", GaemOver);
+					GUI.Label(new Rect(0.83f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", normalTextSetting);
 				}
 			}
 			if (LevelName == "Level_03")
 			{
 				if (Player.Item_Player_HighSpeed)
 				{
-					GUI.Label(new Rect((float)0 * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "SPEED UP", GaemOver);
+					GUI.Label(new Rect(0f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SPEED UP", normalTextSetting);
 				}
 				if (Player.Get_ItemInvincibilityTime)
 				{
-					GUI.Label(new Rect((float)0 * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "INVINCIBILITY", GaemOver);
+					GUI.Label(new Rect(0f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "INVINCIBILITY", normalTextSetting);
 				}
 				if (Globle.bulletType == "HighSpeed")
 				{
-					GUI.Label(new Rect(0.7f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "HIGH SPEED", GaemOver);
+					GUI.Label(new Rect(0.7f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "HIGH SPEED", normalTextSetting);
 				}
 				if (Globle.bulletType == "SlowSpeed")
 				{
-					GUI.Label(new Rect(0.7f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "SLOW SPEED", GaemOver);
+					GUI.Label(new Rect(0.7f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "SLOW SPEED", normalTextSetting);
 				}
 				if (Globle.bulletType == "Trace")
 				{
-					GUI.Label(new Rect(0.83f * (float)Screen.width, 0.02f * (float)SHeight, 0.5f * (float)SWidth, 0.3f * (float)SHeight), "TRACE", GaemOver);
+					GUI.Label(new Rect(0.83f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "TRACE", normalTextSetting);
 				}
 			}
 			// The button rect is a fixed 960x640 pixels rather than scaled to the screen. Pausing
 			// needs FinishGravity set and broken clear. It then stops the game clock by setting
 			// timeScale to 0, which something else must restore.
-			if (!Globle.bPause && GUI.Button(new Rect(0, 0, 960, 640), Pause_texture, GaemOver) && Globle.FinishGravity && !Globle.broken && !Globle.bPause)
+			if (!Globle.bPause && GUI.Button(new Rect(0, 0, 960, 640), Pause_texture, normalTextSetting) && Globle.FinishGravity && !Globle.broken && !Globle.bPause)
 			{
 				if (AudioResource)
 				{

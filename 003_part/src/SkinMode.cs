@@ -35,39 +35,38 @@ public class SkinMode : MonoBehaviour
 	{
 		GUIStyle labelTextSetting = new GUIStyle();
 		labelTextSetting.font = myFont_large;
-		GUIStyle GaemOver = new GUIStyle();
-		GaemOver.font = myFont_normal;
+		GUIStyle normalTextSetting = new GUIStyle();
+		normalTextSetting.font = myFont_normal;
 		labelTextSetting.normal.textColor = Color.blue;
-		GaemOver.normal.textColor = Color.blue;
+		normalTextSetting.normal.textColor = Color.blue;
 		// Each button is a quarter of the screen wide. At 960 that is 240 px against a 100 px
 		// step, so neighbouring buttons overlap and the later one receives the click.
 		int width = 4;
 		int height = 5;
-		if (GUI.Button(new Rect((float)(Screen.width / 2 - 250), (float)(Screen.height / 2), (float)(Screen.width / width), (float)(Screen.height / height)), Normal_01_texture, GaemOver))
+		if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height / 2, Screen.width / width, Screen.height / height), Normal_01_texture, normalTextSetting))
 		{
 			print("normal_01" + Time.time);
 			Application.LoadLevel("MainMenu_01");
 		}
-		Texture normal = null;
-		normal = Normal_02_texture;
-		if (GUI.Button(new Rect((float)(Screen.width / 2 - 150), (float)(Screen.height / 2), (float)(Screen.width / width), (float)(Screen.height / height)), normal, GaemOver))
+		Texture normal = Normal_02_texture;
+		if (GUI.Button(new Rect(Screen.width / 2 - 150, Screen.height / 2, Screen.width / width, Screen.height / height), normal, normalTextSetting))
 		{
 			print("normal_02" + Time.time);
 			Application.LoadLevel("MainMenu_02");
 		}
 		normal = Normal_03_texture;
-		if (GUI.Button(new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 2), (float)(Screen.width / width), (float)(Screen.height / height)), normal, GaemOver))
+		if (GUI.Button(new Rect(Screen.width / 2 - 50, Screen.height / 2, Screen.width / width, Screen.height / height), normal, normalTextSetting))
 		{
 			print("normal_03" + Time.time);
 			Application.LoadLevel("MainMenu_03");
 		}
 		normal = Normal_04_texture;
-		if (GUI.Button(new Rect((float)(Screen.width / 2 + 50), (float)(Screen.height / 2), (float)(Screen.width / width), (float)(Screen.height / height)), normal, GaemOver))
+		if (GUI.Button(new Rect(Screen.width / 2 + 50, Screen.height / 2, Screen.width / width, Screen.height / height), normal, normalTextSetting))
 		{
 			print("normal_04" + Time.time);
 			Application.LoadLevel("MainMenu_04");
 		}
-		if (GUI.Button(new Rect((float)(Screen.width / 2 + 150), (float)(Screen.height / 2), (float)(Screen.width / width), (float)(Screen.height / height)), Normal_05_texture, GaemOver))
+		if (GUI.Button(new Rect(Screen.width / 2 + 150, Screen.height / 2, Screen.width / width, Screen.height / height), Normal_05_texture, normalTextSetting))
 		{
 			print("normal_01" + Time.time);
 			Application.LoadLevel("MainMenu_05");
@@ -77,7 +76,7 @@ public class SkinMode : MonoBehaviour
 			Application.LoadLevel("Normal_01");
 		}
 		// The Back button is Screen.height/20 tall, for example 32 px on a 640 screen.
-		if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 3), (float)(Screen.height / 2 + Screen.height / 3), (float)(Screen.width / 10), (float)(Screen.height / 20)), "Back"))
+		if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 3, Screen.height / 2 + Screen.height / 3, Screen.width / 10, Screen.height / 20), "Back"))
 		{
 			Application.LoadLevel("MainMenu");
 		}

@@ -35,7 +35,7 @@ public class UpdateHighScore_01
             int i;
             for (i = 0; i < ScoreNumber; i++ )
             {
-                if (!( Globle.Score_Mogu <= Globle.Score_Mogu_Array[i] ) )
+                if (Globle.Score_Mogu > Globle.Score_Mogu_Array[i])
                 {
                     int j;
                     for (j = ScoreNumber - 1; j > i; j--)

@@ -27,13 +27,13 @@ public class UpdateHighScore_06 : MonoBehaviour
         int j;
         // Skips everything unless the score beats the lowest entry; a tie does not enter the
         // table.
-        if (!(Globle.Score_Princess <= Globle.Score_Princess_Array[scoreCount - 1])) {
+        if (Globle.Score_Princess > Globle.Score_Princess_Array[scoreCount - 1]) {
             i = 0;
             while (i < scoreCount) {
                 // The first strictly lower entry marks the slot. Lower entries shift down one
                 // place and the last is dropped. For example, inserting 50 into 90, 70, 40, 30, 10
                 // gives 90, 70, 50, 40, 30 at position 2.
-                if (!(Globle.Score_Princess <= Globle.Score_Princess_Array[i])) {
+                if (Globle.Score_Princess > Globle.Score_Princess_Array[i]) {
                     j = scoreCount - 1;
                     while (j > i) {
                         Globle.Score_Princess_Array[j] = Globle.Score_Princess_Array[j - 1];

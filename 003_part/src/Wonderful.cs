@@ -41,7 +41,7 @@ public class Wonderful : MonoBehaviour
 		{
 			return;
 		}
-		if (!(((Component)otherObject).tag == "Bullet") && !(((Component)otherObject).tag == "FireBall"))
+		if (otherObject.tag != "Bullet" && otherObject.tag != "FireBall")
 		{
 			return;
 		}

@@ -53,33 +53,32 @@ public class aa : MonoBehaviour
 	{
 		GUIStyle labelTextSetting = new GUIStyle();
 		labelTextSetting.font = myFont_large;
-		GUIStyle GaemOver = new GUIStyle();
-		GaemOver.font = myFont_normal;
+		GUIStyle normalTextSetting = new GUIStyle();
+		normalTextSetting.font = myFont_normal;
 		labelTextSetting.normal.textColor = Color.blue;
-		GaemOver.normal.textColor = Color.blue;
+		normalTextSetting.normal.textColor = Color.blue;
 		// Buttons are spread by screen fractions and several rects overlap; where they do, the
 		// later-drawn button is on top.
-		if (GUI.Button(new Rect(0.2f * (float)Screen.width, 0.2f * (float)Screen.height, 0.3f * (float)SWidth, 0.3f * (float)SHeight), Normal_01_texture, GaemOver))
+		if (GUI.Button(new Rect(0.2f * Screen.width, 0.2f * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Normal_01_texture, normalTextSetting))
 		{
 			Application.LoadLevel("MainMenu_01");
 		}
-		Texture normal = null;
-		normal = Normal_02_texture;
-		if (GUI.Button(new Rect(0.6f * (float)Screen.width, 0.1f * (float)Screen.height, 0.3f * (float)SWidth, 0.3f * (float)SHeight), normal, GaemOver))
+		Texture normal = Normal_02_texture;
+		if (GUI.Button(new Rect(0.6f * Screen.width, 0.1f * Screen.height, 0.3f * SWidth, 0.3f * SHeight), normal, normalTextSetting))
 		{
 			Application.LoadLevel("MainMenu_02");
 		}
 		normal = Normal_03_texture;
-		if (GUI.Button(new Rect(0.7f * (float)Screen.width, 0.6f * (float)Screen.height, 0.3f * (float)SWidth, 0.3f * (float)SHeight), normal, GaemOver))
+		if (GUI.Button(new Rect(0.7f * Screen.width, 0.6f * Screen.height, 0.3f * SWidth, 0.3f * SHeight), normal, normalTextSetting))
 		{
 			Application.LoadLevel("MainMenu_03");
 		}
 		normal = Normal_04_texture;
-		if (GUI.Button(new Rect(0.1f * (float)Screen.width, 0.5f * (float)Screen.height, 0.3f * (float)SWidth, 0.3f * (float)SHeight), normal, GaemOver))
+		if (GUI.Button(new Rect(0.1f * Screen.width, 0.5f * Screen.height, 0.3f * SWidth, 0.3f * SHeight), normal, normalTextSetting))
 		{
 			Application.LoadLevel("MainMenu_04");
 		}
-		if (GUI.Button(new Rect(0.4f * (float)Screen.width, 0.4f * (float)Screen.height, 0.3f * (float)SWidth, 0.3f * (float)SHeight), Normal_05_texture, GaemOver))
+		if (GUI.Button(new Rect(0.4f * Screen.width, 0.4f * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Normal_05_texture, normalTextSetting))
 		{
 			Application.LoadLevel("MainMenu_05");
 		}
@@ -89,7 +88,7 @@ public class aa : MonoBehaviour
 		}
 		// Integer division is used, so on a 960-wide screen x = 480 - 320 = 160 and the width is
 		// 96.
-		if (GUI.Button(new Rect((float)(Screen.width / 2 - Screen.width / 3), (float)(Screen.height / 2 + Screen.height / 3), (float)(Screen.width / 10), (float)(Screen.height / 5)), "Back"))
+		if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 3, Screen.height / 2 + Screen.height / 3, Screen.width / 10, Screen.height / 5), "Back"))
 		{
 			Application.LoadLevel("MainMenu");
 		}
