@@ -14,7 +14,7 @@ public class Bullet_Accurate_02
 		// After a 0.1 s wait, bullets left of x = -0.44 are turned 180 degrees around the forward
 		// axis.
 		yield return  new WaitForSeconds (0.1f);
-		if ( ((int)((transform.position.x >= -0.44f) ? 1 : 0))== 0  )		transform.rotation = Quaternion.AngleAxis(180, -Vector3.forward);
+		if (transform.position.x < -0.44f)		transform.rotation = Quaternion.AngleAxis(180, -Vector3.forward);
 	}
 	
 	public void  Update (){

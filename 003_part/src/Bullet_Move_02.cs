@@ -52,8 +52,8 @@ public class Bullet_Move_02
 			
 		// Negating localScale.x mirrors the sprite to match the direction sign; an x of exactly 0
 		// counts as right.
-		if ( ((int)((DirectionVector.x >= 0) ? 1 : 0))== 0  ) {
-			if ( ((int)((transform.localScale.x <= 0) ? 1 : 0))== 0  ) {	
+		if (DirectionVector.x < 0) {
+			if (transform.localScale.x > 0) {	
 				float XData = -transform.localScale.x;
 				Vector3 scaleData = transform.localScale;
 				scaleData.x = XData;
@@ -63,7 +63,7 @@ public class Bullet_Move_02
 		}
 		
 		
-		else if ( ((int)((transform.localScale.x >= 0) ? 1 : 0))== 0  ) {
+		else if (transform.localScale.x < 0) {
 			float XData2 = -transform.localScale.x;
 			Vector3 scaleData2 = transform.localScale;
 			scaleData2.x = XData2;
@@ -73,14 +73,14 @@ public class Bullet_Move_02
 		}
 		
 		// Moves to the next frame every SheetTimerRate seconds.
-		if ( ((int)((Time.time <= SheetTime + SheetTimerRate) ? 1 : 0))== 0  ) {
+		if (Time.time > SheetTime + SheetTimerRate) {
 			spriteSheetCount +=1;
 			SheetTime = Time.time;
 		}
 	
 	
 		// Wraps back to frame 1 once the count passes spriteSheetTotalRow.
-		if ( ((int)((spriteSheetCount <= spriteSheetTotalRow) ? 1 : 0))== 0  )
+		if (spriteSheetCount > spriteSheetTotalRow)
 			spriteSheetCount = 1;		
 		
 		Vector2 spriteSheetIndex;

@@ -112,9 +112,7 @@ public class FireBallEmitter : MonoBehaviour
 	{
 		FireTimes += 1;
 		
-		int RandomType;
-		RandomType = default(int);
-		RandomType = UnityEngine.Random.Range(0, 4);
+		int RandomType = UnityEngine.Random.Range(0, 4);
 		switch(RandomType)
 		{
 		case 0:
@@ -138,8 +136,7 @@ public class FireBallEmitter : MonoBehaviour
 		// check after it.
 		if(FireTimes >= 2)
 		{
-			int RandomFireBall;
-			RandomFireBall = default(int);
+			int RandomFireBall = 0;
 			
 			if(FireTimes == 2)
 				RandomFireBall = UnityEngine.Random.Range(0, 10);
@@ -171,9 +168,7 @@ public class FireBallEmitter : MonoBehaviour
 					audio.Play();
 				}
 				
-				int RandomType_02;
-				RandomType_02 = default(int);
-				RandomType_02 = UnityEngine.Random.Range(0, 4);
+				int RandomType_02 = UnityEngine.Random.Range(0, 4);
 				switch(RandomType_02)
 				{
 				case 0:
@@ -202,14 +197,10 @@ public class FireBallEmitter : MonoBehaviour
 	/// </summary>
 	IEnumerator InitFireBall(string Type, int Level)
 	{
-		float x;
-		x = default(float);
-		float y;
-		y = default(float);
+		float x = 0;
+		float y = 0;
 		float z = 0;
-		float OffSet;
-		OffSet = default(float);
-		OffSet = UnityEngine.Random.Range(-2f, 2f);
+		float OffSet = UnityEngine.Random.Range(-2f, 2f);
 				
 		if(Level == 0)
 		{

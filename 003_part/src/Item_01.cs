@@ -39,7 +39,7 @@ public class Item_01
 		
 		// The NinjaShadow script is fetched only on Level_05; elsewhere it stays null, and the
 		// Ball and bullet-clear paths just print.
-		if ( ((int)((Application.loadedLevelName != "Level_05") ? 1 : 0))== 0  )		{
+		if (Application.loadedLevelName == "Level_05")		{
 			if ( NinjaShadow  )			NinjaShadowScript = (NinjaShadow) this.NinjaShadow.GetComponent("NinjaShadow");
 			else			print ("NinjaShadow is null");
 		}
@@ -194,7 +194,7 @@ public class Item_01
 				Instantiate(ExplosionPrefab, go.transform.position, Quaternion.identity);
 			}
 		}
-		if ( ((int)((NinjaShadowScript) ? 1 : 0))== 0  )		print (" NinjaShadowScript is null");
+		if (!NinjaShadowScript)		print (" NinjaShadowScript is null");
 		else		NinjaShadowScript.BigEnlarge ();
 	}
 	

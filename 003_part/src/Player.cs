@@ -125,7 +125,7 @@ public class Player : MonoBehaviour
 			Globle.Version = "iphone";
 		LevelName = Application.loadedLevelName;
 		PlayerNormalSpeed = Globle.g_PlayerNormal;
-		if((LevelName == "ClassicalLevel"))
+		if(LevelName == "ClassicalLevel")
 		{
 			PlayerNormalSpeed = Globle.g_PlayerNormal_Classical;
 		}
@@ -138,7 +138,7 @@ public class Player : MonoBehaviour
 		GetHitTime = Time.time;
 		GetHit = false;
 		Item_Metal = false;
-		if((LevelName == "Level_04"))
+		if(LevelName == "Level_04")
 		{
 			YangQiPing = true;
 			bBoxed = false;
@@ -149,7 +149,7 @@ public class Player : MonoBehaviour
 			LastSharkX = 0 - 1;
 			LastSharkY = 0 - 1;
 		}
-		if((LevelName == "Level_03"))
+		if(LevelName == "Level_03")
 			Item_Metal = false;
 		Globle.broken = false;
 		Globle.FinishGravity = false;
@@ -166,16 +166,16 @@ public class Player : MonoBehaviour
 		ItemTest = 9;
 		// Lives are 1 in ClassicalLevel, 5 on Level_03, 10 on Level_06 and 3 elsewhere.
 		Lives = 3;
-		if((LevelName != "ClassicalLevel"))
+		if(LevelName != "ClassicalLevel")
 		{
-			if((LevelName == "Level_03"))
+			if(LevelName == "Level_03")
 				Lives = 5;
 			else
 				Lives = 3;
 		}
 		else
 			Lives = 1;
-		if((LevelName == "Level_06"))
+		if(LevelName == "Level_06")
 			Lives = 10;
 		Time.timeScale = 1;
 		Globle.Wonderful = 0;
@@ -216,7 +216,7 @@ public class Player : MonoBehaviour
 		BigSize = 0;
 		BigSizeTime = 0;
 		// A zero base speed from Globle keeps the PlayerSpeed set in the Inspector.
-		if((PlayerNormalSpeed != 0))
+		if(PlayerNormalSpeed != 0)
 			PlayerSpeed = PlayerNormalSpeed;
 		Sensibility = Globle.g_Sensibility;
 		Sensibility_Max = Globle.g_Sensibility_Max;
@@ -227,20 +227,20 @@ public class Player : MonoBehaviour
 
 	public void  Update ()
 	{
-		if((LevelName == "Level_04"))
+		if(LevelName == "Level_04")
 			Shark();
 		FinishGravity = Globle.FinishGravity;
 		// Shark and the FinishGravity copy run before this early return, so bubble escape counting
 		// still happens while paused.
-		if(((Globle.bPause || (Time.timeScale == 0))))
+		if(Globle.bPause || (Time.timeScale == 0))
 			return;
 		// After the ship is broken, a touch followed by a release sets NextStage. The touch must
 		// begin after the break for TouchOn to be set.
-		if(((Input.touchCount > 0) && (!TouchOn && broken)))
+		if((Input.touchCount > 0) && (!TouchOn && broken))
 			TouchOn = true;
-		if((Input.touchCount == 0 && TouchOn))
+		if(Input.touchCount == 0 && TouchOn)
 			NextStage = true;
-		if((!broken))
+		if(!broken)
 		{
 			surviveTime += Time.deltaTime;
 			Globle.surviveTime += Time.deltaTime;
@@ -249,24 +249,24 @@ public class Player : MonoBehaviour
 				// Score is paid once every Score_Rate+1 frames. Score_Rate starts at 11, so the
 				// first point comes after 12 frames and afterwards every 2 frames. The amount paid
 				// is 1, 2, 3 or 5 depending on the fever level.
-				if((Player_counter > Score_Rate))
+				if(Player_counter > Score_Rate)
 				{
-					if((Globle.FeverWonderful == 0))
+					if(Globle.FeverWonderful == 0)
 					{
 						Score_Rate = 1;
 						Globle.Score += 1;
 					}
-					if((Globle.FeverWonderful == 1))
+					if(Globle.FeverWonderful == 1)
 					{
 						Score_Rate = 1;
 						Globle.Score += 2;
 					}
-					if((Globle.FeverWonderful == 2))
+					if(Globle.FeverWonderful == 2)
 					{
 						Score_Rate = 1;
 						Globle.Score += 3;
 					}
-					if((Globle.FeverWonderful >= 3))
+					if(Globle.FeverWonderful >= 3)
 					{
 						Score_Rate = 1;
 						Globle.Score += 5;
@@ -279,16 +279,16 @@ public class Player : MonoBehaviour
 		}
 		// The "c" key toggles invincibility directly. The hit-recovery logic below can overwrite
 		// this value.
-		if((Input.GetKeyDown("c")))
+		if(Input.GetKeyDown("c"))
 		{
-			if((!invincibility))
+			if(!invincibility)
 				invincibility = true;
 			else
 				invincibility = false;
 		}
-		if((state != "Explosion"))
+		if(state != "Explosion")
 		{
-			if((Globle.Version == "PC"))
+			if(Globle.Version == "PC")
 			{
 				Horizontal = Input.GetAxisRaw("Horizontal");
 				Vertical = Input.GetAxisRaw("Vertical");
@@ -297,9 +297,9 @@ public class Player : MonoBehaviour
 			AccelerationBaseX = Globle.g_AccelerationBaseX;
 			AccelerationBaseY = Globle.g_AccelerationBaseY;
 			AccelerationBaseZ = Globle.g_AccelerationBaseZ;
-			if((Globle.Version == "iphone"))
+			if(Globle.Version == "iphone")
 			{
-				if((Input.deviceOrientation == DeviceOrientation.FaceDown))
+				if(Input.deviceOrientation == DeviceOrientation.FaceDown)
 				{
 					Horizontal = (Input.acceleration.y - AccelerationBaseY) * 5;
 					Vertical = -(Input.acceleration.x - AccelerationBaseX) * 5;
@@ -308,7 +308,7 @@ public class Player : MonoBehaviour
 				{
 					// Positive z means the device is tilted past vertical. The 2 offset and the
 					// added baseline re-centre the x axis for that pose.
-					if((Input.acceleration.z > 0))
+					if(Input.acceleration.z > 0)
 					{
 						Horizontal = -(Input.acceleration.y - AccelerationBaseY) * 5;
 						Vertical = -(2 + Input.acceleration.x + AccelerationBaseX) * 5;
@@ -318,43 +318,43 @@ public class Player : MonoBehaviour
 						// Vertical gain rises from 1 at z of -0.6 or below to 2 at z of -0.3 or
 						// above, interpolating linearly between them. At z = -0.45 it is 1 +
 						// 0.15/0.3 = 1.5.
-						if((Input.acceleration.z < -(0.6f)))
+						if(Input.acceleration.z < -(0.6f))
 						{
 							Accelerationadjust = 1;
 						}
-						if((Input.acceleration.z > -(0.3f)))
+						if(Input.acceleration.z > -(0.3f))
 						{
 							Accelerationadjust = 2;
 						}
-						if((((Input.acceleration.z > -(0.6f))) && ((Input.acceleration.z < -(0.3f)))))
+						if(((Input.acceleration.z > -(0.6f))) && ((Input.acceleration.z < -(0.3f))))
 						{
 							Accelerationadjust = 1 + (0.6f + Input.acceleration.z) * (1/0.3f);
 						}
 						Horizontal = -(Input.acceleration.y - AccelerationBaseY) * 5;
 						Vertical = (Input.acceleration.x - AccelerationBaseX) * 5 * Accelerationadjust;
-						if((Vertical > 2))
+						if(Vertical > 2)
 							Vertical = 2;
-						if((Vertical < -2))
+						if(Vertical < -2)
 							Vertical = -2;
 					}
 				}
 				// Tilt beyond Sensibility_Max snaps to full input of ±1. Input inside
 				// ±Sensibility_Min is zeroed as a dead zone, except on the stages listed in each
 				// condition.
-				if((Horizontal > Sensibility_Max))
+				if(Horizontal > Sensibility_Max)
 					Horizontal = 1;
-				if((Horizontal < -Sensibility_Max))
+				if(Horizontal < -Sensibility_Max)
 					Horizontal = -1;
-				if((((Horizontal <= -Sensibility_Min) || (Horizontal >= Sensibility_Min)) || (LevelName == "Level_02") || (LevelName == "ClassicalLevel")))
+				if(((Horizontal <= -Sensibility_Min) || (Horizontal >= Sensibility_Min)) || (LevelName == "Level_02") || (LevelName == "ClassicalLevel"))
 				{
 				}
 				else
 					Horizontal = 0;
-				if((Vertical > Sensibility_Max))
+				if(Vertical > Sensibility_Max)
 					Vertical = 1;
-				if((Vertical < -Sensibility_Max))
+				if(Vertical < -Sensibility_Max)
 					Vertical = -1;
-				if((((Vertical <= -Sensibility_Min) || (Vertical >= Sensibility_Min)) || (LevelName == "Level_02") || (LevelName == "Level_04") || (LevelName == "ClassicalLevel")))
+				if(((Vertical <= -Sensibility_Min) || (Vertical >= Sensibility_Min)) || (LevelName == "Level_02") || (LevelName == "Level_04") || (LevelName == "ClassicalLevel"))
 				{
 				}
 				else
@@ -370,7 +370,7 @@ public class Player : MonoBehaviour
 			float RotSmooth = 0;
 			HMove = Horizontal * PlayerSpeed * Time.deltaTime;
 			VMove = Vertical * PlayerSpeed * Time.deltaTime;
-			if((LevelName == "ClassicalLevel"))
+			if(LevelName == "ClassicalLevel")
 			{
 				transform.Translate(Vector3.right * HMove);
 				transform.Translate(Vector3.up * VMove);
@@ -378,9 +378,9 @@ public class Player : MonoBehaviour
 				Player_RotSpeed = 30;
 				float Rotation;
 				Rotation = Horizontal * Player_RotSpeed;
-				if((Rotation > 60))
+				if(Rotation > 60)
 					Rotation = 60;
-				if((Rotation < -60))
+				if(Rotation < -60)
 					Rotation = -60;
 				TargetRot = Quaternion.Euler(0, -Rotation, 0);
 				RotSmooth = 30;
@@ -390,7 +390,7 @@ public class Player : MonoBehaviour
 				transform.Translate(Vector3.right * HMove);
 				transform.Translate(Vector3.up * VMove);
 			}
-			if((LevelName == "Level_02"))
+			if(LevelName == "Level_02")
 			{
 				transform.Translate(Vector3.right * HMove);
 				transform.Translate(-Vector3.forward * VMove);
@@ -398,16 +398,16 @@ public class Player : MonoBehaviour
 				Player_RotSpeed = 30;
 				float Rotation;
 				Rotation = Horizontal * Player_RotSpeed;
-				if((Rotation > 60))
+				if(Rotation > 60)
 					Rotation = 60;
-				if((Rotation < -60))
+				if(Rotation < -60)
 					Rotation = -60;
 				TargetRot = Quaternion.Euler(90, -Rotation, 0);
 				RotSmooth = 30;
 			}
 			transform.rotation = Quaternion.Slerp(transform.rotation, TargetRot, Time.deltaTime * RotSmooth);
 			// Hiding moves the player back to z = 1.2. Otherwise z is pinned to 0 every frame.
-			if((bHide))
+			if(bHide)
 			{
 				var _positionCopy = transform.position;
 				_positionCopy.z = 1.2f;
@@ -422,13 +422,13 @@ public class Player : MonoBehaviour
 			inputMovement = new Vector3(Horizontal, 0, Vertical);
 			Vector3 normalizeMove;
 			normalizeMove = inputMovement.normalized;
-			if((((LevelName == "Level_01") || (LevelName == "Level_03")) || (LevelName == "Level_04") || (LevelName == "Level_05") || (LevelName == "Level_07")))
+			if(((LevelName == "Level_01") || (LevelName == "Level_03")) || (LevelName == "Level_04") || (LevelName == "Level_05") || (LevelName == "Level_07"))
 			{
-				if((Time.time > SheetTime + SheetTimerRate))
+				if(Time.time > SheetTime + SheetTimerRate)
 				{
-					if(((Horizontal == 0) && (Vertical == 0)))
+					if((Horizontal == 0) && (Vertical == 0))
 					{
-						if((Time.time > SheetTime_Idle + SheetTimerRate_Idle))
+						if(Time.time > SheetTime_Idle + SheetTimerRate_Idle)
 						{
 							spriteSheetCount += 1;
 							SheetTime_Idle = Time.time;
@@ -442,9 +442,9 @@ public class Player : MonoBehaviour
 				}
 				// Frames cycle from 1 to spriteSheetTotalRow. The texture offset is the negative
 				// fraction -count/total.
-				if((spriteSheetCount > spriteSheetTotalRow))
+				if(spriteSheetCount > spriteSheetTotalRow)
 					spriteSheetCount = 1;
-				if((spriteSheetCount == 0))
+				if(spriteSheetCount == 0)
 					spriteSheetCount = spriteSheetTotalRow;
 				Vector2 LPosition;
 				LPosition = new Vector2(-spriteSheetCount / (spriteSheetTotalRow), 1);
@@ -452,13 +452,13 @@ public class Player : MonoBehaviour
 				// signs are swapped here to keep the facing correct.
 				if((LevelName == "Level_03") || (LevelName == "Level_07"))
 				{
-					if((Horizontal > 0))
+					if(Horizontal > 0)
 					{
 						DirectionRight = true;
 						renderer.material.SetTextureScale("_MainTex", new Vector2(-1 / spriteSheetTotalRow, 1));
 						renderer.material.SetTextureOffset("_MainTex", LPosition);
 					}
-					if((Horizontal < 0))
+					if(Horizontal < 0)
 					{
 						DirectionRight = false;
 						renderer.material.SetTextureScale("_MainTex", new Vector2(1 / spriteSheetTotalRow, 1));
@@ -467,46 +467,46 @@ public class Player : MonoBehaviour
 				}
 				else
 				{
-					if((Horizontal > 0))
+					if(Horizontal > 0)
 					{
 						DirectionRight = true;
 						renderer.material.SetTextureScale("_MainTex", new Vector2(1 / spriteSheetTotalRow, 1));
 						renderer.material.SetTextureOffset("_MainTex", LPosition);
 					}
-					if((Horizontal < 0))
+					if(Horizontal < 0)
 					{
 						DirectionRight = false;
 						renderer.material.SetTextureScale("_MainTex", new Vector2(-1 / spriteSheetTotalRow, 1));
 						renderer.material.SetTextureOffset("_MainTex", LPosition);
 					}
 				}
-				if((Horizontal == 0))
+				if(Horizontal == 0)
 					renderer.material.SetTextureOffset("_MainTex", LPosition);
 			}
 			// Clamping runs after movement, using the bounds set in LimitRange.
-			if((transform.position.x < Globle.g_X_Min_Player))
+			if(transform.position.x < Globle.g_X_Min_Player)
 				transform.position = new Vector3(Globle.g_X_Min_Player, transform.position.y, transform.position.z);
 			else
-				if((transform.position.x > Globle.g_X_Max_Player))
+				if(transform.position.x > Globle.g_X_Max_Player)
 					transform.position = new Vector3(Globle.g_X_Max_Player, transform.position.y, transform.position.z);
-			if((transform.position.y < Globle.g_Y_Min_Player))
+			if(transform.position.y < Globle.g_Y_Min_Player)
 				transform.position = new Vector3(transform.position.x, Globle.g_Y_Min_Player, transform.position.z);
 			else
-				if((transform.position.y > Globle.g_Y_Max_Player))
+				if(transform.position.y > Globle.g_Y_Max_Player)
 					transform.position = new Vector3(transform.position.x, Globle.g_Y_Max_Player, transform.position.z);
 		}
 		// Slow motion lasts half of Duration, while the other items last the full Duration.
-		if((Get_ItemSlowMotion && (Time.time > ItemSlowMotionTime + (Duration / 2))))
+		if(Get_ItemSlowMotion && (Time.time > ItemSlowMotionTime + (Duration / 2)))
 		{
 			Time.timeScale = 1;
 			Get_ItemSlowMotion = false;
 		}
-		if(((Item_Player_HighSpeed && (Time.time > ItemHighSpeedTime + Duration)) && (LevelName != "Level_04")))
+		if((Item_Player_HighSpeed && (Time.time > ItemHighSpeedTime + Duration)) && (LevelName != "Level_04"))
 		{
 			PlayerSpeed = PlayerNormalSpeed;
 			Item_Player_HighSpeed = false;
 		}
-		if((Get_ItemPlayerSlow && (Time.time > ItemPlayerSlowTime + Duration)))
+		if(Get_ItemPlayerSlow && (Time.time > ItemPlayerSlowTime + Duration))
 		{
 			PlayerSpeed = PlayerNormalSpeed;
 			Get_ItemPlayerSlow = false;
@@ -514,48 +514,48 @@ public class Player : MonoBehaviour
 		Shader material_player;
 		// During the hit window the player is made invincible and blinks: hidden for counts below
 		// 5, shown above 5, and the counter wraps after 10.
-		if((((GetHit && (Time.time < GetHitTime_Duration + GetHitTime)) && (!broken))))
+		if((GetHit && (Time.time < GetHitTime_Duration + GetHitTime)) && (!broken))
 		{
 			invincibility = true;
 			var _colorCopy = renderer.material.color;
 			_colorCopy.a = 0.65f;
 			renderer.material.color = _colorCopy;
-			if((((LevelName == "Level_02") || (LevelName == "Level_01")) || (LevelName == "Level_05")))
+			if(((LevelName == "Level_02") || (LevelName == "Level_01")) || (LevelName == "Level_05"))
 			{
 				material_player = Shader.Find("Transparent/Diffuse");
 				renderer.material.shader = material_player;
 			}
-			if((GetHitBlingNum < 5))
+			if(GetHitBlingNum < 5)
 				renderer.enabled = false;
-			if((GetHitBlingNum > 5))
+			if(GetHitBlingNum > 5)
 				renderer.enabled = true;
-			if((GetHitBlingNum > 10))
+			if(GetHitBlingNum > 10)
 				GetHitBlingNum = 0;
 			GetHitBlingNum++;
 		}
-		if((((GetHit && (Time.time > GetHitTime_Duration + GetHitTime)) && (!broken))))
+		if((GetHit && (Time.time > GetHitTime_Duration + GetHitTime)) && (!broken))
 		{
 			GetHit = false;
 			renderer.enabled = true;
 			var _colorCopy__ = renderer.material.color;
 			_colorCopy__.a = 1;
 			renderer.material.color = _colorCopy__;
-			if((LevelName == "Level_02"))
+			if(LevelName == "Level_02")
 			{
 				material_player = Shader.Find("Diffuse");
 				renderer.material.shader = material_player;
 			}
-			if((((LevelName == "Level_05") || (LevelName == "Level_01"))))
+			if((LevelName == "Level_05") || (LevelName == "Level_01"))
 			{
 				material_player = Shader.Find("Transparent/Cutout/Diffuse");
 				renderer.material.shader = material_player;
 			}
 			// After the hit window ends, invincibility stays on if the invincibility item is still
 			// running, so the item is not cut short by a hit.
-			if((!Get_ItemInvincibilityTime))
+			if(!Get_ItemInvincibilityTime)
 				invincibility = false;
 			else
-				if((LevelName == "Level_05"))
+				if(LevelName == "Level_05")
 				{
 					material_player = Shader.Find("Transparent/Diffuse");
 					renderer.material.shader = material_player;
@@ -564,7 +564,7 @@ public class Player : MonoBehaviour
 					renderer.material.color = _colorCopy___;
 				}
 		}
-		if(((Get_ItemInvincibilityTime && (LevelName == "Level_02"))))
+		if(Get_ItemInvincibilityTime && (LevelName == "Level_02"))
 		{
 			var _colorCopy__a = renderer.material.color;
 			_colorCopy__a.a = 0.65f;
@@ -573,16 +573,16 @@ public class Player : MonoBehaviour
 			renderer.material.shader = material_player;
 		}
 		// The item's timer is only checked once no hit window is active.
-		if(((Get_ItemInvincibilityTime && (!GetHit && (Time.time > ItemInvincibilityTime + Duration)))))
+		if(Get_ItemInvincibilityTime && (!GetHit && (Time.time > ItemInvincibilityTime + Duration)))
 		{
 			invincibility = false;
 			Get_ItemInvincibilityTime = false;
-			if((LevelName == "Level_02"))
+			if(LevelName == "Level_02")
 			{
 				material_player = Shader.Find("Diffuse");
 				renderer.material.shader = material_player;
 			}
-			if((LevelName == "Level_05"))
+			if(LevelName == "Level_05")
 			{
 				material_player = Shader.Find("Transparent/Cutout/Diffuse");
 				renderer.material.shader = material_player;
@@ -600,13 +600,13 @@ public class Player : MonoBehaviour
 	{
 		// With the item active, bullets and fireballs are absorbed for points. On Level_05 and
 		// Level_02 they are only ignored, because invincibility blocks the damage branches below.
-		if((Get_ItemInvincibilityTime == true))
+		if(Get_ItemInvincibilityTime == true)
 		{
-			if((((otherObject.tag == "Bullet") || (otherObject.tag == "FireBall"))))
+			if((otherObject.tag == "Bullet") || (otherObject.tag == "FireBall"))
 			{
-				if((((LevelName != "Level_05") && (LevelName != "Level_02"))))
+				if((LevelName != "Level_05") && (LevelName != "Level_02"))
 				{
-					if((LevelName == "Level_03"))
+					if(LevelName == "Level_03")
 						audio.clip = Audio_Item_3;
 					else
 						audio.clip = Audio_Hit;
@@ -615,7 +615,7 @@ public class Player : MonoBehaviour
 					Instantiate(ExplosionPrefab, new Vector3(transform.position.x, transform.position.y, transform.position.z - 1), Quaternion.identity);
 					// Only bullets count against CurrentBulletCount, and their points go to
 					// Additional_Score, which is added at death. Fireballs pay Score directly.
-					if((otherObject.tag != "FireBall"))
+					if(otherObject.tag != "FireBall")
 					{
 						Globle.CurrentBulletCount--;
 						Globle.Additional_Score += 10;
@@ -625,12 +625,12 @@ public class Player : MonoBehaviour
 				}
 			}
 		}
-		if((otherObject.tag == "Player_HighSpeed"))
+		if(otherObject.tag == "Player_HighSpeed")
 		{
 			Globle.Score += 50;
 			Globle.ItemShowTime = Time.time + 2f;
 			audio.clip = Audio_Item;
-			if((LevelName == "Level_04"))
+			if(LevelName == "Level_04")
 				audio.clip = Audio_Item_3;
 			audio.Play();
 			Destroy(otherObject.gameObject);
@@ -638,31 +638,31 @@ public class Player : MonoBehaviour
 			ItemHighSpeedTime = Time.time;
 			Globle.getItem++;
 			Item_Player_HighSpeed = true;
-			if((LevelName == "Level_04"))
+			if(LevelName == "Level_04")
 				YangQiPing = true;
 			ItemEmiiter.DestroyShadow();
 		}
-		if((otherObject.tag == "Key"))
+		if(otherObject.tag == "Key")
 		{
 			audio.clip = Audio_Key;
 			audio.Play();
 			Instantiate(KeyExplosion, new Vector3(transform.position.x, transform.position.y, transform.position.z - 1), Quaternion.identity);
-			if((otherObject.transform.name == "Key_01(Clone)"))
+			if(otherObject.transform.name == "Key_01(Clone)")
 				PlayerPrefs.SetInt("Key_01", 1);
-			if((otherObject.transform.name == "Key_02(Clone)"))
+			if(otherObject.transform.name == "Key_02(Clone)")
 				PlayerPrefs.SetInt("Key_02", 1);
-			if((otherObject.transform.name == "Key_03(Clone)"))
+			if(otherObject.transform.name == "Key_03(Clone)")
 				PlayerPrefs.SetInt("Key_03", 1);
-			if((otherObject.transform.name == "Key_04(Clone)"))
+			if(otherObject.transform.name == "Key_04(Clone)")
 				PlayerPrefs.SetInt("Key_04", 1);
-			if((otherObject.transform.name == "Key_05(Clone)"))
+			if(otherObject.transform.name == "Key_05(Clone)")
 				PlayerPrefs.SetInt("Key_05", 1);
 			// LockedPrincess is set once all five keys have been stored, in any order.
-			if((((((PlayerPrefs.GetInt("Key_01") == 1) && (PlayerPrefs.GetInt("Key_02") == 1)) && (PlayerPrefs.GetInt("Key_03") == 1)) && (PlayerPrefs.GetInt("Key_04") == 1)) && (PlayerPrefs.GetInt("Key_05") == 1)))
+			if(((((PlayerPrefs.GetInt("Key_01") == 1) && (PlayerPrefs.GetInt("Key_02") == 1)) && (PlayerPrefs.GetInt("Key_03") == 1)) && (PlayerPrefs.GetInt("Key_04") == 1)) && (PlayerPrefs.GetInt("Key_05") == 1))
 				PlayerPrefs.SetInt("LockedPrincess", 1);
 			Destroy(otherObject.gameObject);
 		}
-		if((otherObject.tag == "Player_Invincibility"))
+		if(otherObject.tag == "Player_Invincibility")
 		{
 			audio.clip = Audio_Item;
 			audio.Play();
@@ -674,7 +674,7 @@ public class Player : MonoBehaviour
 			ItemInvincibilityTime = Time.time;
 			Globle.getItem++;
 			Shader material_player;
-			if((LevelName == "Level_02"))
+			if(LevelName == "Level_02")
 			{
 				material_player = Shader.Find("Transparent/Diffuse");
 				renderer.material.shader = material_player;
@@ -682,7 +682,7 @@ public class Player : MonoBehaviour
 				_colorCopy__.a = 0.3f;
 				renderer.material.color = _colorCopy__;
 			}
-			if((LevelName == "Level_05"))
+			if(LevelName == "Level_05")
 			{
 				material_player = Shader.Find("Transparent/Diffuse");
 				renderer.material.shader = material_player;
@@ -692,13 +692,13 @@ public class Player : MonoBehaviour
 			}
 			ItemEmiiter.DestroyShadow();
 		}
-		if(((otherObject.tag == "Bullet") && (state == "Playing") && (!invincibility)))
+		if((otherObject.tag == "Bullet") && (state == "Playing") && (!invincibility))
 		{
 			// Hurt is incremented even when a shield absorbs the hit.
 			Hurt++;
-			if((LevelName == "Level_04"))
+			if(LevelName == "Level_04")
 			{
-				if((!YangQiPing))
+				if(!YangQiPing)
 				{
 					GetHit = true;
 					GetHitTime = Time.time;
@@ -706,9 +706,9 @@ public class Player : MonoBehaviour
 			}
 			else
 			{
-				if((LevelName == "Level_03"))
+				if(LevelName == "Level_03")
 				{
-					if((!Item_Metal))
+					if(!Item_Metal)
 					{
 						GetHit = true;
 						GetHitTime = Time.time;
@@ -726,7 +726,7 @@ public class Player : MonoBehaviour
 			{
 				audio.clip = Audio_Hit;
 				audio.Play();
-				if((!bBoxed))
+				if(!bBoxed)
 				{
 					PlayerSpeed = PlayerNormalSpeed - 1;
 					Item_Player_HighSpeed = false;
@@ -744,15 +744,15 @@ public class Player : MonoBehaviour
 			{
 				audio.clip = Audio_Item_3;
 				audio.Play();
-				if((otherObject.transform.name == "Bullet_SlowSpeed(Clone)"))
+				if(otherObject.transform.name == "Bullet_SlowSpeed(Clone)")
 				{
 					Globle.Metal_HP -= 2;
-					if((Globle.Metal_HP < 0))
+					if(Globle.Metal_HP < 0)
 						Globle.Metal_HP = 0;
 				}
 				else
 					Globle.Metal_HP--;
-				if((Globle.Metal_HP <= 0))
+				if(Globle.Metal_HP <= 0)
 				{
 					Item_Metal = false;
 					Globle.Metal_HP = 4;
@@ -760,12 +760,12 @@ public class Player : MonoBehaviour
 			}
 			else
 			{
-				if(((otherObject.transform.name == "Bullet_SlowSpeed(Clone)") && (LevelName == "Level_03")))
+				if((otherObject.transform.name == "Bullet_SlowSpeed(Clone)") && (LevelName == "Level_03"))
 				{
 					// A slow bullet on Level_03 costs 2 lives, floored at 0. Every life loss also
 					// resets the fever level.
 					Lives -= 2;
-					if((Lives < 0))
+					if(Lives < 0)
 						Lives = 0;
 					Globle.FeverWonderful = 0;
 				}
@@ -777,7 +777,7 @@ public class Player : MonoBehaviour
 				audio.clip = Audio_Hit;
 				audio.Play();
 			}
-			if((CharactorStatus))
+			if(CharactorStatus)
 			{
 				// The HP ratio assumes 10 lives as full, which matches Level_06.
 				gameObject.BroadcastMessage("ChangeHpRate", Lives * 0.1f);
@@ -786,7 +786,7 @@ public class Player : MonoBehaviour
 			if((LevelName != "ClassicalLevel") && (otherObject.tag != "FireBall"))
 				Destroy(otherObject.gameObject);
 			print("Lives:    " + Lives);
-			if((Lives <= 0))
+			if(Lives <= 0)
 			{
 				Destroy(PlayerRender);
 				GetBestScore();
@@ -800,7 +800,7 @@ public class Player : MonoBehaviour
 				yield break;
 			}
 		}
-		if(((otherObject.tag == "FireBall") && (state == "Playing") && (!invincibility)))
+		if((otherObject.tag == "FireBall") && (state == "Playing") && (!invincibility))
 		{
 			Hurt = Hurt + 1;
 			GetHit = true;
@@ -808,7 +808,7 @@ public class Player : MonoBehaviour
 			Lives--;
 			audio.clip = Audio_Hit;
 			audio.Play();
-			if((Lives <= 0))
+			if(Lives <= 0)
 			{
 				Destroy(PlayerRender);
 				GetBestScore();
@@ -820,14 +820,14 @@ public class Player : MonoBehaviour
 				yield break;
 			}
 		}
-		if(((otherObject.tag == "Cake") && (state == "Playing")))
+		if((otherObject.tag == "Cake") && (state == "Playing"))
 		{
 			// Each cake slows the player by 0.5 and grows the scale by ScaleARG, but only while
 			// spriteSheetCountLine stays positive. Each step lowers it by 0.25.
-			if((spriteSheetCountLine > 0))
+			if(spriteSheetCountLine > 0)
 			{
 				Big = Big + 1;
-				if((Big % BigRate == 0))
+				if(Big % BigRate == 0)
 				{
 					PlayerSpeed -= 0.5f;
 					spriteSheetCountLine -= 0.25f;
@@ -858,7 +858,7 @@ public class Player : MonoBehaviour
 		int RandomTemp;
 		// This branch resets every item price. Because a negative DiscountPos also lands here, a
 		// previous item discount is wiped before a new one is drawn.
-		if((PlayerPrefs.GetInt("DiscountPos") <= 0))
+		if(PlayerPrefs.GetInt("DiscountPos") <= 0)
 		{
 			PlayerPrefs.SetInt("g_Level_01_Item_01_Price", 10);
 			PlayerPrefs.SetInt("g_Level_01_Item_02_Price", 20);
@@ -881,129 +881,127 @@ public class Player : MonoBehaviour
 			// Only a map discount (DiscountPos 2 to 5) is undone here, and only while that stage
 			// is still locked. Once a stage is bought, its price is left untouched.
 			RandomTemp = PlayerPrefs.GetInt("DiscountPos");
-			if((RandomTemp == 2))
+			if(RandomTemp == 2)
 			{
-				if((PlayerPrefs.GetInt("LockedPlane") == 0))
+				if(PlayerPrefs.GetInt("LockedPlane") == 0)
 					PlayerPrefs.SetInt("Map_02_Price", 20);
 			}
 			else
-				if((RandomTemp == 3))
+				if(RandomTemp == 3)
 				{
-					if((PlayerPrefs.GetInt("LockedZombie") == 0))
+					if(PlayerPrefs.GetInt("LockedZombie") == 0)
 						PlayerPrefs.SetInt("Map_03_Price", 50);
 				}
 				else
-					if((RandomTemp == 4))
+					if(RandomTemp == 4)
 					{
-						if((PlayerPrefs.GetInt("LockedFish") == 0))
+						if(PlayerPrefs.GetInt("LockedFish") == 0)
 							PlayerPrefs.SetInt("Map_04_Price", 100);
 					}
 					else
-						if((RandomTemp == 5))
+						if(RandomTemp == 5)
 						{
-							if((PlayerPrefs.GetInt("LockedNinja") == 0))
+							if(PlayerPrefs.GetInt("LockedNinja") == 0)
 								PlayerPrefs.SetInt("Map_05_Price", 200);
 						}
 		}
-		int RandomPos;
-		RandomPos = 0;
+		int RandomPos = 0;
 		int i;
-		UnityScript.Lang.Array DiscountArray;
-		DiscountArray = new UnityScript.Lang.Array();
-		if((PlayerPrefs.GetInt("Item_01_Level_01") == 0))
+		UnityScript.Lang.Array DiscountArray = new UnityScript.Lang.Array();
+		if(PlayerPrefs.GetInt("Item_01_Level_01") == 0)
 		{
 			// Each unbought item is pushed twice, while a locked stage is pushed once, so a single
 			// item is twice as likely to be drawn as a single stage.
 			DiscountArray.Push(-11);
 			DiscountArray.Push(-11);
 		}
-		if((PlayerPrefs.GetInt("Item_02_Level_01") == 0))
+		if(PlayerPrefs.GetInt("Item_02_Level_01") == 0)
 		{
 			DiscountArray.Push(-12);
 			DiscountArray.Push(-12);
 		}
-		if((PlayerPrefs.GetInt("Item_03_Level_01") == 0))
+		if(PlayerPrefs.GetInt("Item_03_Level_01") == 0)
 		{
 			DiscountArray.Push(-13);
 			DiscountArray.Push(-13);
 		}
 		// A stage's items only enter the pool once that stage is unlocked. While it is locked,
 		// only the stage itself can be discounted.
-		if((PlayerPrefs.GetInt("LockedPlane") == 0))
+		if(PlayerPrefs.GetInt("LockedPlane") == 0)
 			DiscountArray.Push(2);
 		else
 		{
-			if((PlayerPrefs.GetInt("Item_01_Level_02") == 0))
+			if(PlayerPrefs.GetInt("Item_01_Level_02") == 0)
 			{
 				DiscountArray.Push(-21);
 				DiscountArray.Push(-21);
 			}
-			if((PlayerPrefs.GetInt("Item_02_Level_02") == 0))
+			if(PlayerPrefs.GetInt("Item_02_Level_02") == 0)
 			{
 				DiscountArray.Push(-22);
 				DiscountArray.Push(-22);
 			}
-			if((PlayerPrefs.GetInt("Item_03_Level_02") == 0))
+			if(PlayerPrefs.GetInt("Item_03_Level_02") == 0)
 			{
 				DiscountArray.Push(-23);
 				DiscountArray.Push(-23);
 			}
 		}
-		if((PlayerPrefs.GetInt("LockedZombie") == 0))
+		if(PlayerPrefs.GetInt("LockedZombie") == 0)
 			DiscountArray.Push(3);
 		else
 		{
-			if((PlayerPrefs.GetInt("Item_01_Level_03") == 0))
+			if(PlayerPrefs.GetInt("Item_01_Level_03") == 0)
 			{
 				DiscountArray.Push(-31);
 				DiscountArray.Push(-31);
 			}
-			if((PlayerPrefs.GetInt("Item_02_Level_03") == 0))
+			if(PlayerPrefs.GetInt("Item_02_Level_03") == 0)
 			{
 				DiscountArray.Push(-32);
 				DiscountArray.Push(-32);
 			}
-			if((PlayerPrefs.GetInt("Item_03_Level_03") == 0))
+			if(PlayerPrefs.GetInt("Item_03_Level_03") == 0)
 			{
 				DiscountArray.Push(-33);
 				DiscountArray.Push(-33);
 			}
 		}
-		if((PlayerPrefs.GetInt("LockedFish") == 0))
+		if(PlayerPrefs.GetInt("LockedFish") == 0)
 			DiscountArray.Push(4);
 		else
 		{
-			if((PlayerPrefs.GetInt("Item_01_Level_04") == 0))
+			if(PlayerPrefs.GetInt("Item_01_Level_04") == 0)
 			{
 				DiscountArray.Push(-41);
 				DiscountArray.Push(-41);
 			}
-			if((PlayerPrefs.GetInt("Item_02_Level_04") == 0))
+			if(PlayerPrefs.GetInt("Item_02_Level_04") == 0)
 			{
 				DiscountArray.Push(-42);
 				DiscountArray.Push(-42);
 			}
-			if((PlayerPrefs.GetInt("Item_03_Level_04") == 0))
+			if(PlayerPrefs.GetInt("Item_03_Level_04") == 0)
 			{
 				DiscountArray.Push(-43);
 				DiscountArray.Push(-43);
 			}
 		}
-		if((PlayerPrefs.GetInt("LockedNinja") == 0))
+		if(PlayerPrefs.GetInt("LockedNinja") == 0)
 			DiscountArray.Push(5);
 		else
 		{
-			if((PlayerPrefs.GetInt("Item_01_Level_05") == 0))
+			if(PlayerPrefs.GetInt("Item_01_Level_05") == 0)
 			{
 				DiscountArray.Push(-51);
 				DiscountArray.Push(-51);
 			}
-			if((PlayerPrefs.GetInt("Item_02_Level_05") == 0))
+			if(PlayerPrefs.GetInt("Item_02_Level_05") == 0)
 			{
 				DiscountArray.Push(-52);
 				DiscountArray.Push(-52);
 			}
-			if((PlayerPrefs.GetInt("Item_03_Level_05") == 0))
+			if(PlayerPrefs.GetInt("Item_03_Level_05") == 0)
 			{
 				DiscountArray.Push(-53);
 				DiscountArray.Push(-53);
@@ -1011,7 +1009,7 @@ public class Player : MonoBehaviour
 		}
 		// With nothing left to buy, DiscountPos is reset to 0, so the next call takes the branch
 		// that rewrites the item price table.
-		if((DiscountArray.length == 0))
+		if(DiscountArray.length == 0)
 		{
 			print("Nothing to buy");
 			PlayerPrefs.SetInt("DiscountPos", 0);
@@ -1023,7 +1021,7 @@ public class Player : MonoBehaviour
 			// Padding with zeros adds one "no discount" slot for every three entries already in
 			// the pool. With 9 entries, 3 zeros are added, so 3 draws out of 12 land on 0 and
 			// nothing is discounted.
-			for(i = 0; (i < DiscountArray.length / 3); i++)
+			for(i = 0; i < DiscountArray.length / 3; i++)
 			{
 				DiscountArray.Push(0);
 			}
@@ -1033,34 +1031,34 @@ public class Player : MonoBehaviour
 			// That gives 10 percent off in 5 of 11 cases, 20 percent in 3, 30 percent in 2 and 50
 			// percent in 1.
 			RandomTemp = Random.Range(0, 11);
-			if((RandomTemp >= 0 && RandomTemp <= 4))
+			if(RandomTemp >= 0 && RandomTemp <= 4)
 				PlayerPrefs.SetInt("DiscountNumber", 10);
-			if((RandomTemp >= 5 && RandomTemp <= 7))
+			if(RandomTemp >= 5 && RandomTemp <= 7)
 				PlayerPrefs.SetInt("DiscountNumber", 20);
-			if((RandomTemp >= 8 && RandomTemp <= 9))
+			if(RandomTemp >= 8 && RandomTemp <= 9)
 				PlayerPrefs.SetInt("DiscountNumber", 30);
-			if((RandomTemp == 10))
+			if(RandomTemp == 10)
 				PlayerPrefs.SetInt("DiscountNumber", 50);
 			// A negative DiscountPos encodes a shop item as minus (level*10 + item): -32 gives
 			// "g_Level_03_Item_02_Price". Dividing and taking the remainder of the negative value
 			// yields negative digits, so both are multiplied by -1 to build the key. The stored
 			// price is cut by DiscountNumber percent and truncated, so 50 at a 30 percent discount
 			// becomes 35.
-			if((PlayerPrefs.GetInt("DiscountPos") < 0))
+			if(PlayerPrefs.GetInt("DiscountPos") < 0)
 				PlayerPrefs.SetInt("g_Level_0" + PlayerPrefs.GetInt("DiscountPos") / 10 * - 1 + "_Item_0" + PlayerPrefs.GetInt("DiscountPos") % 10 * - 1 + "_Price", (int)(PlayerPrefs.GetInt("g_Level_0" + PlayerPrefs.GetInt("DiscountPos") / 10 * - 1 + "_Item_0" + PlayerPrefs.GetInt("DiscountPos") % 10 * - 1 + "_Price") * (1 - (PlayerPrefs.GetInt("DiscountNumber") * 0.01f))));
 			else
 			{
 				RandomTemp = PlayerPrefs.GetInt("DiscountPos");
-				if((RandomTemp == 2))
+				if(RandomTemp == 2)
 					PlayerPrefs.SetInt("Map_02_Price", (int)(PlayerPrefs.GetInt("Map_02_Price") * (1 - (PlayerPrefs.GetInt("DiscountNumber") * 0.01f))));
 				else
-					if((RandomTemp == 3))
+					if(RandomTemp == 3)
 						PlayerPrefs.SetInt("Map_03_Price", (int)(PlayerPrefs.GetInt("Map_03_Price") * (1 - (PlayerPrefs.GetInt("DiscountNumber") * 0.01f))));
 					else
-						if((RandomTemp == 4))
+						if(RandomTemp == 4)
 							PlayerPrefs.SetInt("Map_04_Price", (int)(PlayerPrefs.GetInt("Map_04_Price") * (1 - (PlayerPrefs.GetInt("DiscountNumber") * 0.01f))));
 						else
-							if((RandomTemp == 5))
+							if(RandomTemp == 5)
 								PlayerPrefs.SetInt("Map_05_Price", (int)(PlayerPrefs.GetInt("Map_05_Price") * (1 - (PlayerPrefs.GetInt("DiscountNumber") * 0.01f))));
 			}
 			Globle.g_DiscountPos = PlayerPrefs.GetInt("DiscountPos");
@@ -1077,23 +1075,23 @@ public class Player : MonoBehaviour
 		// PlayTime past RandomDidcountRate (20) and trigger a discount roll. PlayTime then goes
 		// back to 0.
 		PlayerPrefs.SetFloat("PlayTime", PlayerPrefs.GetFloat("PlayTime") + surviveTime + 10f);
-		if((PlayerPrefs.GetInt("Reward") >= 0))
+		if(PlayerPrefs.GetInt("Reward") >= 0)
 			PlayerPrefs.SetInt("Reward", PlayerPrefs.GetInt("Reward") + 1);
-		if((PlayerPrefs.GetFloat("PlayTime") > RandomDidcountRate))
+		if(PlayerPrefs.GetFloat("PlayTime") > RandomDidcountRate)
 		{
 			CounterDiscount();
 			PlayerPrefs.SetFloat("PlayTime", 0);
 		}
-		if((Globle_Menu.isQuickPlay))
+		if(Globle_Menu.isQuickPlay)
 		{
 			// Quick-play coins are one per full 10 seconds in ClassicalLevel and one per full 20
 			// seconds elsewhere, capped at 10. For example, 75 seconds in ClassicalLevel gives 7
 			// coins.
-			if((LevelName == "ClassicalLevel"))
+			if(LevelName == "ClassicalLevel")
 				Globle.addWonderful = Mathf.FloorToInt(surviveTime) / 10;
 			else
 				Globle.addWonderful = Mathf.FloorToInt(surviveTime) / 20;
-			if((Globle.addWonderful > 10))
+			if(Globle.addWonderful > 10)
 				Globle.addWonderful = 10;
 			Globle.WonderfulCoins += Globle.addWonderful;
 		}
@@ -1106,66 +1104,66 @@ public class Player : MonoBehaviour
 		// Bonus points from destroyed bullets are only folded into Score here, before the
 		// per-stage score is copied. Reordering these steps would store a score without the bonus.
 		Globle.Score += Globle.Additional_Score;
-		if((LevelName == "Level_01"))
+		if(LevelName == "Level_01")
 			Globle.Score_Mogu = Globle.Score;
-		if((LevelName == "Level_02"))
+		if(LevelName == "Level_02")
 			Globle.Score_Plane = Globle.Score;
-		if((LevelName == "Level_03"))
+		if(LevelName == "Level_03")
 			Globle.Score_Zombie = Globle.Score;
-		if((LevelName == "Level_04"))
+		if(LevelName == "Level_04")
 			Globle.Score_Fish = Globle.Score;
-		if((LevelName == "Level_05"))
+		if(LevelName == "Level_05")
 			Globle.Score_Ninja = Globle.Score;
-		if((LevelName == "Level_06"))
+		if(LevelName == "Level_06")
 			Globle.Score_Princess = Globle.Score;
-		if((LevelName == "ClassicalLevel"))
+		if(LevelName == "ClassicalLevel")
 		{
 			// ClassicalLevel pays one coin per full 10-second band up to 11, then jumps to 20 at
 			// 120 seconds. Only one band can match, so coins are not cumulative across bands.
-			if(((surviveTime >= 10) && (surviveTime < 20)))
+			if((surviveTime >= 10) && (surviveTime < 20))
 				Globle.WonderfulCoins += 1;
-			if(((surviveTime >= 20) && (surviveTime < 30)))
+			if((surviveTime >= 20) && (surviveTime < 30))
 				Globle.WonderfulCoins += 2;
-			if(((surviveTime >= 30) && (surviveTime < 40)))
+			if((surviveTime >= 30) && (surviveTime < 40))
 				Globle.WonderfulCoins += 3;
-			if(((surviveTime >= 40) && (surviveTime < 50)))
+			if((surviveTime >= 40) && (surviveTime < 50))
 				Globle.WonderfulCoins += 4;
-			if(((surviveTime >= 50) && (surviveTime < 60)))
+			if((surviveTime >= 50) && (surviveTime < 60))
 				Globle.WonderfulCoins += 5;
-			if(((surviveTime >= 60) && (surviveTime < 70)))
+			if((surviveTime >= 60) && (surviveTime < 70))
 				Globle.WonderfulCoins += 6;
-			if(((surviveTime >= 70) && (surviveTime < 80)))
+			if((surviveTime >= 70) && (surviveTime < 80))
 				Globle.WonderfulCoins += 7;
-			if(((surviveTime >= 80) && (surviveTime < 90)))
+			if((surviveTime >= 80) && (surviveTime < 90))
 				Globle.WonderfulCoins += 8;
-			if(((surviveTime >= 90) && (surviveTime < 100)))
+			if((surviveTime >= 90) && (surviveTime < 100))
 				Globle.WonderfulCoins += 9;
-			if(((surviveTime >= 100) && (surviveTime < 110)))
+			if((surviveTime >= 100) && (surviveTime < 110))
 				Globle.WonderfulCoins += 10;
-			if(((surviveTime >= 110) && (surviveTime < 120)))
+			if((surviveTime >= 110) && (surviveTime < 120))
 				Globle.WonderfulCoins += 11;
-			if((surviveTime >= 120))
+			if(surviveTime >= 120)
 				Globle.WonderfulCoins += 20;
 		}
 		else
 		{
 			// Other stages pay by 20-second bands, with 30-second bands from 120 seconds on, and a
 			// flat 10 at 180 seconds or more. Below 20 seconds they pay nothing.
-			if(((surviveTime >= 20) && (surviveTime < 40)))
+			if((surviveTime >= 20) && (surviveTime < 40))
 				Globle.WonderfulCoins += 1;
-			if(((surviveTime >= 40) && (surviveTime < 60)))
+			if((surviveTime >= 40) && (surviveTime < 60))
 				Globle.WonderfulCoins += 1;
-			if(((surviveTime >= 60) && (surviveTime < 80)))
+			if((surviveTime >= 60) && (surviveTime < 80))
 				Globle.WonderfulCoins += 2;
-			if(((surviveTime >= 80) && (surviveTime < 100)))
+			if((surviveTime >= 80) && (surviveTime < 100))
 				Globle.WonderfulCoins += 2;
-			if(((surviveTime >= 100) && (surviveTime < 120)))
+			if((surviveTime >= 100) && (surviveTime < 120))
 				Globle.WonderfulCoins += 3;
-			if(((surviveTime >= 120) && (surviveTime < 150)))
+			if((surviveTime >= 120) && (surviveTime < 150))
 				Globle.WonderfulCoins += 3;
-			if(((surviveTime >= 150) && (surviveTime < 180)))
+			if((surviveTime >= 150) && (surviveTime < 180))
 				Globle.WonderfulCoins += 4;
-			if((surviveTime >= 180))
+			if(surviveTime >= 180)
 				Globle.WonderfulCoins += 10;
 		}
 		// WonderfulCoins already includes the quick-play coins added above, so both sources are
@@ -1177,7 +1175,7 @@ public class Player : MonoBehaviour
 	{
 		GameObject objShadow = null;
 		objShadow = GameObject.Find("Shadow(Clone)") as GameObject;
-		if((objShadow))
+		if(objShadow)
 			Destroy(objShadow);
 	}
 	public void  TurnOff ()
@@ -1190,22 +1188,22 @@ public class Player : MonoBehaviour
 	}
 	public void  GetBestScore ()
 	{
-		if((LevelName == "Level_01"))
+		if(LevelName == "Level_01")
 			BestScore = PlayerPrefs.GetInt("Score_Mogu_01");
-		if((LevelName == "Level_02"))
+		if(LevelName == "Level_02")
 			BestScore = PlayerPrefs.GetInt("Score_Plane_01");
-		if((LevelName == "Level_03"))
+		if(LevelName == "Level_03")
 			BestScore = PlayerPrefs.GetInt("Score_Zombie_01");
-		if((LevelName == "Level_04"))
+		if(LevelName == "Level_04")
 			BestScore = PlayerPrefs.GetInt("Score_Fish_01");
-		if((LevelName == "Level_05"))
+		if(LevelName == "Level_05")
 			BestScore = PlayerPrefs.GetInt("Score_Ninja_01");
-		if((LevelName == "Level_06"))
+		if(LevelName == "Level_06")
 			BestScore = PlayerPrefs.GetInt("Score_Princess_01");
     }
 	public void  LimitRange ()
 	{
-		if((LevelName == "ClassicalLevel"))
+		if(LevelName == "ClassicalLevel")
 		{
 			Globle.g_X_Min_Player = Globle.g_X_Min_Player_Classical;
 			Globle.g_X_Max_Player = Globle.g_X_Max_Player_Classical;
@@ -1223,7 +1221,7 @@ public class Player : MonoBehaviour
 				Globle.g_X_Max_Player = 5.4f;
 			}
 		}
-		if((((((LevelName == "Level_01") || (LevelName == "Level_02")) || (LevelName == "Level_03")) || (LevelName == "Level_04")) || (LevelName == "Level_05")))
+		if(((((LevelName == "Level_01") || (LevelName == "Level_02")) || (LevelName == "Level_03")) || (LevelName == "Level_04")) || (LevelName == "Level_05"))
 		{
 			Globle.g_X_Min_Player = Globle.g_X_Min_Player_Normal;
 			Globle.g_X_Max_Player = Globle.g_X_Max_Player_Normal;
@@ -1246,9 +1244,9 @@ public class Player : MonoBehaviour
 	/// </summary>
 	public void  Boxed ()
 	{
-		if((LevelName == "Level_04"))
+		if(LevelName == "Level_04")
 		{
-			if((YangQiPing))
+			if(YangQiPing)
 				PlayerSpeed = PlayerNormalSpeed / 4;
 			else
 				PlayerSpeed = PlayerNormalSpeed / 4;
@@ -1258,7 +1256,7 @@ public class Player : MonoBehaviour
 	}
 	public void  OutOfBox ()
 	{
-		if((LevelName == "Level_04"))
+		if(LevelName == "Level_04")
 		{
 			bBoxed = false;
 			PlayerSpeed = PlayerNormalSpeed;
@@ -1271,30 +1269,30 @@ public class Player : MonoBehaviour
 	/// </summary>
 	public void  Shark ()
 	{
-		if((!bBoxed))
+		if(!bBoxed)
 			return;
-		if(((Horizontal > 0) && (LastSharkX < 0) || ((Horizontal < 0) && (LastSharkX > 0))))
+		if((Horizontal > 0) && (LastSharkX < 0) || ((Horizontal < 0) && (LastSharkX > 0)))
 		{
 			SharkTimes++;
-			if((Horizontal > 0))
+			if(Horizontal > 0)
 				LastSharkX = 1;
-			if((Horizontal < 0))
+			if(Horizontal < 0)
 				LastSharkX = 0 - 1;
 		}
-		if(((Vertical > 0) && (LastSharkY < 0) || ((Vertical < 0) && (LastSharkY > 0))))
+		if((Vertical > 0) && (LastSharkY < 0) || ((Vertical < 0) && (LastSharkY > 0)))
 		{
 			SharkTimes++;
-			if((Vertical > 0))
+			if(Vertical > 0)
 				LastSharkY = 1;
-			if((Vertical < 0))
+			if(Vertical < 0)
 				LastSharkY = 0 - 1;
 		}
-		if((SharkTimes > 30))
+		if(SharkTimes > 30)
 		{
 			bBoxed = false;
 			// Escaping without the shield leaves the player 1 slower than normal speed, which
 			// matches the speed penalty for losing the shield.
-			if((YangQiPing))
+			if(YangQiPing)
 				PlayerSpeed = PlayerNormalSpeed;
 			else
 				PlayerSpeed = PlayerNormalSpeed - 1;
@@ -1306,7 +1304,7 @@ public class Player : MonoBehaviour
 			foreach(GameObject Item in objs)
 			{
 				BubbleScript = Item.GetComponent(typeof(Bubble)) as Bubble;
-				if((BubbleScript.Boxing))
+				if(BubbleScript.Boxing)
 					BubbleScript.Boxing = false;
 			}
 		}

@@ -267,7 +267,7 @@ public class Player_UI : MonoBehaviour
 	
 	public void  BuildUI()
 	{
-		float w = default(float);
+		float scoreY = 0;
 		Color textColor;
 		GUIStyle guiStyle = new GUIStyle();
 		GUIStyle guiStyle_normal = new GUIStyle();
@@ -281,7 +281,7 @@ public class Player_UI : MonoBehaviour
 		guiStyle_normal.font = myFont_normal_ip4;
 		guiStyle_normal.normal.textColor = Color.white;
 		// The styles were just created with new, so this guard never returns.
-		if ((object) guiStyle == null || (object) guiStyle_normal == null || (object) guiStyle_S == null || (object) ButtonStyle == null)
+		if (guiStyle == null || guiStyle_normal == null || guiStyle_S == null || ButtonStyle == null)
 		{
 			return;
 		}
@@ -357,11 +357,11 @@ public class Player_UI : MonoBehaviour
 			{
 				if (Application.loadedLevelName != "Level_05")
 				{
-					w = 0.85f;
+					scoreY = 0.85f;
 				}
 				else
 				{
-					w = 0.83f;
+					scoreY = 0.83f;
 				}
 				if (Application.loadedLevelName == "Level_04")
 				{
@@ -384,32 +384,32 @@ public class Player_UI : MonoBehaviour
 					// example, 5 is drawn at 0.9 width and 12345 at 0.82. Six or more digits all
 					// use 0.75.
 					if (Globle.Score < 10)
-						GUI.Label(new Rect(0.9f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.9f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else if (Globle.Score < 100)
-						GUI.Label(new Rect(0.88f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.88f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else if (Globle.Score < 1000)
-						GUI.Label(new Rect(0.86f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.86f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else if (Globle.Score < 10000)
-						GUI.Label(new Rect(0.84f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.84f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else if (Globle.Score < 100000)
-						GUI.Label(new Rect(0.82f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.82f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 					else
-						GUI.Label(new Rect(0.75f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
+						GUI.Label(new Rect(0.75f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle);
 				}
 				else
 				{
 					if (Globle.Score < 10)
-						GUI.Label(new Rect(0.9f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.9f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else if (Globle.Score < 100)
-						GUI.Label(new Rect(0.88f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.88f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else if (Globle.Score < 1000)
-						GUI.Label(new Rect(0.86f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.86f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else if (Globle.Score < 10000)
-						GUI.Label(new Rect(0.84f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.84f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else if (Globle.Score < 100000)
-						GUI.Label(new Rect(0.82f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.82f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 					else
-						GUI.Label(new Rect(0.75f * Screen.width, w * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
+						GUI.Label(new Rect(0.75f * Screen.width, scoreY * Screen.height, 0.3f * SWidth, 0.3f * SHeight), Globle.Score.ToString(), guiStyle_normal);
 				}
 			}
 		}
@@ -507,7 +507,7 @@ public class Player_UI : MonoBehaviour
 				{
 					GUI.Label(new Rect(0.55f * Screen.width, 0.55f * Screen.height, 0.7f * SWidth, 0.3f * SHeight), " +" + Globle.addWonderful, guiStyle_normal);//add Wonderful
 				}
-				int bestscore = default(int);
+				int bestscore = 0;
 				// Level_06 reads best score and survive time from FunModePlayer. The other levels
 				// use Player.
 				if (Application.loadedLevelName == "Level_06")

@@ -74,15 +74,15 @@ public class SpecialBulletEmitter
 	/// </summary>
 	public void  Update (){
 		Timer += Time.deltaTime;
-		if ( ((int)((Globle.surviveTime <= 20) ? 1 : 0)) == 0  )			Rate = Rate_02;
-		if ( ((int)((Globle.surviveTime <= 30) ? 1 : 0)) == 0  )			Rate = Rate_03;
-		if ( ((int)((Globle.surviveTime <= 60) ? 1 : 0)) == 0  )			Rate = Rate_04;
-		if ( ((int)((Globle.surviveTime <= 120) ? 1 : 0)) == 0  )			Rate = Rate_05;
-		if ( ((int)((Globle.surviveTime <= 240) ? 1 : 0)) == 0  )			Rate = Rate_06;
+		if (Globle.surviveTime > 20)			Rate = Rate_02;
+		if (Globle.surviveTime > 30)			Rate = Rate_03;
+		if (Globle.surviveTime > 60)			Rate = Rate_04;
+		if (Globle.surviveTime > 120)			Rate = Rate_05;
+		if (Globle.surviveTime > 240)			Rate = Rate_06;
 		
         // Timer starts at Time.time and advances by deltaTime, so a wave fires once Rate seconds
         // pass since CreateTime.
-        if (((int)((Timer <= CreateTime + Rate) ? 1 : 0)) == 0) CreateBullet();
+        if (Timer > CreateTime + Rate) CreateBullet();
 	}
 	
 	public void  CreateBullet (){
