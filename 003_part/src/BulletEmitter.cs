@@ -94,18 +94,18 @@ public class BulletEmitter : MonoBehaviour
 		// two adjacent sides.
 		if (CurrentBulletCount < MaxBulletCount && FinishCreate) {
 		
-			int whichPostion = 1;			
+			int whichPosition = 1;			
 			// The upper bound of Random.Range for ints is exclusive, so this gives 1..4.
 			// CreateBullet takes the value mod 4, so 4 maps to the top edge.
-			whichPostion = Random.Range(1,5);
+			whichPosition = Random.Range(1,5);
 			
-			CreateBullet(whichPostion ,false);
+			CreateBullet(whichPosition ,false);
 			
 			float random = Random.value;
 			if ((random > 0.95f) && (Time.time > VFS_nextAdd)) {
 				
-				CreateBullet(whichPostion ,true);
-				CreateBullet(whichPostion+1 ,true);
+				CreateBullet(whichPosition ,true);
+				CreateBullet(whichPosition+1 ,true);
 				VFS_nextAdd = Time.time + AddBulletRate*4;
 			}
 		}
@@ -191,7 +191,7 @@ public class BulletEmitter : MonoBehaviour
 		float y = 0;
 		float z = 0;
 		
-		GameObject tempo ;
+		GameObject bullet ;
 		
 		int branch = 0;
 		
@@ -223,13 +223,13 @@ public class BulletEmitter : MonoBehaviour
 		
 		z += 0.0001f;
 		
-		tempo = (GameObject)Instantiate (Bullet_Classical, new Vector3(x,y,z),Quaternion.Euler(0,0,0));
+		bullet = (GameObject)Instantiate (Bullet_Classical, new Vector3(x,y,z),Quaternion.Euler(0,0,0));
 		// The global count must rise here. Whatever destroys a bullet is expected to decrement it,
 		// or top-ups stop.
 		CurrentBulletCount++;
 		Globle.CurrentBulletCount++;
 		
-		Bullet bulletComponent = tempo.GetComponent ("Bullet") as Bullet; 
+		Bullet bulletComponent = bullet.GetComponent ("Bullet") as Bullet; 
 		
 		
 		if (null != bulletComponent) {

@@ -36,13 +36,13 @@ public class Bullet_VeryFast_03 : MonoBehaviour
 		transform.rotation = new Quaternion(0, 0, rotation.z, rotation.w);
 		float angle = Vector3.Angle(new Vector3(Player.transform.position.x, Player.transform.position.y, 0) - new Vector3(-4f, -2f,0), Vector3.right);	//angle is an angle PlayerPositioon to (-4f, -2f)
 		Vector3 eulerAngle = transform.eulerAngles;	//set eulerAngle to no Quaternions
-		float eulrer;
-		Vector3 eulrer2;
-		rotation.ToAngleAxis (out eulrer, out eulrer2);
+		float rotationAngle;
+		Vector3 axis;
+		rotation.ToAngleAxis (out rotationAngle, out axis);
 		// Subtracts 90 degrees from the aimed angle, and a negative rotation axis y adds 180 to
 		// flip it.
 		eulerAngle.z -= 90;
-		if(eulrer2.y < 0)
+		if(axis.y < 0)
 			eulerAngle.z += 180;
 		transform.eulerAngles = eulerAngle;
 	}

@@ -826,11 +826,11 @@ public class FunModePlayer : MonoBehaviour{
 		Globle.Additional_Score += 10;
 		
 		int bloodAmount = 10;
-		GameObject obg = new GameObject();
-		obg.transform.position = new Vector3(this.transform.position.x, this.transform.position.y+2.0f, this.transform.position.z);
-		obg.transform.localScale = new Vector3(3,3,3);	
+		GameObject bloodHolder = new GameObject();
+		bloodHolder.transform.position = new Vector3(this.transform.position.x, this.transform.position.y+2.0f, this.transform.position.z);
+		bloodHolder.transform.localScale = new Vector3(3,3,3);	
 		GameObject BloodUI = (GameObject) Instantiate(objBloodUI, objBloodUI.transform.position, objBloodUI.transform.rotation);
-		BloodUI.transform.parent = obg.transform;
+		BloodUI.transform.parent = bloodHolder.transform;
 		
 		MeshRenderer meshRenderer = (MeshRenderer)BloodUI.GetComponent("MeshRenderer");
 		if (meshRenderer != null)

@@ -21,7 +21,6 @@ public class HighScore_01 : MonoBehaviour
 	
     void Start() 
     {
-		Globle instance_Globle = (Globle)GetComponent(typeof(Globle));
 		
 		iphoneVersion = Globle.iphoneVersion;
 		SWidth = Screen.width;

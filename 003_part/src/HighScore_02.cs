@@ -22,7 +22,6 @@ public class HighScore_02 : MonoBehaviour
 	// Use this for initialization
 	public void Start () 
 	{
-		Globle Globle_C = ((Globle)gameObject.GetComponent(typeof(Globle)));
 		iphoneVersion = Globle.iphoneVersion;
 		SWidth = Screen.width;
 		SHeight = Screen.height;

@@ -35,7 +35,6 @@ public class HighScore_04 : MonoBehaviour
 	// Use this for initialization
 	public void  Start ()
 	{
-		Globle globle01 =(Globle)GetComponent(typeof(Globle));
 		
 		iphoneVersion = Globle.iphoneVersion;
 	     

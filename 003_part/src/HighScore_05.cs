@@ -19,7 +19,6 @@ public class HighScore_05 : MonoBehaviour {
 	private string iphoneVersion;
 	public void  Start (){
 	// iphoneVersion picks the font set; any other value leaves the default GUI font.
-	Globle GW=(Globle)GetComponent(typeof(Globle));
 	iphoneVersion = Globle.iphoneVersion;
 	SWidth = Screen.width;
 	SHeight = Screen.height;

@@ -205,9 +205,7 @@ public class Player : MonoBehaviour
 		{
 			// Level_03 and Level_07 flip the sprite horizontally. The texture scale in Update
 			// compensates for this.
-			var _scaleCopy = transform.localScale;
-			_scaleCopy.x = -transform.localScale.x;
-			transform.localScale = _scaleCopy;
+			transform.localScale = new Vector3(-transform.localScale.x, transform.localScale.y, transform.localScale.z);
 		}
 		HurtRate = 1;
 		Hurt = 0;
@@ -409,15 +407,11 @@ public class Player : MonoBehaviour
 			// Hiding moves the player back to z = 1.2. Otherwise z is pinned to 0 every frame.
 			if(bHide)
 			{
-				var _positionCopy = transform.position;
-				_positionCopy.z = 1.2f;
-				transform.position = _positionCopy;
+				transform.position = new Vector3(transform.position.x, transform.position.y, 1.2f);
 			}
 			else
 			{
-				var _positionCopy__ = transform.position;
-				_positionCopy__.z = 0;
-				transform.position = _positionCopy__;
+				transform.position = new Vector3(transform.position.x, transform.position.y, 0);
 			}
 			inputMovement = new Vector3(Horizontal, 0, Vertical);
 			Vector3 normalizeMove;
@@ -517,9 +511,7 @@ public class Player : MonoBehaviour
 		if((GetHit && (Time.time < GetHitTime_Duration + GetHitTime)) && (!broken))
 		{
 			invincibility = true;
-			var _colorCopy = renderer.material.color;
-			_colorCopy.a = 0.65f;
-			renderer.material.color = _colorCopy;
+			renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, 0.65f);
 			if(((LevelName == "Level_02") || (LevelName == "Level_01")) || (LevelName == "Level_05"))
 			{
 				material_player = Shader.Find("Transparent/Diffuse");
@@ -537,9 +529,7 @@ public class Player : MonoBehaviour
 		{
 			GetHit = false;
 			renderer.enabled = true;
-			var _colorCopy__ = renderer.material.color;
-			_colorCopy__.a = 1;
-			renderer.material.color = _colorCopy__;
+			renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, 1);
 			if(LevelName == "Level_02")
 			{
 				material_player = Shader.Find("Diffuse");
@@ -559,16 +549,12 @@ public class Player : MonoBehaviour
 				{
 					material_player = Shader.Find("Transparent/Diffuse");
 					renderer.material.shader = material_player;
-					var _colorCopy___ = renderer.material.color;
-					_colorCopy___.a = 0.3f;
-					renderer.material.color = _colorCopy___;
+					renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, 0.3f);
 				}
 		}
 		if(Get_ItemInvincibilityTime && (LevelName == "Level_02"))
 		{
-			var _colorCopy__a = renderer.material.color;
-			_colorCopy__a.a = 0.65f;
-			renderer.material.color = _colorCopy__a;
+			renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, 0.65f);
 			material_player = Shader.Find("Transparent/Diffuse");
 			renderer.material.shader = material_player;
 		}
@@ -586,9 +572,7 @@ public class Player : MonoBehaviour
 			{
 				material_player = Shader.Find("Transparent/Cutout/Diffuse");
 				renderer.material.shader = material_player;
-				var _colorCopy__aa = renderer.material.color;
-				_colorCopy__aa.a = 1;
-				renderer.material.color = _colorCopy__aa;
+				renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, 1);
 			}
 		}
 	}
@@ -678,17 +662,13 @@ public class Player : MonoBehaviour
 			{
 				material_player = Shader.Find("Transparent/Diffuse");
 				renderer.material.shader = material_player;
-				var _colorCopy__ = renderer.material.color;
-				_colorCopy__.a = 0.3f;
-				renderer.material.color = _colorCopy__;
+				renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, 0.3f);
 			}
 			if(LevelName == "Level_05")
 			{
 				material_player = Shader.Find("Transparent/Diffuse");
 				renderer.material.shader = material_player;
-				var _colorCopy___ = renderer.material.color;
-				_colorCopy___.a = 0.3f;
-				renderer.material.color = _colorCopy___;
+				renderer.material.color = new Color(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, 0.3f);
 			}
 			ItemEmiiter.DestroyShadow();
 		}
@@ -831,12 +811,8 @@ public class Player : MonoBehaviour
 				{
 					PlayerSpeed -= 0.5f;
 					spriteSheetCountLine -= 0.25f;
-					var _scaleCopy = transform.localScale;
-					_scaleCopy.x = transform.localScale.x * ScaleARG;
-					transform.localScale = _scaleCopy;
-					var _scaleCopy__ = transform.localScale;
-					_scaleCopy__.y = transform.localScale.y * ScaleARG;
-					transform.localScale = _scaleCopy__;
+					transform.localScale = new Vector3(transform.localScale.x * ScaleARG, transform.localScale.y, transform.localScale.z);
+					transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y * ScaleARG, transform.localScale.z);
 					BloodTime = Time.time;
 					Big = 0;
 					BigSize++;

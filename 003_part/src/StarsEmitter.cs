@@ -28,7 +28,7 @@ public class StarsEmitter : MonoBehaviour
 		float x = 0;
 		float y = 0;
 		
-		GameObject Tempo;
+		GameObject star;
 		
 		for (int i = 0; i < MaxStars; i = i + 1)
 		{
@@ -36,7 +36,7 @@ public class StarsEmitter : MonoBehaviour
 			y = Random.Range(Y_Min,Y_Max);
 			
 			// A z of 0.4 places the stars at a fixed depth that differs from the bullets' 0.0001.
-			Tempo = Instantiate(this.Stars,new Vector3(x,y,0.4f), this.Stars.transform.rotation) as GameObject;
+			star = Instantiate(this.Stars,new Vector3(x,y,0.4f), this.Stars.transform.rotation) as GameObject;
 		}
 	}
 }

@@ -28,10 +28,10 @@ public class TraceDirection : MonoBehaviour
 			{
 				float sX = -transform.localScale.x;
 				
-				Vector3 sTepm = transform.localScale;
-				sTepm.x = sX;
+				Vector3 scale = transform.localScale;
+				scale.x = sX;
 				
-				transform.localScale = sTepm;
+				transform.localScale = scale;
 				
 			}
 		}
@@ -41,9 +41,9 @@ public class TraceDirection : MonoBehaviour
 			{
 				float sX = -transform.localScale.x;
 				
-				Vector3 sTepm = transform.localScale;
-				sTepm.x = sX;				
-				transform.localScale = sTepm;
+				Vector3 scale = transform.localScale;
+				scale.x = sX;				
+				transform.localScale = scale;
 			}
 			
 		}

@@ -18,7 +18,6 @@ public class UpdateHighScore_01
 	/// as its index, or -1 if it did not place.
 	/// </summary>
 	public void  UpdateHighScore (){
-		var GlobleModel = (Globle) GetComponent(typeof(Globle));
 		
 		string iphone = Globle.iphoneVersion;
 		Globle.Position_Score = -1;
