@@ -1,4 +1,7 @@
-using System;using UnityEngine;[Serializable]
+using System;
+using UnityEngine;
+
+[Serializable]
 public class MenuPlayer : MonoBehaviour
 {
     public MenuPlayer() {spriteSheetCount = 1;}

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -80,7 +79,7 @@ public class Player_UI_06 : MonoBehaviour
 		// Only writes the debug text when a target object is assigned in the inspector.
 		if (other)
 		{
-			other.guiText.text = new StringBuilder("Globle.FinishGravity:  ").Append(Globle.FinishGravity.ToString()).Append("\n").ToString();
+			other.guiText.text = "Globle.FinishGravity:  " + Globle.FinishGravity + "\n";
 		}
 	}
 
@@ -179,15 +178,15 @@ public class Player_UI_06 : MonoBehaviour
 		{
 			if (Application.loadedLevelName != "Level_05")
 			{
-				GUI.Label(new Rect(0.3f * Screen.width, 0.02f * SHeight, 0.7f * SWidth, 0.3f * SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.3f * Screen.width, 0.02f * SHeight, 0.7f * SWidth, 0.3f * SHeight), "Wonderful:  " + Globle.Wonderful, normalTextSetting);
 			}
 			else if (Time.time < Globle.BlockShowTime && Globle.BlockShowTime < Globle.WonderfulShowTime)
 			{
-				GUI.Label(new Rect(0.35f * Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Wonderful:  " + Globle.Wonderful, normalTextSetting);
 			}
 			else
 			{
-				GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), new StringBuilder("Wonderful:  ").Append(Globle.Wonderful).ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Wonderful:  " + Globle.Wonderful, normalTextSetting);
 			}
 		}
 		if (Player.Lives > 0 && Globle.Block > 0 && Time.time < Globle.BlockShowTime)
@@ -196,11 +195,11 @@ public class Player_UI_06 : MonoBehaviour
 			// and outlasts it. With equal expiry times Block stays on the top row.
 			if (Time.time < Globle.WonderfulShowTime && Globle.BlockShowTime > Globle.WonderfulShowTime)
 			{
-				GUI.Label(new Rect(0.35f * Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), new StringBuilder("Block:\t   ").Append(Globle.Block).ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.12f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Block:\t   " + Globle.Block, normalTextSetting);
 			}
 			else
 			{
-				GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), new StringBuilder("Block:\t   ").Append(Globle.Block).ToString(), normalTextSetting);
+				GUI.Label(new Rect(0.35f * Screen.width, 0.02f * SHeight, 0.5f * SWidth, 0.3f * SHeight), "Block:\t   " + Globle.Block, normalTextSetting);
 			}
 		}
 		// Power-up labels share one top-left slot per level, so when two are active the one drawn

@@ -1,4 +1,7 @@
-using System;using UnityEngine;[Serializable]
+using System;
+using UnityEngine;
+
+[Serializable]
 public class Setting : MonoBehaviour
 {
     private float hSliderValue;

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -20,7 +19,7 @@ public class Test : MonoBehaviour
 		array.Reverse();
 		string s = string.Empty;
 		s = "1";
-		s = new StringBuilder(s).Append("2").ToString();
+		s = s + "2";
 		print(s);
 	}
 

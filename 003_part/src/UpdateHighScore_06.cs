@@ -1,4 +1,7 @@
-using System;using UnityEngine;[Serializable]
+using System;
+using UnityEngine;
+
+[Serializable]
 public class UpdateHighScore_06 : MonoBehaviour
 {
     public void Start()
