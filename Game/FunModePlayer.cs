@@ -169,10 +169,7 @@ public class FunModePlayer : MonoBehaviour{
 		Globle.LevelName = LevelName;
 		// Level_03 mirrors the player by flipping the x scale.
 		if( LevelName == "Level_03" ){
-			float a =  - this.transform.localScale.x; 
-			Vector3 b = this.transform.localScale;
-			b.x = a;
-			this.transform.localScale = b;
+			transform.localScale = new Vector3(-transform.localScale.x, transform.localScale.y, transform.localScale.z);
 		}
 		
 		HurtRate	= 1;

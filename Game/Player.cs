@@ -372,10 +372,8 @@ public class Player : MonoBehaviour
 			{
 				transform.Translate(Vector3.right * HMove);
 				transform.Translate(Vector3.up * VMove);
-				float Player_RotSpeed;
-				Player_RotSpeed = 30;
-				float Rotation;
-				Rotation = Horizontal * Player_RotSpeed;
+				float Player_RotSpeed = 30;
+				float Rotation = Horizontal * Player_RotSpeed;
 				if(Rotation > 60)
 					Rotation = 60;
 				if(Rotation < -60)
@@ -392,10 +390,8 @@ public class Player : MonoBehaviour
 			{
 				transform.Translate(Vector3.right * HMove);
 				transform.Translate(-Vector3.forward * VMove);
-				float Player_RotSpeed;
-				Player_RotSpeed = 30;
-				float Rotation;
-				Rotation = Horizontal * Player_RotSpeed;
+				float Player_RotSpeed = 30;
+				float Rotation = Horizontal * Player_RotSpeed;
 				if(Rotation > 60)
 					Rotation = 60;
 				if(Rotation < -60)
@@ -414,8 +410,7 @@ public class Player : MonoBehaviour
 				transform.position = new Vector3(transform.position.x, transform.position.y, 0);
 			}
 			inputMovement = new Vector3(Horizontal, 0, Vertical);
-			Vector3 normalizeMove;
-			normalizeMove = inputMovement.normalized;
+			Vector3 normalizeMove = inputMovement.normalized;
 			if(((LevelName == "Level_01") || (LevelName == "Level_03")) || (LevelName == "Level_04") || (LevelName == "Level_05") || (LevelName == "Level_07"))
 			{
 				if(Time.time > SheetTime + SheetTimerRate)
