@@ -36,13 +36,13 @@ public class Bullet_Accurate : MonoBehaviour
 
         // 自身朝向，让弹头朝向玩家
         Vector3 CurrentEulerRotation = transform.eulerAngles;
-        float dir;
-        Vector3 vector;
-        rot.ToAngleAxis (out dir, out vector);
+        float angle;
+        Vector3 axis;
+        rot.ToAngleAxis (out angle, out axis);
         // Subtracts 90 degrees so the bullet's head points along its travel; when the rotation
         // axis points downward, another 180 flips it to face the right way.
         CurrentEulerRotation.z -= 90;
-        if (vector.y < 0)
+        if (axis.y < 0)
             CurrentEulerRotation.z += 180;
         transform.eulerAngles = CurrentEulerRotation;
     }

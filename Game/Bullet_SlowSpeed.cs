@@ -36,13 +36,13 @@ public class Bullet_SlowSpeed : MonoBehaviour
 		
         // 自身朝向，让弹头朝向玩家
         Vector3 CurrentEulerRotation = transform.eulerAngles;
-        float dir;
-        Vector3 vector;
-        rot.ToAngleAxis (out dir, out vector);
+        float angle;
+        Vector3 axis;
+        rot.ToAngleAxis (out angle, out axis);
         // Turns the head to face the player; when the rotation axis has a negative y, an extra 180
         // degrees is added.
         CurrentEulerRotation.z -= 90;
-        if (vector.y < 0)
+        if (axis.y < 0)
             CurrentEulerRotation.z += 180;
         transform.eulerAngles = CurrentEulerRotation;
     }

@@ -32,12 +32,12 @@ public class Bullet_VeryFast : MonoBehaviour
 
         // 自身朝向，让弹头朝向玩家
         Vector3 CurrentEulerRotation = transform.eulerAngles;
-        float dir;
-        Vector3 vector;
-        rot.ToAngleAxis (out dir, out vector);
+        float angle;
+        Vector3 axis;
+        rot.ToAngleAxis (out angle, out axis);
         // Rotates the head toward the player, adding 180 degrees when the axis y is negative.
         CurrentEulerRotation.z -= 90;
-        if (vector.y < 0)
+        if (axis.y < 0)
             CurrentEulerRotation.z += 180;
         transform.eulerAngles = CurrentEulerRotation;
     }

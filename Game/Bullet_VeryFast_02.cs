@@ -33,16 +33,15 @@ public class Bullet_VeryFast_02 : MonoBehaviour
         // view axis before the euler fix-up below.
         transform.rotation = new Quaternion(0, 0, rotation_high.z, rotation_high.w);
 
-        float test = Vector3.Angle(new Vector3(Player.transform.position.x, Player.transform.position.y, 0.0f) - new Vector3(-4, -2, 0), new Vector3(1, 0, 0));
         Vector3 rotationEuler = transform.eulerAngles;
         float angle;
-        Vector3 vector3;
-        rotation_high.ToAngleAxis(out angle, out vector3);
+        Vector3 axis;
+        rotation_high.ToAngleAxis(out angle, out axis);
         // Turn a quarter back so the model's long side, not its front, lines up with the shot.
         rotationEuler.z -= 90;
         // A look rotation whose axis points toward negative y spins the other way, so the model is
         // turned half a circle to face the player.
-        if (vector3.y < 0)
+        if (axis.y < 0)
         {
             rotationEuler.z = rotationEuler.z + 180;
         }

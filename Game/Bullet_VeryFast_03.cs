@@ -34,11 +34,10 @@ public class Bullet_VeryFast_03 : MonoBehaviour
 		Quaternion rotation = Quaternion.LookRotation(diff.normalized);
 		// Keeps only the z and w parts, so the bullet turns only in the screen plane.
 		transform.rotation = new Quaternion(0, 0, rotation.z, rotation.w);
-		float angle = Vector3.Angle(new Vector3(Player.transform.position.x, Player.transform.position.y, 0) - new Vector3(-4f, -2f,0), Vector3.right);	//angle is an angle PlayerPositioon to (-4f, -2f)
 		Vector3 eulerAngle = transform.eulerAngles;	//set eulerAngle to no Quaternions
-		float rotationAngle;
+		float angle;
 		Vector3 axis;
-		rotation.ToAngleAxis (out rotationAngle, out axis);
+		rotation.ToAngleAxis (out angle, out axis);
 		// Subtracts 90 degrees from the aimed angle, and a negative rotation axis y adds 180 to
 		// flip it.
 		eulerAngle.z -= 90;
