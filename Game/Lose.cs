@@ -71,7 +71,7 @@ public class Lose : MonoBehaviour {
 				CustomStyle_2.normal.textColor = Color.black;
 			}
 			// The rank title comes from the survival time.
-			GUI.Label(new Rect (Screen.width * 0.3f, Screen.height * 0.5f, 0.7f * SWidth, 0.5f * SHeight), tittle(Player.surviveTime), CustomStyle);
+			GUI.Label(new Rect (Screen.width * 0.3f, Screen.height * 0.5f, 0.7f * SWidth, 0.5f * SHeight), title(Player.surviveTime), CustomStyle);
 				if(LevelName != "Lose_05"){
 					GUI.Label(new Rect (Screen.width * 0.3f, Screen.height * 0.9f, 0.7f * SWidth, 0.3f * SHeight), "tap to continue", CustomStyle_2);
 				}else{
@@ -102,19 +102,19 @@ public class Lose : MonoBehaviour {
 	/// "Beginer". Negative times fall into the first band. "000" is returned only when no
 	/// comparison holds, as with NaN.
 	/// </summary>
-	public string tittle(float survie){
-			if(survie < 0.5)     return "WTF!";
-			if(survie >= 0.5 && survie < 1)     return "What?";
-			if(survie >= 1 && survie < 5)       return "Noob";
-			if(survie >= 5 && survie < 10)       return "Beginer";
-			if(survie >= 10 && survie < 15)       return "Killing Spree";
-			if(survie >= 15 && survie < 20)       return "Dominating";
-			if(survie >= 20 && survie < 25)       return "Mega-Kill";
-			if(survie >= 25 && survie < 30)       return "Unstoppable";
-			if(survie >= 30 && survie < 35)       return "Wicked Sick";
-			if(survie >= 35 && survie < 40)       return "Monster Kill";
-			if(survie >= 40 && survie < 45)       return "Godlike";
-			if(survie >= 45)      return "Holy Shit";
+	public string title(float survive){
+			if(survive < 0.5)     return "WTF!";
+			if(survive >= 0.5 && survive < 1)     return "What?";
+			if(survive >= 1 && survive < 5)       return "Noob";
+			if(survive >= 5 && survive < 10)       return "Beginer";
+			if(survive >= 10 && survive < 15)       return "Killing Spree";
+			if(survive >= 15 && survive < 20)       return "Dominating";
+			if(survive >= 20 && survive < 25)       return "Mega-Kill";
+			if(survive >= 25 && survive < 30)       return "Unstoppable";
+			if(survive >= 30 && survive < 35)       return "Wicked Sick";
+			if(survive >= 35 && survive < 40)       return "Monster Kill";
+			if(survive >= 40 && survive < 45)       return "Godlike";
+			if(survive >= 45)      return "Holy Shit";
 			return "000";
 	}
 }

@@ -32,8 +32,8 @@ public class Player_UI : MonoBehaviour
 	[System.NonSerialized]
 	public static bool FinishGracity;
 	private bool Broken;
-	private float Wonderful_Positon;
-	private float Item_Positon;
+	private float Wonderful_Position;
+	private float Item_Position;
 	private GameObject GameCenter;
 	private bool bWonderful3;
 	private bool bWonderful6;
@@ -60,8 +60,8 @@ public class Player_UI : MonoBehaviour
 		Broken = false;
 		// 1.1 of screen height places the popups below the bottom edge, so they are hidden until
 		// they slide up.
-		Wonderful_Positon = 0.8f + 0.3f;
-		Item_Positon = 0.8f + 0.3f;
+		Wonderful_Position = 0.8f + 0.3f;
+		Item_Position = 0.8f + 0.3f;
 		LevelName = Application.loadedLevelName;
 		GameCenter = GameObject.Find("GameCenterPost");
 		bWonderful3 = false;
@@ -596,9 +596,9 @@ public class Player_UI : MonoBehaviour
 				if (Globle.WonderfulShowTime > Globle.ItemShowTime)
 				{
 					// Moves 0.005 of screen height per call, from 1.1 up to 0.9: about 40 steps.
-					if (Wonderful_Positon > 0.9f)
-					Wonderful_Positon -= 0.005f;
-					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
+					if (Wonderful_Position > 0.9f)
+					Wonderful_Position -= 0.005f;
+					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 				}
 				else
 				{
@@ -611,10 +611,10 @@ public class Player_UI : MonoBehaviour
 					// so for most of a session it stays true and the popup keeps sinking.
 					if (Time.time < Globle.WonderfulShowTime * 2)
 					{
-						if (Wonderful_Positon < 0.8f + 0.3f)
-							Wonderful_Positon += 0.01f;
+						if (Wonderful_Position < 0.8f + 0.3f)
+							Wonderful_Position += 0.01f;
 					}
-					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
+					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 				}
 			}
 			else
@@ -628,9 +628,9 @@ public class Player_UI : MonoBehaviour
 				
 				if (Globle.WonderfulShowTime > Globle.ItemShowTime)
 				{
-					if (Wonderful_Positon > 0.83f)
-					Wonderful_Positon -= 0.005f;
-					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
+					if (Wonderful_Position > 0.83f)
+					Wonderful_Position -= 0.005f;
+					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 				}
 				else
 				{
@@ -641,10 +641,10 @@ public class Player_UI : MonoBehaviour
 					guiStyle.normal.textColor = textColor;
 					if (Time.time < Globle.WonderfulShowTime * 2)
 					{
-						if (Wonderful_Positon < 0.8f + 0.3f)
-							Wonderful_Positon += 0.01f;
+						if (Wonderful_Position < 0.8f + 0.3f)
+							Wonderful_Position += 0.01f;
 					}
-					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
+					GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 				}
 			}
 		}
@@ -657,17 +657,17 @@ public class Player_UI : MonoBehaviour
 			guiStyle.normal.textColor = textColor;
 			// This step is half the 0.01 rate used inside the window, so the popup falls back more
 			// slowly here.
-			if (Time.time < Globle.WonderfulShowTime * 2 && Wonderful_Positon < 0.8f + 0.3f)
+			if (Time.time < Globle.WonderfulShowTime * 2 && Wonderful_Position < 0.8f + 0.3f)
 			{
-				Wonderful_Positon += 0.005f;
+				Wonderful_Position += 0.005f;
 			}
 			if (Application.loadedLevelName != "Level_05")
 			{
-				GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
+				GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 			}
 			else
 			{
-				GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
+				GUI.Label(new Rect(0.4f * Screen.width, Wonderful_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (100 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 			}
 		}
 		//BLOCK
@@ -689,38 +689,38 @@ public class Player_UI : MonoBehaviour
 				{
 					// Always true inside this branch, since Time.time is already below
 					// ItemShowTime, so only the position limit applies.
-					if (Time.time < Globle.ItemShowTime + 4.0f && Item_Positon > 0.9f)
-						Item_Positon -= 0.005f;
-					GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
+					if (Time.time < Globle.ItemShowTime + 4.0f && Item_Position > 0.9f)
+						Item_Position -= 0.005f;
+					GUI.Label(new Rect(0.4f * Screen.width, Item_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 				}
 				else
 				{
-					if (Time.time < Globle.ItemShowTime + 4.0f && Item_Positon > 0.85f)
-						Item_Positon -= 0.005f;
-					GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
+					if (Time.time < Globle.ItemShowTime + 4.0f && Item_Position > 0.85f)
+						Item_Position -= 0.005f;
+					GUI.Label(new Rect(0.4f * Screen.width, Item_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 				}
 			}
 			else
 			{
-				if (Time.time < Globle.ItemShowTime + 4.0f && Item_Positon < 0.8f + 0.3f)
+				if (Time.time < Globle.ItemShowTime + 4.0f && Item_Position < 0.8f + 0.3f)
 				{
-					Item_Positon += 0.01f;
+					Item_Position += 0.01f;
 				}
-				GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
+				GUI.Label(new Rect(0.4f * Screen.width, Item_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 			}
 		}
 		else
 		{
 			// Once the window closes, the item popup sinks back to 1.1 at 0.01 per call and is
 			// drawn off-screen.
-			if (Item_Positon < 0.8f + 0.3f)
+			if (Item_Position < 0.8f + 0.3f)
 			{
-				Item_Positon += 0.01f;
+				Item_Position += 0.01f;
 			}
 			if (Application.loadedLevelName != "Level_05")
-				GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
+				GUI.Label(new Rect(0.4f * Screen.width, Item_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle);
 			else
-				GUI.Label(new Rect(0.4f * Screen.width, Item_Positon * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
+				GUI.Label(new Rect(0.4f * Screen.width, Item_Position * SHeight, 0.5f * SWidth, 0.3f * SHeight), "+" + (50 * Globle.ScoreMultiplier * Globle.FeverMultiplier).ToString(), guiStyle_normal);
 		}
 		// These power-up labels share the top-left and top-right slots. When several are active,
 		// they are drawn on top of each other.
