@@ -1,4 +1,4 @@
-// Stand-in for the UnityScript runtime that the decompiled scripts call (not its code):
+// Stand-in for the UnityScript runtime that the scripts call (not its code):
 // UnityScript's growable Array.
 using System.Collections.Generic;
 
