@@ -132,11 +132,11 @@ public class Player_UI_06 : MonoBehaviour
 		labelColor.g = G;
 		labelColor.b = B;
 		labelTextSetting.normal.textColor = labelColor;
-		Color gameOverColor = normalTextSetting.normal.textColor;
-		gameOverColor.r = R;
-		gameOverColor.g = G;
-		gameOverColor.b = B;
-		normalTextSetting.normal.textColor = gameOverColor;
+		Color normalColor = normalTextSetting.normal.textColor;
+		normalColor.r = R;
+		normalColor.g = G;
+		normalColor.b = B;
+		normalTextSetting.normal.textColor = normalColor;
 		if (Globle.showScore)
 		{
 			// Level_05 uses capitalised captions and puts GAME OVER at 0.3 of the width. The other
